@@ -1,0 +1,98 @@
+using System;
+using WinSleepMonitor;
+using Localization;
+using App.Configuration;
+
+namespace Data {
+    /// <summary>
+    /// One stay-awake schedule: from WakeTime on days the recurrence rule allows, the machine is
+    /// kept awake for Frequency, and Task is the job tied to it.
+    /// </summary>
+    class StayAwakeSchedule : CollectionHelper {
+        // index for the wake policy
+        private const string EnabledKey = "Enabled";
+        private const string WakeTimeKey = "WakeTime";
+        private const string FrequencyKey = "Frequency";
+        private const string TaskKey = "Task";
+        private const string StayAwakeKey = "StayAwake";
+        private const string LastStayAwakeKey = "LastStayAwake";
+        private const string UtcKey = "UTC";
+
+        internal bool IsEnabled = false;                               // is enabled
+        internal TimeSpan WakeTime;                                // time to wake
+        internal TimeSpan Frequency = new TimeSpan(0, 0, 0);   // amount of time to stay awake for
+        internal DateTime LastStayAwake = DateTime.MinValue;       // last time stay awake activiated
+        internal ScheduleTask Task = new ScheduleTask();               // task to run
+        internal RecurrenceRule RecurrenceRule = new DailyRecurrence();                 // schedule when to wake
+        internal StayAwakeSchedule(TimeSpan wakeTime) {
+            WakeTime = wakeTime;
+        }
+        /// <summary>
+        /// Keys that are not recognised are skipped, and missing keys keep the field defaults. A
+        /// bad boolean, time or recurrence value throws, except for the last stay-awake time.
+        /// </summary>
+        internal StayAwakeSchedule(string serialized) :
+            base(serialized) {
+            // parse important info from serialized string
+            string[] parts = serialized.Split(';');
+            foreach (string part in parts) {
+                string key;
+                string value;
+                // Parts that do not split into a key and a value are skipped, so empty parts from
+                // a trailing ';' do no harm.
+                if (TextCodec.asf(part, out key, out value)) {
+                    if (key == StringTable.cln())
+                        IsEnabled = bool.Parse(value);
+                    else if (key == StringTable.edm())
+                        WakeTime = TextCodec.asi(value);
+                    else if (key == StringTable.edn())
+                        RecurrenceRule = App.Configuration.RecurrenceRule.Parse(value);
+
+                    else if (key == StringTable.dwd())
+                        Task = new ScheduleTask(value);
+
+                    else if (key == StringTable.cpn())
+                        Frequency = TextCodec.asi(value);
+
+                    else if (key == StringTable.edo()) {
+                        // A last stay-awake time that cannot be read falls back to MinValue, which
+                        // counts as never activated, so one bad value does not stop the whole
+                        // schedule from loading.
+                        try {
+                            LastStayAwake = TextCodec.asf(TextCodec.asg(value, StringTable.cqx()));
+
+                        } catch (Exception)                        {
+                            LastStayAwake = DateTime.MinValue;
+
+                        } 
+                    }
+                }
+            }
+        }
+        internal string Serialize() { return Serialize(false); }
+        /// <summary>
+        /// The fields are written after the base fields and in a fixed order. Each prefix from
+        /// StringTable has to match a key that the parsing constructor checks.
+        /// </summary>
+        internal override string Serialize(bool full) {
+            string rtn = base.Serialize(full) +
+                StringTable.edp() + IsEnabled.ToString() +
+                StringTable.edq() + TextCodec.asg(WakeTime) +
+                StringTable.edr() + RecurrenceRule.Serialize() +
+                StringTable.eds() + Task.aat() +
+                StringTable.edt() + TextCodec.asg(Frequency) +
+                StringTable.edu() + TextCodec.asf(LastStayAwake);
+
+            return rtn;
+        }
+
+        /// <summary>
+        /// Returns the first WakeTime after 'from' on a day the rule allows. It returns
+        /// DateTime.MaxValue when the rule has no such day.
+        /// </summary>
+        internal DateTime NextWakeTime(DateTime from) {
+            return RecurrenceRule.NextTime(from, WakeTime);
+
+        }
+    }
+}
