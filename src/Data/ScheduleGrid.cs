@@ -76,7 +76,7 @@ namespace Data {
             foreach (DataGridViewRow row in Rows) {
                 // Assumes every row Tag is a PowerMonitor. A null tag would throw here.
                 PowerMonitor rule = row.Tag as PowerMonitor;
-                rule.apj(OnItemChanged);
+                rule.Unsubscribe(OnItemChanged);
             }
         }
 
@@ -122,26 +122,26 @@ namespace Data {
 
         // update a schedule
         internal void UpdateItemStatus(PowerMonitor item, MonitorEventArgs args) {
-            if (item == null || args == null || args.aqp() == MonitorEventArgs.ChangeKind.Unchanged)
+            if (item == null || args == null || args.GetChangeKind() == MonitorEventArgs.ChangeKind.Unchanged)
                 return;
 
             foreach (DataGridViewRow dr in Rows) {
                 if (dr.Tag == item) {
                     // Enabled rows use Beige and disabled rows LightGray. A stay-awake change
                     // switches enabled rows to LightGreen.
-                    Color color = (item.apb ? Color.Beige : Color.LightGray);
+                    Color color = (item.apz() ? Color.Beige : Color.LightGray);
 
                     string str = (args.aqr() == null ? string.Empty : args.aqr().ToString());
                     xa(dr.Index, policyColumn, str);
 
-                    if (args.aqp() == MonitorEventArgs.ChangeKind.Idle) {
+                    if (args.GetChangeKind() == MonitorEventArgs.ChangeKind.Idle) {
                         xa(dr.Index, wakeColumn, string.Empty);
                         dr.Cells[wakeColumn].ToolTipText = string.Empty;
                         UpdateRowTooltip(dr);
 
                         xa(dr.Index, summaryColumn, StringTable.eew());
 
-                    } else if (args.aqp() == MonitorEventArgs.ChangeKind.Busy) {
+                    } else if (args.GetChangeKind() == MonitorEventArgs.ChangeKind.Busy) {
                         xa(dr.Index, wakeColumn, args.aqs().ToString());
 
                         UpdateRowTooltip(dr);
@@ -150,15 +150,15 @@ namespace Data {
 
                         dr.Cells[wakeColumn].ToolTipText = StringTable.eex() + args.aqs().ToString(StringTable.cpb()) + StringTable.eey();
 
-                    } else if (args.aqp() == MonitorEventArgs.ChangeKind.StayAwake) {
+                    } else if (args.GetChangeKind() == MonitorEventArgs.ChangeKind.StayAwake) {
                         xa(dr.Index, summaryColumn, StringTable.eeu());
                         UpdateRowTooltip(dr, args.aqs());
 
-                        color = (item.apb ? Color.LightGreen : Color.LightGray);
+                        color = (item.apz() ? Color.LightGreen : Color.LightGray);
 
                     }
 
-                    xa(dr.Index, actionColumn, DurationFormat.auy(args.aqq()));
+                    xa(dr.Index, actionColumn, DurationFormat.FormatTimeZoneRelativeApproximate(args.aqq()));
 
                     dr.Cells[actionColumn].ToolTipText = TextFormatter.aur(args.aqq());
 
@@ -185,7 +185,7 @@ namespace Data {
 
                     // add in the name
                     if (Rows.Count > 1)
-                        str += rule.apm() + Environment.NewLine;
+                        str += rule.GetDisplayName() + Environment.NewLine;
 
                     // add in the kind
                     str += StringTable.eez() + TextFormatter.auw(rule.apr()) + StringTable.chi();
@@ -236,7 +236,7 @@ namespace Data {
                 SelectRow(rowIndex);
 
             // register for property changes so summary gets updated
-            item.api(OnItemChanged);
+            item.Subscribe(OnItemChanged);
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace Data {
                         SelectRow(0);
 
                     }
-                    item.apj(OnItemChanged);
+                    item.Unsubscribe(OnItemChanged);
 
                     break;
                 }
@@ -334,10 +334,10 @@ namespace Data {
                 DataGridViewRow row = Rows[index];
                 PowerMonitor sleep = row.Tag as PowerMonitor;
 
-                selectingFlag.bou(true);
+                selectingFlag.SetBusy(true);
                 row.Selected = true;
                 CurrentCell = row.Cells[0];
-                selectingFlag.bou(false);
+                selectingFlag.SetBusy(false);
 
                 // notify app rule has changed
                 RaiseSelectionChanged(sleep);
@@ -349,7 +349,7 @@ namespace Data {
         /// nothing.
         /// </summary>
         protected override void OnSelectionChanged(EventArgs e) {
-            if (!selectingFlag.bou()) {
+            if (!selectingFlag.IsBusy()) {
                 // get the select policy
                 PowerMonitor rule = GetCurrentItem();
                 if (rule != null) {
@@ -379,9 +379,9 @@ namespace Data {
         void FillRow(int rowIndex, PowerMonitor item) {
             if (item != null) {
                 // flag event handling we are changing the value so don't call onrulemodified
-                updatingFlag.bou(true);
+                updatingFlag.SetBusy(true);
 
-                wy(rowIndex, enabledColumn, item.apb);
+                wy(rowIndex, enabledColumn, item.apz());
 
                 xa(rowIndex, nameColumn, item.apl());
 
@@ -408,8 +408,8 @@ namespace Data {
 
                 UpdateRowTooltip(Rows[rowIndex]);
 
-                wy(rowIndex, item.apb ? Color.Beige : Color.LightGray);
-                updatingFlag.bou(false);
+                wy(rowIndex, item.apz() ? Color.Beige : Color.LightGray);
+                updatingFlag.SetBusy(false);
             }
         }
 
@@ -419,7 +419,7 @@ namespace Data {
         /// </summary>
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e) {
             base.OnCellValueChanged(e);
-            if (!updatingFlag.bou()) {
+            if (!updatingFlag.IsBusy()) {
                 if (e.ColumnIndex == enabledColumn && CurrentRow != null && CurrentRow.Cells[enabledColumn].Value != null) {
                     PowerMonitor rule = CurrentRow.Tag as PowerMonitor;
                     if (rule != null) {

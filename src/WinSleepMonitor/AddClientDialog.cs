@@ -25,13 +25,13 @@ namespace WinSleepMonitor
             // back and rejects them if PowerMonitor refuses them.
             TxtSubnetMask.Text = 57170.ToString();
             TxtIdleTime.Text = 9.ToString();
-            TimFrom.brr(PowerMonitor.aop);
+            TimFrom.SetTime(PowerMonitor.aop);
             GridAvailable.bcd();
             GridAvailable.bcd(new EventHandler<HostSelectedEventArgs>(Grid_HostSelected));
             GridAvailable.bcf();
             // Wires StopScan into DialogHelper so the running grid scan can be stopped through it.
             DialogHelper.bow(this, new Action(StopScan));
-            TTip.Active = SessionLogger.CurrentSettings.bdd;
+            TTip.Active = SessionLogger.CurrentSettings.ShowToolTips;
             UpdateControls();
         }
 
@@ -104,7 +104,7 @@ namespace WinSleepMonitor
                 ShowError(StringTable.clf());
                 return;
             }
-            if (!PowerMonitor.api(TimFrom.brs()))
+            if (!PowerMonitor.api(TimFrom.GetTime()))
             {
                 ShowError(StringTable.clg());
                 return;
@@ -123,7 +123,7 @@ namespace WinSleepMonitor
             Rule.api(TxtPort.Text);
             Rule.aoo = TxtStr.Text;
             Rule.api(sample);
-            Rule.apj(TimFrom.brs());
+            Rule.apj(TimFrom.GetTime());
             Rule.aot = idleTime;
             SessionLogger.WriteLog(StringTable.cli() + Rule.apj() + StringTable.chi());
             DialogResult = DialogResult.OK;
@@ -131,7 +131,7 @@ namespace WinSleepMonitor
 
         private void ShowError(string message)
         {
-            DialogHelper.bov(this, message, StringTable.clj());
+            DialogHelper.ShowWarning(this, message, StringTable.clj());
         }
 
         private void BtnScan_Click(object sender, EventArgs e)

@@ -106,13 +106,13 @@ namespace WinSleepMonitor
         // Return the monitored system.
         internal PowerMonitor GetMonitor()
         {
-            return session.xr;
+            return session.Monitor;
         }
 
         // Return friendly name of client.
         private String GetClientName()
         {
-            return session.xr.apm();
+            return session.Monitor.GetDisplayName();
         }
 
         // Return text shown when no time is known.
@@ -151,7 +151,7 @@ namespace WinSleepMonitor
             // Events that arrive while SessionLogger reports shutdown are dropped rather than
             // dispatched to this form.
             if ((!SessionLogger.IsShuttingDown))
-                DialogHelper.bow(this, new Action(dispatcher.InvokeMonitorEvent));
+                DialogHelper.InvokeOnUiThread(this, new Action(dispatcher.InvokeMonitorEvent));
         }
 
         // Handle change to state.
@@ -166,12 +166,12 @@ namespace WinSleepMonitor
         {
             // Only SuspendRequested changes refresh this view; every other kind of change is
             // ignored here.
-            if ((m.aqp() == MonitorEventArgs.ChangeKind.SuspendRequested))
+            if ((m.GetChangeKind() == MonitorEventArgs.ChangeKind.SchedulesChanged))
             {
                 RefreshTitle();
                 // session.zc is called again only for these three flags; the other refreshes below
                 // happen for every SuspendRequested change.
-                if ((m.aqt() || m.aqv() || m.aqu()))
+                if ((m.IsConfigChanged() || m.IsDailyListChanged() || m.IsFirstLoadComplete()))
                 {
                     session.zc();
                 }
@@ -252,14 +252,14 @@ namespace WinSleepMonitor
             // The local offset is taken for the current instant, so a daylight-saving change on
             // either machine can make the warning appear or disappear.
             TimeSpan localOffset = System.TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-            TimeSpan clientOffset = session.yk;
+            TimeSpan clientOffset = session.UtcOffset;
             // Any difference in offset, even a half hour, shows the warning; equal offsets hide
             // it.
             Boolean offsetsDiffer = localOffset != clientOffset;
             timeZoneWarningTextBox.Visible = offsetsDiffer;
             if ((offsetsDiffer))
             {
-                timeZoneWarningTextBox.Text = StringTable.cta() + DurationFormat.auy(clientOffset) + Environment.NewLine + StringTable.ctb() + DurationFormat.auy(localOffset) + StringTable.chi() + Environment.NewLine + StringTable.ctc();
+                timeZoneWarningTextBox.Text = StringTable.cta() + DurationFormat.FormatTimeZoneRelativeApproximate(clientOffset) + Environment.NewLine + StringTable.ctb() + DurationFormat.FormatTimeZoneRelativeApproximate(localOffset) + StringTable.chi() + Environment.NewLine + StringTable.ctc();
             }
 
             messageLabel.Text = string.Empty;
@@ -276,7 +276,7 @@ namespace WinSleepMonitor
             systemInfoGrid.qp(session.yu);
             // Pause bounds are compared against the current time as converted by the session, not
             // the local clock, so local and client times are never mixed.
-            DateTime clientNow = session.yv(DateTime.Now);
+            DateTime clientNow = session.ToSessionTime(DateTime.Now);
             // Paused only when both pause bounds are set and client "now" lies within them,
             // widened by 10 seconds at each end. Example: a pause ending at 14:00:00 still shows
             // as paused at 14:00:09 client time, but not at 14:00:11.
@@ -304,7 +304,7 @@ namespace WinSleepMonitor
                 sleepSchedulesForm.FormClosing += OnSleepSchedulesFormClosing;
                 sleepSchedulesForm.Attach(this, session);
                 sleepSchedulesForm.Show();
-                PowerMonitor monitor = session.xr;
+                PowerMonitor monitor = session.Monitor;
                 // The current state is forwarded right after showing so the new window does not
                 // wait for the next monitor event to fill in.
                 sleepSchedulesForm.ForwardRemoteChange(monitor, monitor.apf);
@@ -342,7 +342,7 @@ namespace WinSleepMonitor
                 wakeSchedulesForm.FormClosing += OnWakeSchedulesFormClosing;
                 wakeSchedulesForm.BindSession(this, session);
                 wakeSchedulesForm.Show();
-                PowerMonitor monitor = session.xr;
+                PowerMonitor monitor = session.Monitor;
                 wakeSchedulesForm.HandleServiceEvent(monitor, monitor.apf);
             }
             else
@@ -438,8 +438,8 @@ namespace WinSleepMonitor
             wakeSchedulesForm?.Close();
             // The handler passed here is a new delegate for the same method, so removal depends on
             // delegate equality rather than on the instance added in OnFormLoad.
-            session.xr.apj(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
-            session.xr.apj(new EventHandler<EventArgs>(OnSettingsChanged));
+            session.Monitor.Unsubscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
+            session.Monitor.Unsubscribe(new EventHandler<EventArgs>(OnSettingsChanged));
             scheduleGrid.SubscribeItems();
             // Placement and settings are stored with false as the closing form's state, the same
             // path a wake uses.
@@ -461,19 +461,19 @@ namespace WinSleepMonitor
         // Apply saved window placement.
         private void RestoreWindowPlacement()
         {
-            session.zb().ClientViewWindow.bcx(this);
+            session.GetSettings().ClientViewWindow.Track(this);
         }
 
         // Store window placement.
         private void StoreWindowPlacement(Boolean e)
         {
-            session.zb().ClientViewWindow.bcx(this, e);
+            session.GetSettings().ClientViewWindow.Track(this, e);
         }
 
         // Handle "Show Main Window" action.
         private void OnShowMainWindowClick(Object e, EventArgs m)
         {
-            MainForm.aiq.Activate();
+            MainForm.Current.Activate();
         }
 
         // Handle form loading.
@@ -481,26 +481,26 @@ namespace WinSleepMonitor
         {
             session.zc();
             systemInfoGrid.qp();
-            ProgramSettings settings = session.zb();
+            ProgramSettings settings = session.GetSettings();
             graphControl.OwnerView = this;
             // Refresh is held off while data is bound and the chart rebuilt, then one RefreshView
             // runs after the guard is released.
-            graphControl.RefreshGuard.bou(true);
+            graphControl.RefreshGuard.SetBusy(true);
             graphControl.SetData(session);
             graphControl.RebuildChart();
-            graphControl.RefreshGuard.bou(false);
+            graphControl.RefreshGuard.SetBusy(false);
             graphControl.RefreshView();
             graphControl.RefreshPolicyChecks();
             UpdateStatus();
             ShowActivity(string.Empty);
             // Monitor and settings handlers are attached only after the first UpdateStatus, so an
             // event cannot reach the form before its controls hold data.
-            session.xr.api(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
-            session.xr.api(new EventHandler<EventArgs>(OnSettingsChanged));
+            session.Monitor.Subscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
+            session.Monitor.Subscribe(new EventHandler<EventArgs>(OnSettingsChanged));
             scheduleGrid.BuildColumns();
-            scheduleGrid.AddItem(session.xr, false);
+            scheduleGrid.AddItem(session.Monitor, false);
             scheduleGrid.RefreshLayout();
-            scheduleGrid.xa();
+            scheduleGrid.ApplyColumnWidths();
             RefreshTitle();
             diagnosticsButton.Visible = SessionLogger.IsDebugEnabled();
             // Setting the first duration fires OnPauseDurationChanged, but isLoaded is still false
@@ -525,7 +525,7 @@ namespace WinSleepMonitor
 
             RestoreWindowPlacement();
             RefreshAll();
-            MainForm.akf(this);
+            MainForm.PositionForm(this);
             // isLoaded is set last, so only selection changes the user makes after loading apply a
             // pause.
             isLoaded = true;
@@ -534,8 +534,8 @@ namespace WinSleepMonitor
         // Do common post-constructor post-initialization repairs.
         internal void RefreshAll()
         {
-            toolTip.Active = SessionLogger.CurrentSettings.bdd;
-            scheduleGrid.wz();
+            toolTip.Active = SessionLogger.CurrentSettings.ShowToolTips;
+            scheduleGrid.RefreshControls();
             graphControl.UpdateTooltipState();
             sleepJournalForm?.RefreshViews();
             sleepSchedulesForm?.RefreshAll();
@@ -549,7 +549,7 @@ namespace WinSleepMonitor
             {
                 // Any failure to start the process is swallowed, so the diagnostics button never
                 // raises an error.
-                System.Diagnostics.Process.Start(StringTable.coc(), StringTable.cod() + session.xr.apn() + StringTable.coe());
+                System.Diagnostics.Process.Start(StringTable.coc(), StringTable.cod() + session.Monitor.apn() + StringTable.coe());
             }
             catch (Exception)
             {
@@ -607,9 +607,9 @@ namespace WinSleepMonitor
 
             // The license check runs before the confirmation dialog, so an unlicensed user is told
             // why and never asked to confirm.
-            if ((CanModifySettings() && DialogHelper.box(this, StringTable.ctn() + GetClientName() + StringTable.cto())))
+            if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctn() + GetClientName() + StringTable.cto())))
             {
-                session.xr.apk(duration);
+                session.Monitor.apk(duration);
                 // The paused look is set right away, before the monitor reports; the next
                 // UpdateStatus resets it from the session's pause bounds.
                 SetPausedState(true);
@@ -620,9 +620,9 @@ namespace WinSleepMonitor
         // Handle "Resume Schedules" event.
         private void OnResumeClick(Object e, EventArgs m)
         {
-            if ((CanModifySettings() && DialogHelper.box(this, StringTable.ctq() + GetClientName() + StringTable.cto())))
+            if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctq() + GetClientName() + StringTable.cto())))
             {
-                session.xr.api(MonitorCommand.ResumeSchedules);
+                session.Monitor.api(MonitorCommand.ResumeSchedules);
                 SetPausedState(false);
                 ShowActivity(StringTable.ctr());
             }
@@ -632,10 +632,10 @@ namespace WinSleepMonitor
         private Boolean CanModifySettings()
         {
             // Unlicensed users see an explanation here, so callers need only test the result.
-            Boolean allowed = session.xr.apz();
+            Boolean allowed = session.Monitor.apz();
             if ((!allowed))
             {
-                DialogHelper.bov(this, StringTable.cts(), StringTable.cbh());
+                DialogHelper.ShowWarning(this, StringTable.cts(), StringTable.cbh());
             }
 
             return allowed;
@@ -654,7 +654,7 @@ namespace WinSleepMonitor
         {
             // Remaining pause time is computed against the session-converted current time, the
             // same basis the paused test uses, so the label and the paused state agree.
-            DateTime clientNow = session.yv(DateTime.Now);
+            DateTime clientNow = session.ToSessionTime(DateTime.Now);
             if ((TextFormatter.auq(session.yr)))
             {
                 // Remaining time may come out negative once the pause end has passed but is still
@@ -671,9 +671,9 @@ namespace WinSleepMonitor
         // Handle "Sleep" selection.
         private void OnSleepClick(Object e, EventArgs m)
         {
-            if ((CanModifySettings() && DialogHelper.box(this, StringTable.ctu() + GetClientName() + StringTable.cto())))
+            if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctu() + GetClientName() + StringTable.cto())))
             {
-                session.xr.api(MonitorCommand.Sleep);
+                session.Monitor.api(MonitorCommand.Sleep);
                 ShowActivity(StringTable.ctv());
             }
         }
@@ -681,9 +681,9 @@ namespace WinSleepMonitor
         // Handle "Hibernate" selection.
         private void OnHibernateClick(Object e, EventArgs m)
         {
-            if ((CanModifySettings() && DialogHelper.box(this, StringTable.ctw() + GetClientName() + StringTable.cto())))
+            if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctw() + GetClientName() + StringTable.cto())))
             {
-                session.xr.api(MonitorCommand.Hibernate);
+                session.Monitor.api(MonitorCommand.Hibernate);
                 ShowActivity(StringTable.ctx());
             }
         }
@@ -693,14 +693,14 @@ namespace WinSleepMonitor
         {
             if ((CanModifySettings()))
             {
-                PowerMonitor monitor = session.xr;
+                PowerMonitor monitor = session.Monitor;
                 // The license check comes before confirmation; a false result from apu shows an
                 // error instead of the activity message.
-                if (DialogHelper.box(this, StringTable.cty() + GetClientName() + StringTable.cto()))
+                if (DialogHelper.Confirm(this, StringTable.cty() + GetClientName() + StringTable.cto()))
                 {
                     if ((!monitor.apu()))
                     {
-                        DialogHelper.bov(this, StringTable.ctz(), StringTable.cbh());
+                        DialogHelper.ShowWarning(this, StringTable.ctz(), StringTable.cbh());
                     }
                     else
                     {
@@ -725,7 +725,7 @@ namespace WinSleepMonitor
             }
             else
             {
-                DateTime lastCommand = session.xr.apr();
+                DateTime lastCommand = session.Monitor.apr();
                 if (TextFormatter.auq(lastCommand))
                 {
                     text = StringTable.cud() + Environment.NewLine + StringTable.cuc() + TextFormatter.auw(lastCommand) + StringTable.chi();

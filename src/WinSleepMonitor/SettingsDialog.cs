@@ -19,14 +19,14 @@ namespace WinSleepMonitor
         private void Form_Load(object sender, EventArgs e)
         {
             AppSettings settings = SessionLogger.CurrentSettings;
-            ChkEnable.Checked = settings.bdd;
+            ChkEnable.Checked = settings.ShowToolTips;
             ChkLogEvent.Checked = settings.bde;
             ChkRememberClients.Checked = settings.bdf;
             ChkLogMovement.Checked = settings.bdg;
             ChkCheckDuration.Checked = settings.bdh;
             // The same setting that drives the first check box also turns this dialog's tooltips
             // on or off.
-            TTip.Active = settings.bdd;
+            TTip.Active = settings.ShowToolTips;
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace WinSleepMonitor
         private void Form_Ok(object sender, EventArgs e)
         {
             AppSettings settings = SessionLogger.CurrentSettings;
-            settings.bdd = ChkEnable.Checked;
+            settings.ShowToolTips = ChkEnable.Checked;
             settings.bde = ChkLogEvent.Checked;
             settings.bdf = ChkRememberClients.Checked;
             settings.bdg = ChkLogMovement.Checked;

@@ -44,9 +44,9 @@ namespace WinSleepMonitor
 			this._clientView = clientView;
 			this.conMan       = conMan;
 
-			this.conMan.SrmClient.Subscribe(
+			this.conMan.Monitor.Subscribe(
 				                    new EventHandler<MonitorEventArgs>(SleeperViewForm_EventSubSystemChanged));
-			this.conMan.SrmClient.Subscribe(
+			this.conMan.Monitor.Subscribe(
 				                    new EventHandler<EventArgs>(SleeperViewForm_EventConfigurationChanged));
 		}
 
@@ -82,7 +82,7 @@ namespace WinSleepMonitor
 
 			// Resize path too: when the details pane is on screen and drawing is live, the footer
 			// shrinks back to its minimum height and the details pane fills the freed space.
-			if (Controls.Contains(PnlDetails) && !DialogHelper.IsDrawingSuspended(this, PnlDetails))
+			if (Controls.Contains(PnlDetails) && !DialogHelper.CheckResizingOverflow(this, PnlDetails))
 			{
 				pnlFooter.Height = pnlFooter.MinimumSize.Height;
 			}
@@ -90,7 +90,7 @@ namespace WinSleepMonitor
 
 		private void SetFormText()
 		{
-			this.Text = StringTable.AppNameFull() + this.conMan.SrmClient.ResolveEndpointFriendlyName();
+			this.Text = StringTable.AppNameFull() + this.conMan.Monitor.GetDisplayName();
 		}
 
 		private void RestoreWindowPlacement()
@@ -114,7 +114,7 @@ namespace WinSleepMonitor
 			{
 				// Monitor events may arrive off the UI thread, so they are marshalled before
 				// touching controls. They are dropped once shutdown has begun.
-				DialogHelper.InvokeOnUi(this, new Action(() => OnRecordEvent(sender as PowerMonitor, args)));
+				DialogHelper.InvokeOnUiThread(this, new Action(() => OnRecordEvent(sender as PowerMonitor, args)));
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace WinSleepMonitor
 
 		private string MonitorName
 		{
-			get { return conMan.SrmClient.GetMonitorName(); }
+			get { return conMan.Monitor.GetMonitorName(); }
 		}
 
 		internal void ShowJournal()
@@ -144,10 +144,10 @@ namespace WinSleepMonitor
 		private void Form_Load(object sender, EventArgs e)
 		{
 			RestoreWindowPlacement();
-			MainForm.SetFormAsTopParent(this);
+			MainForm.PositionForm(this);
 			ProgramSettings settings = conMan.GetSettings();
 			TimeSpan             currentOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-			TimeSpan             originalOffset = this.conMan.TimeZoneOffset;
+			TimeSpan             originalOffset = this.conMan.UtcOffset;
 			// The offsets compare the current zone's UTC offset with the one stored for the
 			// session. Any difference, including a daylight saving shift, shows the notice.
 			Boolean              offsetDiffers = (currentOffset != originalOffset);
@@ -159,9 +159,9 @@ namespace WinSleepMonitor
 			}
 			SetFormText();
 			monthCal.BuildColumns();
-			monthCal.AddItem(conMan.SrmClient, false);
+			monthCal.AddItem(conMan.Monitor, false);
 			monthCal.RefreshLayout();
-			monthCal.Populate();
+			monthCal.ApplyColumnWidths();
 			// The flag keeps the initial assignment from being written back into the settings and
 			// invalidating the grid.
 			_selfChangingValueDtp = true;
@@ -183,8 +183,8 @@ namespace WinSleepMonitor
 
 		internal void RefreshViews()
 		{
-			tooltip1.Active = SessionLogger.CurrentSettings.ShowTooltips;
-			monthCal.ApplySettings();
+			tooltip1.Active = SessionLogger.CurrentSettings.ShowToolTips;
+			monthCal.RefreshControls();
 			grdEvents.ApplySettings();
 		}
 
@@ -196,8 +196,8 @@ namespace WinSleepMonitor
 
 		internal void OnSleepStateEvent(PowerMonitor monitor, MonitorEventArgs args)
 		{
-			MonitorEventArgs.ChangeKind action = args.GetKind();
-			if (action == MonitorEventArgs.ChangeKind.Change)
+			MonitorEventArgs.ChangeKind action = args.GetChangeKind();
+			if (action == MonitorEventArgs.ChangeKind.SchedulesChanged)
 			{
 				if ((args.IsConfigChanged() ||
 					args.IsDailyListChanged() ||
@@ -240,8 +240,8 @@ namespace WinSleepMonitor
 					// The picker range is padded by one day on each side. For example, a first
 					// entry on 5 Mar 14:00 gives MinDate 4 Mar 00:00, and a last entry on 9 Mar
 					// 08:00 gives MaxDate 10 Mar 08:00.
-					DateTime first = entries[0].GetTime().Date;
-					DateTime last = entries.Last().GetTime();
+					DateTime first = entries[0].Time().Date;
+					DateTime last = entries.Last().Time();
 					grdDate.MinDate = first.AddDays(-1);
 					grdDate.MaxDate = last.AddDays(1);
 				}
@@ -285,7 +285,7 @@ namespace WinSleepMonitor
 					}
 					catch (Exception ex)
 					{
-						DialogHelper.ShowError(this, StringTable.IoFileSaveTo() + fileName + StringTable.IoFileSaveToSuffix() +
+						DialogHelper.ShowWarning(this, StringTable.IoFileSaveTo() + fileName + StringTable.IoFileSaveToSuffix() +
 										  Environment.NewLine + StringTable.IoFileSaveToPrefix() + ex.Message, StringTable.CommonCaption());
 					}
 					GC.Collect();
@@ -303,20 +303,20 @@ namespace WinSleepMonitor
 
 		private void dtpDate_ValueChanged(object sender, EventArgs e)
 		{
-			if (!_selfChangingValueDateTimePicker.IsSet())
+			if (!_selfChangingValueDateTimePicker.IsBusy())
 			{
 				DateTime date = grdDate.Value;
 				// The grid flag stops the RowEnter raised by SelectDate from pushing the date back
 				// into the picker.
-				_selfChangingValueGrid.Set(true);
+				_selfChangingValueGrid.SetBusy(true);
 				grdEvents.SelectDate(date);
-				_selfChangingValueGrid.Set(false);
+				_selfChangingValueGrid.SetBusy(false);
 			}
 		}
 
 		private void grdSleeps_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if (!_selfChangingValueGrid.IsSet())
+			if (!_selfChangingValueGrid.IsBusy())
 			{
 				if (e.RowIndex >= 0)
 				{
@@ -328,9 +328,9 @@ namespace WinSleepMonitor
 					{
 						// The picker flag stops this assignment from re-selecting the grid row
 						// through dtpDate_ValueChanged.
-						_selfChangingValueDateTimePicker.Set(true);
+						_selfChangingValueDateTimePicker.SetBusy(true);
 						grdDate.Value = value_;
-						_selfChangingValueDateTimePicker.Set(false);
+						_selfChangingValueDateTimePicker.SetBusy(false);
 					}
 				}
 			}
@@ -338,7 +338,7 @@ namespace WinSleepMonitor
 
 		private void chkDetails_CheckedChanged(object sender, EventArgs e)
 		{
-			if (!_selfChangingValueFollow.IsSet())
+			if (!_selfChangingValueFollow.IsBusy())
 			{
 				ActivityEntry shouldUpdate = grdEvents.GetLatest();
 				if (chkDetails.Checked && shouldUpdate != null)
@@ -346,7 +346,7 @@ namespace WinSleepMonitor
 					ReloadEvents();
 					if (shouldUpdate != null)
 					{
-						grdEvents.ScrollTo(shouldUpdate.GetTime());
+						grdEvents.ScrollTo(shouldUpdate.Time());
 					}
 					chkDetails.Enabled = false;
 				}
@@ -358,9 +358,9 @@ namespace WinSleepMonitor
 			// The flag makes this uncheck skip chkDetails_CheckedChanged, so sorting leaves follow
 			// mode without a reload. The date picker is disabled because a sorted grid no longer
 			// maps dates to rows in order.
-			_selfChangingValueFollow.Set(true);
+			_selfChangingValueFollow.SetBusy(true);
 			chkDetails.Checked = false;
-			_selfChangingValueFollow.Set(false);
+			_selfChangingValueFollow.SetBusy(false);
 			chkDetails.Enabled = true;
 			grdDate.Enabled = false;
 		}
@@ -420,16 +420,16 @@ namespace WinSleepMonitor
 			grdEvents.RowEnter -= new DataGridViewCellEventHandler(grdSleeps_CellClick);
 			grdEvents.Sorted -= new EventHandler(grdEvents_Sorted);
 			SetWindowRemembering(false);
-			conMan.SrmClient.Unsubscribe(
+			conMan.Monitor.Unsubscribe(
 				new EventHandler<MonitorEventArgs>(SleeperViewForm_EventSubSystemChanged));
-			conMan.SrmClient.Unsubscribe(
+			conMan.Monitor.Unsubscribe(
 				new EventHandler<EventArgs>(SleeperViewForm_EventConfigurationChanged));
 			monthCal.SubscribeItems();
 		}
 
 		private void cmdMain_Click(object sender, EventArgs e)
 		{
-			MainForm.mainFrmIco.Activate();
+			MainForm.Current.Activate();
 		}
 
 		private void cmdOsvc_Click(object sender, EventArgs e)

@@ -86,7 +86,7 @@ namespace WinSleepMonitor
                 _validDataEntry = false;  // Turn off the event handler while the spinners change
                 // The combo holds names only, so the policy is found again by name; a name not in
                 // the list leaves the selection unchanged.
-                cbxSleepPolicy.SelectedItem = slpDM.Name;
+                cbxSleepPolicy.SelectedItem = slpDM.Name();
                 PopulateControls(slpDM);
                 _validDataEntry = true;
             }
@@ -94,7 +94,7 @@ namespace WinSleepMonitor
 
         internal void UpdateToolTipState()
         {
-            helpTip.Active = SessionLogger.CurrentSettings.contextHelpOn;
+            helpTip.Active = SessionLogger.CurrentSettings.ShowToolTips;
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace WinSleepMonitor
             cbxSleepPolicy.Items.Clear();
             foreach(PowerPlan sdm in sleepPolicyList)
             {
-                cbxSleepPolicy.Items.Add(sdm.Name);
+                cbxSleepPolicy.Items.Add(sdm.Name());
             }
         }
 
@@ -232,12 +232,12 @@ namespace WinSleepMonitor
             if (null != _selectedSP)
             {
                 // The protected policy is recognised only by its name matching this string.
-                if(_selectedSP.Name == StringTable.InUseSPM())
+                if(_selectedSP.Name() == StringTable.DefaultPowerPlanName())
                 {
                     DialogHelper.ShowWarning(this, StringTable.CannotDeleteSPM(), StringTable.WarningCaption());
                     return;
                 }
-                if(DialogHelper.Confirmation(this, StringTable.ConfirmDelSPM() + _selectedSP.Name + StringTable.WarningEnd()))
+                if(DialogHelper.Confirm(this, StringTable.ConfirmDelSPM() + _selectedSP.Name() + StringTable.WarningEnd()))
                 {
                     // Kept because ShowPolicy below replaces _selectedSP with the standard policy
                     // before the event is raised.
@@ -246,7 +246,7 @@ namespace WinSleepMonitor
                     PopulateCombo();
                     // The standard policy is shown after a delete; if the lookup returns null,
                     // nothing is shown and _selectedSP remains the deleted policy.
-                    ShowPolicy(MonitorSession.StandardSPM(sleepPolicyList));
+                    ShowPolicy(MonitorSession.FindDefaultPolicy(sleepPolicyList));
                     PanelChanged_Event(_sp, PolicyChangedEventArgs.PolicyChangeKind.Removed);
                 }
             }
@@ -256,13 +256,13 @@ namespace WinSleepMonitor
         {
             if (null != _selectedSP)
             {
-                if (_selectedSP.Name == StringTable.InUseSPM())
+                if (_selectedSP.Name() == StringTable.DefaultPowerPlanName())
                 {
                     DialogHelper.ShowWarning(this, StringTable.CannotRenameSPM(), StringTable.WarningCaption());
                     return;
                 }
                 RenameSleepPolicyDialog _dlg = new RenameSleepPolicyDialog();
-                _dlg.SetPPname(_selectedSP.Name);
+                _dlg.SetPPname(_selectedSP.Name());
                 if (_dlg.ShowDialog() == DialogResult.OK)
                 {
                     PowerPlan _sp;
@@ -277,7 +277,7 @@ namespace WinSleepMonitor
                     {
                         // A failed rename with a blank name gets its own message; any other
                         // failure is reported as a clash with an existing name.
-                        string msg = string.IsNullOrWhiteSpace(_dlg.GetPPName())? StringTable.EmptySPN() : StringTable.TargetSPM() + _selectedSP.Name + StringTable.AlreadyExists() + _dlg.GetPPName() + StringTable.QuoteEnd();
+                        string msg = string.IsNullOrWhiteSpace(_dlg.GetPPName())? StringTable.EmptySPN() : StringTable.TargetSPM() + _selectedSP.Name() + StringTable.AlreadyExists() + _dlg.GetPPName() + StringTable.QuoteEnd();
                         msg = msg + StringTable.UseDifferentName();
                         DialogHelper.ShowWarning(this, msg, StringTable.WarningCaption());
                     }

@@ -75,7 +75,7 @@ namespace WinSleepMonitor
 
             this.myClientManager = clientManager ;
             // The subscription made here is removed in FormClosing.
-            this.myClientManager.Monitor.MonitorChanged += this.Monitor_MonitorChanged;
+            this.myClientManager.Monitor.Subscribe(this.Monitor_MonitorChanged);
             
             this.UpdateConfigurationFromSource();
 
@@ -113,7 +113,7 @@ namespace WinSleepMonitor
                 this.Controls.Add( this.remoteEditStatusBar);                
                 this.Controls.Add( this.sleepScheduleSummaryTableLayoutPanel);                
 
-                DialogHelper.MaintainMinimumSize( this);
+                DialogHelper.ResumeDrawing( this);
                 this.ResumeLayout( true);
             }
 
@@ -127,12 +127,12 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         private void SetSubscriptionStatus()
         {
-            this.myClientManager.FormsConfiguration.OpenForms.Register(this);
+            this.myClientManager.GetSettings().SleepSchedulesWindow.Track(this);
         }
         //================================================================================================================================================
         internal void SetRegistered( bool afterLoad)
         {
-            this.myClientManager.FormsConfiguration.OpenForms.Register( this, afterLoad);
+            this.myClientManager.GetSettings().SleepSchedulesWindow.Track( this, afterLoad);
         }
         //================================================================================================================================================
         internal void UpdateRegistration( bool afterLoad)
@@ -155,13 +155,13 @@ namespace WinSleepMonitor
                 false);
 
             this.sleepScheduleSummaryTableLayoutPanel.RefreshLayout();
-            this.sleepScheduleSummaryTableLayoutPanel.AdjustHeight();
+            this.sleepScheduleSummaryTableLayoutPanel.ApplyColumnWidths();
 
-            RichTextHelper.FormatEditBox(
+            RichTextHelper.SetContent(
                 this.plainTextSleepPolicyTextBox,
                 StringTable.SleepScheduleXmlSample());
 
-            this.detailedViewCheckBox.Checked = myClientManager.FormsConfiguration.SleepSchedulesDetailedViewActive ;
+            this.detailedViewCheckBox.Checked = myClientManager.GetSettings().ShowSleepSchedulesHelp ;
             this.ApplyDetailedView( this.detailedViewCheckBox.Checked);
 
             //================================================================================================================================================
@@ -206,9 +206,9 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         internal void RefreshAll()
         {
-            this.panelToolTip.Active = SessionLogger.CurrentSettings.DisplayToolTips ;
+            this.panelToolTip.Active = SessionLogger.CurrentSettings.ShowToolTips ;
 
-            this.sleepScheduleSummaryTableLayoutPanel.UpdateDetails();
+            this.sleepScheduleSummaryTableLayoutPanel.RefreshControls();
             this.sleepSchedulesGridView.UpdateDetails();
             this.sleepScheduleSelector.ApplyActiveState();
             this.sleepPolicyPanel.UpdateToolTipState();
@@ -223,7 +223,7 @@ namespace WinSleepMonitor
         {
             // Handlers are detached on closing so the monitor and grids no longer call into a
             // closed form.
-            this.myClientManager.Monitor.MonitorChanged -= this.Monitor_MonitorChanged;
+            this.myClientManager.Monitor.Unsubscribe(this.Monitor_MonitorChanged);
             this.sleepSchedulesGridView.SelectedSleepScheduleChangedEvent -= SleepSchedulesGridView_SelectedSleepScheduleChangedEvent;
             this.sleepSchedulesGridView.SleepScheduleModifiedEvent -= SleepSchedulesGridView_SleepScheduleModifiedEvent;
 
@@ -252,7 +252,7 @@ namespace WinSleepMonitor
 
                 // The default plan is matched by name. If no plan has that name, defaultPowerPlan
                 // stays null when the schedules are built.
-                if (powerPlan.Name == StringTable.DefaultPowerPlanName())
+                if (powerPlan.Name() == StringTable.DefaultPowerPlanName())
                 {
                     defaultPowerPlan = powerPlan;
                 }
@@ -291,7 +291,7 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         private void SleepSchedulesGridView_SelectedSleepScheduleChangedEvent( object sender, GridSelectionArgs e)
         {
-            if (!this.myBusyFlag.IsSet())
+            if (!this.myBusyFlag.IsBusy())
             {
                 this.sleepScheduleSelector.LoadEntry(e.GetSchedule());
                 // With no selected schedule, the policy panel shows the default policy found among
@@ -309,11 +309,11 @@ namespace WinSleepMonitor
                 // UseDefault swaps in the default policy, while Edited and Selected take the
                 // event's policy. Any other kind leaves the policy as it was but still refreshes
                 // the row and the status.
-                if (e.GetChangeKind() == PolicyChangeKind.UseDefault)
+                if (e.GetChangeKind() == PolicyChangedEventArgs.PolicyChangeKind.Removed)
                 {
                     currentSchedule.SleepPolicy = MonitorSession.FindDefaultPolicy(this.myPowerPlans);
                 }
-                else if (e.GetChangeKind() == PolicyChangeKind.Edited || e.GetChangeKind() == PolicyChangeKind.Selected)
+                else if (e.GetChangeKind() == PolicyChangedEventArgs.PolicyChangeKind.Modified || e.GetChangeKind() == PolicyChangedEventArgs.PolicyChangeKind.Loaded)
                 {
                     currentSchedule.SleepPolicy = e.GetPolicy();
                 }
@@ -366,7 +366,7 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         internal void HandleRemoteResponse( PowerMonitor sender, MonitorEventArgs e)
         {
-            if (e.GetChangeKind() == ChangeKind.Subscription)
+            if (e.GetChangeKind() == MonitorEventArgs.ChangeKind.SchedulesChanged)
             {
                 if (e.OperationContinues())
                 {
@@ -452,7 +452,7 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         private void DetailedViewCheckBox_CheckedChanged( object sender, EventArgs e)
         {
-            this.myClientManager.FormsConfiguration.SleepSchedulesDetailedViewActive = this.detailedViewCheckBox.Checked;
+            this.myClientManager.GetSettings().ShowSleepSchedulesHelp = this.detailedViewCheckBox.Checked;
             this.ApplyDetailedView( this.detailedViewCheckBox.Checked);
 
             this.SetControlsVisibility( true);
@@ -581,7 +581,7 @@ namespace WinSleepMonitor
                     return ;
                 }
 
-                if (DialogHelper.ShowQuestion(this, StringTable.SleepScheduleDuplicateQuestion()))
+                if (DialogHelper.Confirm(this, StringTable.SleepScheduleDuplicateQuestion()))
                 {
                     MonitorSession.DuplicateItem<SleepPolicySchedule>( currentSchedule, this.mySchedules);
                     // The new copy is added to mySchedules by DuplicateItem, and the grid is then
@@ -612,9 +612,9 @@ namespace WinSleepMonitor
             {
                 // The busy flag stops the selection-changed handler from reloading the editors
                 // while RefreshView moves the selection to follow the moved row.
-                this.myBusyFlag.Set(true);
+                this.myBusyFlag.SetBusy(true);
                 this.sleepSchedulesGridView.RefreshView(moveUp);
-                this.myBusyFlag.Set(false);
+                this.myBusyFlag.SetBusy(false);
 
                 this.UpdateModificationState();
  
@@ -640,7 +640,7 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         private void AcceptButtonClick( object sender, EventArgs e)
         {            
-            this.myClientManager.AcceptChangesSentForRemoteUpdate( true);            
+            this.myClientManager.RequestUpdate( true);            
         }
         //================================================================================================================================================
         void RemoteApplyTimer_Tick(object sender, EventArgs e)
@@ -648,7 +648,7 @@ namespace WinSleepMonitor
             // Each tick asks the session to take in changes the remote side has applied. A
             // subscription response then arrives through HandleRemoteResponse and can move the
             // status away from Sent.
-            this.myClientManager.AcceptChangesSentForRemoteUpdate( false) ;
+            this.myClientManager.RequestUpdate( false) ;
 
             int remainingAttempts = --this.myRemoteApplyRemainingSeconds;
 

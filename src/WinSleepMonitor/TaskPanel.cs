@@ -1,3 +1,7 @@
+using App.Configuration;
+using Data;
+using Localization;
+
 namespace WinSleepMonitor
 {
     using App.Configuration;
@@ -40,7 +44,7 @@ namespace WinSleepMonitor
                 this.task = e.Task;
                 // Raised so the CheckedChanged handlers below skip writing back to the task and
                 // raising Changed while fields are filled from it.
-                this.busy.Set(true);
+                this.busy.SetBusy(true);
                 this.SetInputsEnabled(true);
                 this.enabledCheckBox.Checked = this.task.Enabled;
                 this.programTextBox.Text = this.task.Program;
@@ -48,7 +52,7 @@ namespace WinSleepMonitor
                 this.repeatCheckBox.Checked = this.task.Repeat;
                 // Needs a non-null task; only this branch has one.
                 this.RefreshTime();
-                this.busy.Set(false);
+                this.busy.SetBusy(false);
             }
             else
             {
@@ -100,7 +104,7 @@ namespace WinSleepMonitor
         private void enabledCheckBox_CheckedChanged(object e, EventArgs m)
         {
             // Only user edits on a loaded task reach the task and raise Changed.
-            if (!this.busy.IsSet() && this.task != null)
+            if (!this.busy.IsBusy() && this.task != null)
             {
                 this.task.Enabled = this.enabledCheckBox.Checked;
                 this.OnChanged();
@@ -109,7 +113,7 @@ namespace WinSleepMonitor
 
         private void repeatCheckBox_CheckedChanged(object e, EventArgs m)
         {
-            if (!this.busy.IsSet() && this.task != null)
+            if (!this.busy.IsBusy() && this.task != null)
             {
                 this.task.Repeat = this.repeatCheckBox.Checked;
                 this.OnChanged();

@@ -1266,7 +1266,7 @@ namespace WinSleepMonitor
 
         string ChartDataLockName
         {
-            get { return machine.Source.GetLockName(); }
+            get { return machine.Monitor.GetMonitorName(); }
         }
 
         protected override void Dispose(bool disposing)

@@ -40,7 +40,7 @@ namespace WinSleepMonitor
         {
             this.InitializeComponent();
             this.scheduleController = new ScheduleController(this.weekDaysListBox, this.monthDaysListBox, this.allDaysCheckBox, this.frequencyComboBox, this.busyFlag);
-            this.scheduleController.brb(new EventHandler<EventArgs>(this.OnControllerChanged));
+            this.scheduleController.AddRuleChanged(new EventHandler<EventArgs>(this.OnControllerChanged));
         }
 
         private void OnControllerChanged(object sender, EventArgs e)
@@ -48,13 +48,13 @@ namespace WinSleepMonitor
             this.NotifyScheduleChanged();
         }
 
-        internal void ApplyActiveState() => toolTip.Active = SessionLogger.CurrentSettings.bdd;
+        internal void ApplyActiveState() => toolTip.Active = SessionLogger.CurrentSettings.ShowToolTips;
         internal void LoadSnapshot(StayAwakeSchedule schedule)
         {
             // Suppresses change notifications while the controls are filled from the snapshot; it
             // is cleared again after the last control is set, so any handler firing before then
             // sees the flag raised.
-            this.busyFlag.bou(true);
+            this.busyFlag.SetBusy(true);
             // A schedule without a recurrence rule is treated like no schedule: every input is
             // disabled and reset to its minimum.
             if (schedule != null && schedule.RecurrenceRule != null)
@@ -62,25 +62,25 @@ namespace WinSleepMonitor
                 this.enabledCheckBox.Enabled = true;
                 this.enabledCheckBox.Checked = schedule.IsEnabled;
                 this.startTimePicker.Enabled = true;
-                this.startTimePicker.brr(schedule.WakeTime);
+                this.startTimePicker.SetTime(schedule.WakeTime);
                 this.endTimePicker.Enabled = true;
                 // The end picker is loaded from the schedule's Frequency, not from a separate end
                 // time.
-                this.endTimePicker.brr(schedule.Frequency);
-                this.scheduleController.brb(schedule.RecurrenceRule);
+                this.endTimePicker.SetTime(schedule.Frequency);
+                this.scheduleController.LoadRule(schedule.RecurrenceRule);
             }
             else
             {
                 this.enabledCheckBox.Enabled = false;
                 // Setting the value before disabling still raises ValueChanged, which the busy
                 // flag swallows.
-                this.startTimePicker.brr(startTimePicker.MinValue);
+                this.startTimePicker.SetTime(startTimePicker.MinValue);
                 this.startTimePicker.Enabled = false;
-                this.endTimePicker.brr(endTimePicker.MinValue);
+                this.endTimePicker.SetTime(endTimePicker.MinValue);
                 this.endTimePicker.Enabled = false;
-                this.scheduleController.brb((RecurrenceRule)null);
+                this.scheduleController.LoadRule((RecurrenceRule)null);
             }
-            this.busyFlag.bou(false);
+            this.busyFlag.SetBusy(false);
         }
 
         private void OnEnabledCheckedChanged(object sender, EventArgs e)
@@ -102,9 +102,9 @@ namespace WinSleepMonitor
         {
             // Skipped while a snapshot is loading so that changing the combo box programmatically
             // does not rebuild the day lists or report a change.
-            if (!this.busyFlag.bou())
+            if (!this.busyFlag.IsBusy())
             {
-                this.scheduleController.brh();
+                this.scheduleController.UpdateFromSelection();
                 this.NotifyScheduleChanged();
             }
         }
@@ -115,24 +115,24 @@ namespace WinSleepMonitor
         /// </summary>
         private void OnWeekDayItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (!this.busyFlag.bou())
+            if (!this.busyFlag.IsBusy())
             {
-                WeeklyRecurrence weekly = this.scheduleController.brb(sender, e);
+                WeeklyRecurrence weekly = this.scheduleController.HandleWeeklyCheck(sender, e);
                 this.RaiseScheduleChanged((RecurrenceRule)weekly);
             }
         }
 
         private void OnMonthDayItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (!this.busyFlag.bou())
+            if (!this.busyFlag.IsBusy())
             {
-                MonthlyRecurrence monthly = this.scheduleController.brc(sender, e);
+                MonthlyRecurrence monthly = this.scheduleController.HandleMonthlyCheck(sender, e);
                 this.RaiseScheduleChanged((RecurrenceRule)monthly);
             }
         }
 
-        internal TimeSpan GetStartTime() => startTimePicker.brs();
-        internal TimeSpan GetEndTime() => endTimePicker.brs();
+        internal TimeSpan GetStartTime() => startTimePicker.GetTime();
+        internal TimeSpan GetEndTime() => endTimePicker.GetTime();
 
         internal void AddScheduleChangedHandler(EventHandler<ScheduleChangedEventArgs> handler) =>
             scheduleChanged += handler;
@@ -142,7 +142,7 @@ namespace WinSleepMonitor
 
         private void RaiseScheduleChanged(ScheduleChangedEventArgs args)
         {
-            if (!this.busyFlag.bou())
+            if (!this.busyFlag.IsBusy())
             {
                 // Listeners receive a null sender; only the event args carry the schedule.
                 this.scheduleChanged?.Invoke(null, args);
@@ -161,7 +161,7 @@ namespace WinSleepMonitor
         /// </summary>
         private void NotifyScheduleChanged()
         {
-            this.RaiseScheduleChanged(this.scheduleController.brj());
+            this.RaiseScheduleChanged(this.scheduleController.BuildRule());
         }
 
         protected override void Dispose(bool disposing)

@@ -50,7 +50,7 @@ Icon=Icon.ExtractAssociatedIcon(Application.ExecutablePath);
 internal void BindSession(ClientViewForm pForm,MonitorSession pMan){
 mainForm=pForm;
 clientManager=pMan;
-clientManager.Monitor.AddStatusChanged(new EventHandler<MonitorEventArgs>(Monitor_StatusChanged));
+clientManager.Monitor.Subscribe(new EventHandler<MonitorEventArgs>(Monitor_StatusChanged));
 SetModWakeSchedules();
 taskPanel.Clock=pMan;
 }
@@ -61,7 +61,7 @@ taskPanel.Clock=pMan;
 private void UpdateLayout(bool pOnlyLayout){
 if(pOnlyLayout){
 SuspendLayout();
-DialogHelper.SnapshotVisState(this);
+DialogHelper.SuspendDrawing(this);
 Controls.Clear();
 if(btnShowWindowsTask.Checked){
 pnlEventTrace.Controls.Clear();
@@ -75,11 +75,11 @@ Controls.Add(pnlClient);
 Controls.Add(pnlButtons);
 Controls.Add(barResult);
 Controls.Add(grdMonitor);
-DialogHelper.RestoreVisState(this);
+DialogHelper.ResumeDrawing(this);
 ResumeLayout(true);
 }
 if(Controls.Contains(pnlEventTrace)){
-if(!DialogHelper.UpSizeVisible(this,pnlEventTrace)){
+if(!DialogHelper.CheckResizingOverflow(this,pnlEventTrace)){
 	// If the trace pane cannot be made visible, the client panel shrinks to its minimum to free
 	// room for it.
 	pnlClient.Height=pnlClient.MinimumSize.Height;
@@ -87,33 +87,33 @@ if(!DialogHelper.UpSizeVisible(this,pnlEventTrace)){
 }
 }
 private void SyncWindowState(){
-clientManager.GetSettings().WindowLayout.Sync(this);
+clientManager.GetSettings().WakeSchedulesWindow.Track(this);
 }
 private void SyncWindowState(bool pUpdate){
-clientManager.GetSettings().WindowLayout.Sync(this,pUpdate);
+clientManager.GetSettings().WakeSchedulesWindow.Track(this,pUpdate);
 }
 internal void ShowSettingsDialog(bool pUpdate){
 SyncWindowState(pUpdate);
 }
 private void WakeSchedulesForm_Load(object sender,EventArgs e){
 SyncWindowState();
-MainForm.ApplyFormSettings(this);
+MainForm.PositionForm(this);
 UpdateTitle();
 grdMonitor.BuildColumns();
 grdMonitor.AddItem(clientManager.Monitor,false);
 grdMonitor.RefreshLayout();
 grdMonitor.ApplyColumnWidths();
-RichTextHelper.SetText(rtbEventTrace,StringTable.EventTraceText());
-btnShowWindowsTask.Checked=clientManager.GetSettings().ShowEventTrace;
+RichTextHelper.SetContent(rtbEventTrace,StringTable.EventTraceText());
+btnShowWindowsTask.Checked=clientManager.GetSettings().ShowWakeSchedulesHelp;
 UpdateGUIEnabled(btnShowWindowsTask.Checked);
-taskPanel.AddChanged(new EventHandler<EventArgs>(taskPanel_Changed));
+taskPanel.Changed += new EventHandler<EventArgs>(taskPanel_Changed);
 wakeSchedulePanel.AddScheduleChangedHandler(new EventHandler<ScheduleChangedEventArgs>(wakeSchedulePanel_ScheduleChanged));
 grdMain.BindContext(clientManager);
-grdMain.add_ItemSelected(new EventHandler<WakeRecordEventArgs>(grdMain_ItemSelected));
-grdMain.add_ItemChanged(new EventHandler<WakeRecordEventArgs>(grdMain_ItemChanged));
+grdMain.ItemSelected += new EventHandler<WakeRecordEventArgs>(grdMain_ItemSelected);
+grdMain.ItemChanged += new EventHandler<WakeRecordEventArgs>(grdMain_ItemChanged);
 grdMain.LoadRecords(clientWakeSchedules,true);
-barResult.AddSendClicked(new EventHandler(barResult_SendClicked));
-barResult.AddUndoClicked(new EventHandler(barResult_UndoClicked));
+barResult.AcceptButtonClickEvent += new EventHandler(barResult_SendClicked);
+barResult.RejectButtonClickEvent += new EventHandler(barResult_UndoClicked);
 // The splitter keeps the buttons plus 25 px of trace above it and at least the client panel's 290
 // px minimum below.
 splitter.MinExtra=pnlButtons.Height+pnlEventTrace.MinimumSize.Height;
@@ -139,11 +139,11 @@ Text=StringTable.WakeSchedulesTitle()+clientManager.Monitor.GetDisplayName();
 private void WakeSchedulesForm_FormClosing(object sender,FormClosingEventArgs e){
 // Unsubscribing with a new delegate works because delegates to the same method on the same
 // instance compare equal.
-clientManager.Monitor.RemoveStatusChanged(new EventHandler<MonitorEventArgs>(Monitor_StatusChanged));
-grdMain.remove_ItemSelected(new EventHandler<WakeRecordEventArgs>(grdMain_ItemSelected));
-grdMain.remove_ItemChanged(new EventHandler<WakeRecordEventArgs>(grdMain_ItemChanged));
+clientManager.Monitor.Unsubscribe(new EventHandler<MonitorEventArgs>(Monitor_StatusChanged));
+grdMain.ItemSelected -= new EventHandler<WakeRecordEventArgs>(grdMain_ItemSelected);
+grdMain.ItemChanged -= new EventHandler<WakeRecordEventArgs>(grdMain_ItemChanged);
 wakeSchedulePanel.RemoveScheduleChangedHandler(new EventHandler<ScheduleChangedEventArgs>(wakeSchedulePanel_ScheduleChanged));
-taskPanel.RemoveChanged(new EventHandler<EventArgs>(taskPanel_Changed));
+taskPanel.Changed -= new EventHandler<EventArgs>(taskPanel_Changed);
 grdMonitor.SubscribeItems();
 ShowSettingsDialog(false);
 }
@@ -157,7 +157,7 @@ foreach(StayAwakeSchedule ws in clientManager.ModWakeSchedules) clientWakeSchedu
 /// Compares by hash, so order counts: a move alone marks the list as changed.
 /// </summary>
 private bool IsModWakeSchedulesModified(){
-return CollectionHelper.GetHash(clientWakeSchedules)!=CollectionHelper.GetHash(clientManager.ModWakeSchedules);
+return CollectionHelper.ComputeHash(clientWakeSchedules)!=CollectionHelper.ComputeHash(clientManager.ModWakeSchedules);
 }
 private void grdMain_ItemChanged(object sender,WakeRecordEventArgs e){
 UpdateGrdRowDisplayLists();
@@ -165,7 +165,7 @@ wakeSchedulePanel.LoadSnapshot(e.Record());
 taskPanel.LoadEntry(e.Record());
 }
 private void grdMain_ItemSelected(object sender,WakeRecordEventArgs e){
-if(!actMan.IsSuppressed()){
+if(!actMan.IsBusy()){
 wakeSchedulePanel.LoadSnapshot(e.Record());
 taskPanel.LoadEntry(e.Record());
 }
@@ -194,7 +194,7 @@ barResult.ModificationState=IsModWakeSchedulesModified() ? ModificationState.Uns
 private void Monitor_StatusChanged(object sender,MonitorEventArgs e){
 // Events that arrive during shutdown are dropped so no invoke is attempted on a closing form.
 if(!SessionLogger.IsShuttingDown){
-DialogHelper.SafeInvoke(this,new Action(()=>HandleServiceEvent(sender as PowerMonitor,e)));
+DialogHelper.InvokeOnUiThread(this,new Action(()=>HandleServiceEvent(sender as PowerMonitor,e)));
 }
 }
 internal void HandleServiceEvent(PowerMonitor pMonitor,MonitorEventArgs pArgs){
@@ -202,13 +202,13 @@ grdMonitor.UpdateItemStatus(pMonitor,pArgs);
 }
 internal void ProcessServiceResponse(PowerMonitor pMonitor,MonitorEventArgs pArgs){
 // Only schedule-change events are handled here; every other kind leaves the bar state untouched.
-if(pArgs.GetKind()==MonitorEventArgs.ChangeKind.SchedulesChanged){
+if(pArgs.GetChangeKind()==MonitorEventArgs.ChangeKind.SchedulesChanged){
 // The service sent a fresh list, so the working copy is replaced. The dirty flag is taken before
 // the replace, because after it the two lists always hash equal.
-if(pArgs.IsUpdate()){
+if(pArgs.OperationContinues()){
 	Guid selWakeScheduleGuid=Guid.Empty;
 	StayAwakeSchedule selWakeSchedule=grdMain.GetCurrentRecord();
-	if(selWakeSchedule!=null) selWakeScheduleGuid=selWakeSchedule.Guid;
+	if(selWakeSchedule!=null) selWakeScheduleGuid=selWakeSchedule.ScheduleId;
 	bool modified=IsModWakeSchedulesModified();
 	SetModWakeSchedules();
 	ModificationState state=barResult.ModificationState;
@@ -242,7 +242,7 @@ protected override void OnSizeChanged(EventArgs e){
 base.OnSizeChanged(e);UpdateLayout(false);
 }
 private void btnShowWindowsTask_CheckedChanged(object sender,EventArgs e){
-clientManager.GetSettings().ShowEventTrace=btnShowWindowsTask.Checked;
+clientManager.GetSettings().ShowWakeSchedulesHelp=btnShowWindowsTask.Checked;
 UpdateGUIEnabled(btnShowWindowsTask.Checked);
 UpdateLayout(true);
 btnShowWindowsTask.Focus();
@@ -266,14 +266,14 @@ private void pnlEventTrace_Resize(object sender,EventArgs e){
 rtbEventTrace.Invalidate();
 }
 private void btnMainWindow_Click(object sender,EventArgs e){
-MainForm.mainForm.Activate();
+MainForm.Current.Activate();
 }
 private void btnClientView_Click(object sender,EventArgs e){
 mainForm.Activate();
 }
 private void UndoChanges(){
 StayAwakeSchedule selWakeSchedule=grdMain.GetCurrentRecord();
-Guid selWakeScheduleGuid=selWakeSchedule!=null ? selWakeSchedule.Guid : System.Guid.Empty;
+Guid selWakeScheduleGuid=selWakeSchedule!=null ? selWakeSchedule.ScheduleId : System.Guid.Empty;
 SetModWakeSchedules();
 barResult.ModificationState=ModificationState.None;
 grdMain.LoadRecords(clientWakeSchedules,true);
@@ -323,12 +323,12 @@ private void btnMoveDown_Click(object sender,EventArgs e){
 private void MoveWakeSchedule(bool pMoveUp){
 	bool changed=false;
 	StayAwakeSchedule ws=grdMain.GetCurrentRecord();
-	if(ws!=null&&MonitorSession.MoveWakeSchedule(ws,clientWakeSchedules,pMoveUp)){
+	if(ws!=null&&MonitorSession.MoveItem(ws,clientWakeSchedules,pMoveUp)){
 	// Row selection events are suppressed while rows move, so the edit panels are not reloaded
 	// mid-move; the flag must be cleared again on every path.
-	actMan.SetIsSuppressed(true);
+	actMan.SetBusy(true);
 	grdMain.MoveRows(pMoveUp);
-	actMan.SetIsSuppressed(false);
+	actMan.SetBusy(false);
 	UpdateGrdRowDisplayLists();
 	changed=true;
 }if(!changed){

@@ -10,7 +10,7 @@ namespace App.Configuration
     {
         private BusyFlag busyFlag = new BusyFlag();
 
-        internal ScheduleOptions Options;
+        internal MonitorSession Options;
         public SchedulePanel() {
             InitializeComponent();
             scheduleController = new ScheduleController(weekDaysList, monthDaysList, allItemsCheckBox, modeComboBox, busyFlag);
