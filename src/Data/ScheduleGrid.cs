@@ -76,7 +76,7 @@ namespace Data {
             foreach (DataGridViewRow row in Rows) {
                 // Assumes every row Tag is a PowerMonitor. A null tag would throw here.
                 PowerMonitor rule = row.Tag as PowerMonitor;
-                rule.Unsubscribe(OnItemChanged);
+                rule.Unsubscribe(new EventHandler<EventArgs>(OnItemChanged));
             }
         }
 
@@ -236,7 +236,7 @@ namespace Data {
                 SelectRow(rowIndex);
 
             // register for property changes so summary gets updated
-            item.Subscribe(OnItemChanged);
+            item.Subscribe(new EventHandler<EventArgs>(OnItemChanged));
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace Data {
                         SelectRow(0);
 
                     }
-                    item.Unsubscribe(OnItemChanged);
+                    item.Unsubscribe(new EventHandler<EventArgs>(OnItemChanged));
 
                     break;
                 }

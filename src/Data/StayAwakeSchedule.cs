@@ -22,9 +22,11 @@ namespace Data {
         internal TimeSpan WakeTime;                                // time to wake
         internal TimeSpan Frequency = new TimeSpan(0, 0, 0);   // amount of time to stay awake for
         internal DateTime LastStayAwake = DateTime.MinValue;       // last time stay awake activiated
-        internal ScheduleTask Task = new ScheduleTask();               // task to run
+        private ScheduleTask task;
+        internal ScheduleTask Task { get { return task; } set { task = value; task.Schedule = this; } }               // task to run
         internal RecurrenceRule RecurrenceRule = new DailyRecurrence();                 // schedule when to wake
         internal StayAwakeSchedule(TimeSpan wakeTime) {
+            Task = new ScheduleTask();
             WakeTime = wakeTime;
         }
         /// <summary>
@@ -33,6 +35,7 @@ namespace Data {
         /// </summary>
         internal StayAwakeSchedule(string serialized) :
             base(serialized) {
+            Task = new ScheduleTask();
             // parse important info from serialized string
             string[] parts = serialized.Split(';');
             foreach (string part in parts) {

@@ -236,7 +236,6 @@ namespace WinSleepMonitor
             this.TxtSubnetMask.BeepOnError = true;
             this.TxtSubnetMask.HidePromptOnLeave = true;
             this.TxtSubnetMask.Location = new System.Drawing.Point(201, 44);
-            this.TxtSubnetMask.Mask = StringTable.cmd();
             this.TxtSubnetMask.Name = StringTable.cme();
             this.TxtSubnetMask.PromptChar = ' ';
             this.TxtSubnetMask.Size = new System.Drawing.Size(42, 20);
@@ -337,7 +336,6 @@ namespace WinSleepMonitor
             this.TxtIdleTime.BeepOnError = true;
             this.TxtIdleTime.HidePromptOnLeave = true;
             this.TxtIdleTime.Location = new System.Drawing.Point(352, 44);
-            this.TxtIdleTime.Mask = StringTable.cmd();
             this.TxtIdleTime.Name = StringTable.cmw();
             this.TxtIdleTime.PromptChar = ' ';
             this.TxtIdleTime.Size = new System.Drawing.Size(42, 20);
@@ -365,8 +363,6 @@ namespace WinSleepMonitor
             this.TimFrom.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TimFrom.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.TimFrom.Location = new System.Drawing.Point(100, 71);
-            this.TimFrom.MaxValue = System.TimeSpan.Parse(StringTable.cnb());
-            this.TimFrom.MinValue = System.TimeSpan.Parse(StringTable.cnc());
             this.TimFrom.Name = StringTable.cnd();
             this.TimFrom.ShowUpDown = true;
             this.TimFrom.Size = new System.Drawing.Size(68, 20);

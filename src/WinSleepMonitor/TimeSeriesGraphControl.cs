@@ -225,9 +225,9 @@ namespace WinSleepMonitor
                 AddSeries(StringTable.SeriesStayAwakePolicyProgram());
             }
 
-            if (IsDeviceVisible(StringTable.PowerState()))
+            if (IsDeviceVisible(StringTable.SeriesStayAwakePolicy()))
             {
-                AddSeries(StringTable.PowerState());
+                AddSeries(StringTable.SeriesStayAwakePolicy());
             }
 
             AdjustPlotArea();
@@ -1107,7 +1107,7 @@ namespace WinSleepMonitor
                 defaultIssuesCheckBox.Checked = false;
                 defaultCustomCheckbox.Checked = false;
 
-                foreach (int index in policiesCheckedListBox.CheckedIndices) // remove any checks
+                foreach (int index in new System.Collections.ArrayList(policiesCheckedListBox.CheckedIndices)) // remove any checks
                     policiesCheckedListBox.SetItemChecked(index, false);
 
                 defaultCustomCheckbox.Checked = false;

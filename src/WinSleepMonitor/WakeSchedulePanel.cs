@@ -256,8 +256,6 @@ namespace WinSleepMonitor
             this.endTimePicker.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.endTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.endTimePicker.Location = new System.Drawing.Point(104, 48);
-            this.endTimePicker.MaxValue = System.TimeSpan.Parse(StringTable.cnb());
-            this.endTimePicker.MinValue = System.TimeSpan.Parse(StringTable.dtb());
             this.endTimePicker.Name = StringTable.eal();
             this.endTimePicker.ShowUpDown = true;
             this.endTimePicker.Size = new System.Drawing.Size(55, 20);
@@ -326,8 +324,6 @@ namespace WinSleepMonitor
             this.startTimePicker.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.startTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.startTimePicker.Location = new System.Drawing.Point(104, 20);
-            this.startTimePicker.MaxValue = System.TimeSpan.Parse(StringTable.cnb());
-            this.startTimePicker.MinValue = System.TimeSpan.Parse(StringTable.dtb());
             this.startTimePicker.Name = StringTable.eao();
             this.startTimePicker.ShowUpDown = true;
             this.startTimePicker.Size = new System.Drawing.Size(55, 20);

@@ -1,0 +1,80 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace App.Configuration
+{
+    /// <summary>
+    /// A window's size, place, maximised state and whether it was open, kept between runs. Its
+    /// text form is those values joined by ','.
+    /// </summary>
+    class WindowGeometry
+    {
+        private const char Separator = ',';
+
+        private Size size;
+        private Point location;
+        private bool maximized;
+        internal bool bcs;
+
+        internal WindowGeometry(Size size, Point location, bool open)
+        {
+            this.size = size;
+            this.location = location;
+            bcs = open;
+        }
+
+        internal WindowGeometry(WindowGeometry other)
+        {
+            size = other.size;
+            location = other.location;
+            maximized = other.maximized;
+            bcs = other.bcs;
+        }
+
+        internal WindowGeometry(string serialized)
+        {
+            string[] values = serialized.Split(Separator);
+            size = new Size(int.Parse(values[0]), int.Parse(values[1]));
+            location = new Point(int.Parse(values[2]), int.Parse(values[3]));
+            maximized = bool.Parse(values[4]);
+            bcs = bool.Parse(values[5]);
+        }
+
+        internal string bcx()
+        {
+            return size.Width.ToString() + Separator + size.Height + Separator +
+                location.X + Separator + location.Y + Separator + maximized + Separator + bcs;
+        }
+
+        /// <summary>
+        /// Applies the stored place to the form, moved inside the working area of the screen
+        /// nearest to it.
+        /// </summary>
+        internal void Track(Form form)
+        {
+            Rectangle area = Screen.GetWorkingArea(new Rectangle(location, size));
+            int x = Math.Max(area.Left, Math.Min(location.X, area.Right - size.Width));
+            int y = Math.Max(area.Top, Math.Min(location.Y, area.Bottom - size.Height));
+
+            form.StartPosition = FormStartPosition.Manual;
+            form.Size = size;
+            form.Location = new Point(x, y);
+            if (maximized)
+                form.WindowState = FormWindowState.Maximized;
+        }
+
+        /// <summary>
+        /// Stores the form's place (its normal bounds when it is maximised or minimised) and the
+        /// open flag.
+        /// </summary>
+        internal void Track(Form form, bool open)
+        {
+            Rectangle bounds = form.WindowState == FormWindowState.Normal ? form.Bounds : form.RestoreBounds;
+            size = bounds.Size;
+            location = bounds.Location;
+            maximized = form.WindowState == FormWindowState.Maximized;
+            bcs = open;
+        }
+    }
+}

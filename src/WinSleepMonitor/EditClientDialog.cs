@@ -1,0 +1,91 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using App.Configuration;
+using Localization;
+
+namespace WinSleepMonitor
+{
+    /// <summary>
+    /// Edits one client's settings in place (friendly name, free text, idle threshold, poll
+    /// interval, enabled). ahl must be set before the dialog is shown; OK applies only values that
+    /// pass AddClientDialog's checks.
+    /// </summary>
+    internal class EditClientDialog : Form
+    {
+        private readonly TextBox nameBox = new TextBox();
+        private readonly TextBox textBox = new TextBox();
+        private readonly TextBox idleBox = new TextBox();
+        private readonly TimePicker intervalPicker = new TimePicker();
+        private readonly CheckBox enabledBox = new CheckBox();
+
+        internal PowerMonitor ahl { get; set; }
+
+        internal EditClientDialog()
+        {
+            Button okButton = new Button { Text = StringTable.cll(), Location = new Point(172, 118), Size = new Size(75, 23) };
+            Button cancelButton = new Button { Text = StringTable.chu(), DialogResult = DialogResult.Cancel, Location = new Point(257, 118), Size = new Size(75, 23) };
+            okButton.Click += OkButton_Click;
+            AddRow(StringTable.cml(), nameBox, 12);
+            AddRow(StringTable.cmr(), textBox, 38);
+            AddRow(StringTable.cmv(), idleBox, 64);
+            AddRow(StringTable.cmp(), intervalPicker, 90);
+            intervalPicker.Format = DateTimePickerFormat.Time;
+            intervalPicker.ShowUpDown = true;
+            enabledBox.Text = StringTable.cln();
+            enabledBox.Location = new Point(12, 120);
+            enabledBox.AutoSize = true;
+            Text = StringTable.cug();
+            ClientSize = new Size(344, 153);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            AcceptButton = okButton;
+            CancelButton = cancelButton;
+            Controls.Add(enabledBox);
+            Controls.Add(okButton);
+            Controls.Add(cancelButton);
+        }
+
+        private void AddRow(string caption, Control editor, int top)
+        {
+            Controls.Add(new Label { Text = caption, Location = new Point(12, top + 3), Size = new Size(130, 13) });
+            editor.Location = new Point(150, top);
+            editor.Size = new Size(182, 20);
+            Controls.Add(editor);
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            nameBox.Text = ahl.GetDisplayName();
+            textBox.Text = ahl.aoo;
+            idleBox.Text = ahl.aot.ToString();
+            intervalPicker.SetTime(ahl.apt());
+            enabledBox.Checked = ahl.apz();
+        }
+
+        private void OkButton_Click(object sender, EventArgs e)
+        {
+            int idle;
+            if (!int.TryParse(idleBox.Text, out idle) || !PowerMonitor.apk(idle))
+            {
+                DialogHelper.ShowWarning(this, StringTable.clf(), StringTable.clj());
+                return;
+            }
+            if (!PowerMonitor.api(intervalPicker.GetTime()))
+            {
+                DialogHelper.ShowWarning(this, StringTable.clg(), StringTable.clj());
+                return;
+            }
+            ahl.api(nameBox.Text);
+            ahl.aoo = textBox.Text;
+            ahl.aot = idle;
+            ahl.apj(intervalPicker.GetTime());
+            ahl.api(enabledBox.Checked);
+            DialogResult = DialogResult.OK;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+namespace WinSleepMonitor
+{
+    /// <summary>
+    /// Enables or disables a whole window, for example while the system suspends or resumes.
+    /// </summary>
+    internal static class FormEnabler
+    {
+        internal static void bpu(Form form, bool enabled)
+        {
+            if (!form.IsDisposed)
+            {
+                form.Enabled = enabled;
+            }
+        }
+    }
+}

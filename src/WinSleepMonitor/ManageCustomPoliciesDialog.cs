@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using App.Configuration;
+using Localization;
+
+namespace WinSleepMonitor
+{
+    /// <summary>
+    /// Chooses which of a session's named policies the graph offers: a ticked policy is offered, an
+    /// unticked one goes on the excluded series list and off the visible one. The lists are written
+    /// on OK only.
+    /// </summary>
+    internal class ManageCustomPoliciesDialog : Form
+    {
+        private readonly CheckedListBox policyList = new CheckedListBox();
+        private MonitorSession policies;
+
+        internal ManageCustomPoliciesDialog()
+        {
+            Button okButton = new Button { Text = StringTable.cll(), DialogResult = DialogResult.OK, Location = new Point(112, 206), Size = new Size(75, 23) };
+            Button cancelButton = new Button { Text = StringTable.chu(), DialogResult = DialogResult.Cancel, Location = new Point(197, 206), Size = new Size(75, 23) };
+            okButton.Click += new EventHandler(OnAccept);
+            policyList.Location = new Point(12, 12);
+            policyList.Size = new Size(260, 184);
+            policyList.IntegralHeight = false;
+            policyList.CheckOnClick = true;
+            policyList.Sorted = true;
+            Text = StringTable.AddPoliciesButtonText();
+            ClientSize = new Size(284, 241);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            AcceptButton = okButton;
+            CancelButton = cancelButton;
+            Controls.Add(policyList);
+            Controls.Add(okButton);
+            Controls.Add(cancelButton);
+        }
+
+        /// <summary>
+        /// The session whose named (non-device) policies are listed, ticked unless excluded.
+        /// </summary>
+        internal MonitorSession Policies
+        {
+            get { return policies; }
+            set
+            {
+                policies = value;
+                List<string> excluded = policies.GetSettings().GraphSeriesExcluded();
+                policyList.Items.Clear();
+                foreach (string policy in policies.PolicySpans.Keys)
+                {
+                    if (!MonitorSession.IsDeviceAPolicy(policy))
+                    {
+                        policyList.Items.Add(policy, !excluded.Contains(StringTable.GraphSeriesKeySuffix() + policy));
+                    }
+                }
+            }
+        }
+
+        private void OnAccept(object sender, EventArgs e)
+        {
+            ProgramSettings settings = policies.GetSettings();
+            List<string> excluded = settings.GraphSeriesExcluded();
+            List<string> visible = settings.GraphSeriesVisible();
+            for (int index = 0; index < policyList.Items.Count; index++)
+            {
+                string seriesKey = StringTable.GraphSeriesKeySuffix() + policyList.Items[index];
+                excluded.Remove(seriesKey);
+                if (!policyList.GetItemChecked(index))
+                {
+                    excluded.Add(seriesKey);
+                    visible.Remove(seriesKey);
+                }
+            }
+            settings.GraphSeriesExcluded(excluded);
+            settings.GraphSeriesVisible(visible);
+        }
+    }
+}

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace WinSleepMonitor
+{
+    /// <summary>
+    /// Read-only name/value grid of a client's system information, filled from two parts: the
+    /// rows of qo come first, then the rows of qp.
+    /// </summary>
+    internal class SystemInfoGridView : DataGridView
+    {
+        private List<KeyValuePair<string, string>> firstPart = new List<KeyValuePair<string, string>>();
+        private List<KeyValuePair<string, string>> secondPart = new List<KeyValuePair<string, string>>();
+
+        /// <summary>
+        /// Sets up the name and value columns, with no rows.
+        /// </summary>
+        internal void qp()
+        {
+            ReadOnly = true;
+            ColumnHeadersVisible = false;
+            Columns.Clear();
+            Columns.Add(new DataGridViewTextBoxColumn { AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells, SortMode = DataGridViewColumnSortMode.NotSortable });
+            Columns.Add(new DataGridViewTextBoxColumn { AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill, SortMode = DataGridViewColumnSortMode.NotSortable });
+        }
+
+        internal void qo(List<KeyValuePair<string, string>> rows)
+        {
+            firstPart = rows ?? new List<KeyValuePair<string, string>>();
+            Fill();
+        }
+
+        internal void qp(List<KeyValuePair<string, string>> rows)
+        {
+            secondPart = rows ?? new List<KeyValuePair<string, string>>();
+            Fill();
+        }
+
+        private void Fill()
+        {
+            if (Columns.Count < 2)
+            {
+                qp();
+            }
+            Rows.Clear();
+            foreach (KeyValuePair<string, string> pair in firstPart)
+            {
+                Rows.Add(pair.Key, pair.Value);
+            }
+            foreach (KeyValuePair<string, string> pair in secondPart)
+            {
+                Rows.Add(pair.Key, pair.Value);
+            }
+        }
+    }
+}

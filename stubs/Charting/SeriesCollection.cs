@@ -1,0 +1,37 @@
+// Stands in for the framework's System.Windows.Forms.DataVisualization.Charting, which is empty under Mono.
+using System.Collections.ObjectModel;
+
+namespace System.Windows.Forms.DataVisualization.Charting
+{
+    /// <summary>The series of a chart, found by name.</summary>
+    public class SeriesCollection : Collection<Series>
+    {
+        /// <summary>Adds a new series; a name already present throws, as in the framework.</summary>
+        public Series Add(string name)
+        {
+            if (FindByName(name) != null) throw new ArgumentException(name);
+            Series series = new Series(name);
+            Add(series);
+            return series;
+        }
+
+        public Series FindByName(string name)
+        {
+            foreach (Series series in this)
+            {
+                if (series.Name == name) return series;
+            }
+            return null;
+        }
+
+        public Series this[string name]
+        {
+            get
+            {
+                Series series = FindByName(name);
+                if (series == null) throw new ArgumentException(name);
+                return series;
+            }
+        }
+    }
+}
