@@ -13,4 +13,4 @@ if [ -z "${DISPLAY:-}" ]; then
   trap 'kill $xvfb 2>/dev/null || true' EXIT
   sleep 1
 fi
-mono "$runner" tests/WinSleepMonitor.Tests/bin/Debug/net48/WinSleepMonitor.Tests.dll -noappdomain "$@"
+mono "$runner" tests/WinSleepMonitor.Tests/bin/Debug/net48/WinSleepMonitor.Tests.dll -noappdomain -noshadow -parallel none "$@"

@@ -24,18 +24,19 @@ namespace WinSleepMonitor
         }
 
         /// <summary>
-        /// The short form counts whole hours ("26:05:00"); the long form puts days in front
-        /// ("1.02:05:00"). A negative span gets a leading minus sign.
+        /// The short form counts whole hours ("26:05:00"); the long form puts any days in front
+        /// ("1.02:05:00"). Fractions of a second are dropped; a negative span gets a minus sign.
         /// </summary>
         internal static string aux(TimeSpan duration, bool shortForm)
         {
             string sign = duration < TimeSpan.Zero ? "-" : string.Empty;
             TimeSpan d = duration.Duration();
+            d = new TimeSpan(d.Ticks - d.Ticks % TimeSpan.TicksPerSecond);
             if (shortForm)
             {
                 return sign + ((long)d.TotalHours).ToString() + ":" + d.Minutes.ToString("00") + ":" + d.Seconds.ToString("00");
             }
-            return sign + d.ToString(@"d\.hh\:mm\:ss");
+            return sign + d.ToString("c");
         }
     }
 }

@@ -46,8 +46,9 @@ namespace WinSleepMonitor
             Rows.Clear();
             foreach (ActivityEntry entry in entries)
             {
-                int index = Rows.Add(entry.Time(), entry.GetPowerState().ToString(), entry.Text);
-                Rows[index].Tag = entry;
+                DataGridViewRow row = new DataGridViewRow { Tag = entry };
+                row.CreateCells(this, entry.Time(), entry.GetPowerState().ToString(), entry.Text);
+                Rows.Add(row);
             }
         }
 

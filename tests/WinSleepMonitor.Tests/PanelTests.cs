@@ -8,6 +8,10 @@ using Data;
 using Localization;
 using Xunit;
 
+// Mono's WinForms shares Application.OpenForms across threads, so the modal-box answering timers
+// of tests running in parallel would answer each other's boxes.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WinSleepMonitor.Tests
 {
     /// <summary>
@@ -38,7 +42,8 @@ namespace WinSleepMonitor.Tests
 
         /// <summary>
         /// Clicks the button; a rename dialog that opens gets renameTo and OK, any other modal
-        /// box (confirmation or warning) is counted and answered Yes.
+        /// box (confirmation or warning) is counted and answered Yes. Boxes of other threads'
+        /// tests are left alone.
         /// </summary>
         private void Click(Control owner, string button)
         {
@@ -48,7 +53,7 @@ namespace WinSleepMonitor.Tests
                 {
                     foreach (Form open in Application.OpenForms)
                     {
-                        if (open != host && open.Modal && answered.Add(open))
+                        if (open != host && open.Modal && !open.InvokeRequired && answered.Add(open))
                         {
                             if (open is RenameSleepPolicyDialog)
                             {
@@ -123,12 +128,12 @@ namespace WinSleepMonitor.Tests
 
             Field<ComboBox>(panel, "modeComboBox").SelectedIndex = 1;
             Field<CheckedListBox>(panel, "weekDaysList").SetItemChecked((int)DayOfWeek.Tuesday, true);
-            Assert.Equal(new[] { DayOfWeek.Tuesday }, Assert.IsType<WeeklyRecurrence>(last.GetRule()).Days);
+            Assert.Equal(new List<DayOfWeek> { DayOfWeek.Tuesday }, Assert.IsType<WeeklyRecurrence>(last.GetRule()).Days);
 
             SetTime(Field<DateTimePicker>(panel, "startTimePicker"), new TimeSpan(23, 30, 0));
             Field<CheckBox>(panel, "wakeAtEndCheckBox").Checked = true;
 
-            Assert.Equal(new[] { DayOfWeek.Tuesday }, Assert.IsType<WeeklyRecurrence>(last.GetRule()).Days);
+            Assert.Equal(new List<DayOfWeek> { DayOfWeek.Tuesday }, Assert.IsType<WeeklyRecurrence>(last.GetRule()).Days);
             Assert.Equal(new TimeSpan(23, 30, 0), last.GetStartTime());
             Assert.Equal(new TimeSpan(6, 0, 0), last.GetEndTime());
             Assert.True(last.IsOvernight());
@@ -148,7 +153,7 @@ namespace WinSleepMonitor.Tests
             Field<CheckedListBox>(panel, "monthDaysListBox").SetItemChecked(14, true);
             SetTime(Field<DateTimePicker>(panel, "endTimePicker"), new TimeSpan(1, 30, 0));
 
-            Assert.Equal(new[] { 15 }, Assert.IsType<MonthlyRecurrence>(last.GetEntry()).Days);
+            Assert.Equal(new List<int> { 15 }, Assert.IsType<MonthlyRecurrence>(last.GetEntry()).Days);
             Assert.Equal(new TimeSpan(7, 0, 0), last.GetStartTime());
             Assert.Equal(new TimeSpan(1, 30, 0), last.GetEndTime());
             Assert.True(last.GetEnabled());
