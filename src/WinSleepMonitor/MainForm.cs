@@ -80,10 +80,12 @@ namespace WinSleepMonitor
             SessionLogger.IsShuttingDown = true;
             SystemEvents.PowerModeChanged -= OnPowerModeChanged;
             SystemEvents.SessionEnding -= OnSessionEnding;
-            foreach (ClientViewForm view in new List<ClientViewForm>(clientViews.Values))
-            {
-                view.Close();
-            }
+            // The open views and their windows are saved as open, so the next start brings them
+            // back; closing them afterwards changes nothing on disk.
+            List<ClientViewForm> views = new List<ClientViewForm>(clientViews.Values);
+            views.ForEach(view => view.SetSuspended(true));
+            SessionLogger.Persist();
+            views.ForEach(view => view.Close());
 
             foreach (PowerMonitor monitor in SessionLogger.Entries)
             {
@@ -91,7 +93,6 @@ namespace WinSleepMonitor
             }
 
             scheduleGrid.SubscribeItems();
-            SessionLogger.Persist();
         }
 
         // Open the view of one client, or bring it back when it is already open.

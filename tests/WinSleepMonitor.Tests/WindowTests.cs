@@ -47,7 +47,10 @@ namespace WinSleepMonitor.Tests
         {
             try
             {
-                mainForm.Close();
+                if (!mainForm.IsDisposed)
+                {
+                    mainForm.Close();
+                }
             }
             finally
             {
@@ -177,6 +180,20 @@ namespace WinSleepMonitor.Tests
             Series states = chart.Series.FindByName(StringTable.PowerState());
             Assert.Equal(Session.Activities.Select(a => new DateTime(a.Time().Ticks - a.Time().Ticks % TimeSpan.TicksPerSecond)),
                 states.Points.Select(p => DateTime.FromOADate(p.XValue).Date + DateTime.FromOADate(p.YValues[0]).TimeOfDay));
+        }
+
+        [Fact]
+        public void TheWindowsOpenAtCloseAreOpenAgainAfterTheNextStart()
+        {
+            Field<Button>(view, "sleepJournalButton").PerformClick();
+            mainForm.Close();
+
+            SessionLogger.Load();
+            PowerMonitor loaded = SessionLogger.Entries.Single();
+            loaded.api(false);
+            Assert.True(loaded.Settings.ClientViewWindow.bcs);
+            Assert.True(loaded.Settings.SleepJournalWindow.bcs);
+            Assert.False(loaded.Settings.WakeSchedulesWindow.bcs);
         }
     }
 }
