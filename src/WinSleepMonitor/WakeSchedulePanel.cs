@@ -18,7 +18,7 @@ namespace WinSleepMonitor
 
         private BusyFlag busyFlag = new BusyFlag();
 
-        private event EventHandler<ScheduleChangedEventArgs> scheduleChanged;
+        private event EventHandler<ScheduleChangedArgs> scheduleChanged;
 
         private System.ComponentModel.IContainer components;
 
@@ -134,13 +134,13 @@ namespace WinSleepMonitor
         internal TimeSpan GetStartTime() => startTimePicker.GetTime();
         internal TimeSpan GetEndTime() => endTimePicker.GetTime();
 
-        internal void AddScheduleChangedHandler(EventHandler<ScheduleChangedEventArgs> handler) =>
+        internal void AddScheduleChangedHandler(EventHandler<ScheduleChangedArgs> handler) =>
             scheduleChanged += handler;
 
-        internal void RemoveScheduleChangedHandler(EventHandler<ScheduleChangedEventArgs> handler) =>
+        internal void RemoveScheduleChangedHandler(EventHandler<ScheduleChangedArgs> handler) =>
             scheduleChanged -= handler;
 
-        private void RaiseScheduleChanged(ScheduleChangedEventArgs args)
+        private void RaiseScheduleChanged(ScheduleChangedArgs args)
         {
             if (!this.busyFlag.IsBusy())
             {
@@ -153,7 +153,7 @@ namespace WinSleepMonitor
         {
             // Reads the current pickers and switch each time, so the event always reflects all
             // inputs together with the given rule.
-            this.RaiseScheduleChanged(new ScheduleChangedEventArgs(this.GetStartTime(), this.GetEndTime(), rule, this.enabledCheckBox.Checked));
+            this.RaiseScheduleChanged(new ScheduleChangedArgs(this.GetStartTime(), this.GetEndTime(), false, rule, this.enabledCheckBox.Checked));
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ RichTextHelper.SetContent(rtbEventTrace,StringTable.EventTraceText());
 btnShowWindowsTask.Checked=clientManager.GetSettings().ShowWakeSchedulesHelp;
 UpdateGUIEnabled(btnShowWindowsTask.Checked);
 taskPanel.Changed += new EventHandler<EventArgs>(taskPanel_Changed);
-wakeSchedulePanel.AddScheduleChangedHandler(new EventHandler<ScheduleChangedEventArgs>(wakeSchedulePanel_ScheduleChanged));
+wakeSchedulePanel.AddScheduleChangedHandler(new EventHandler<ScheduleChangedArgs>(wakeSchedulePanel_ScheduleChanged));
 grdMain.BindContext(clientManager);
 grdMain.ItemSelected += new EventHandler<WakeRecordEventArgs>(grdMain_ItemSelected);
 grdMain.ItemChanged += new EventHandler<WakeRecordEventArgs>(grdMain_ItemChanged);
@@ -142,7 +142,7 @@ private void WakeSchedulesForm_FormClosing(object sender,FormClosingEventArgs e)
 clientManager.Monitor.Unsubscribe(new EventHandler<MonitorEventArgs>(Monitor_StatusChanged));
 grdMain.ItemSelected -= new EventHandler<WakeRecordEventArgs>(grdMain_ItemSelected);
 grdMain.ItemChanged -= new EventHandler<WakeRecordEventArgs>(grdMain_ItemChanged);
-wakeSchedulePanel.RemoveScheduleChangedHandler(new EventHandler<ScheduleChangedEventArgs>(wakeSchedulePanel_ScheduleChanged));
+wakeSchedulePanel.RemoveScheduleChangedHandler(new EventHandler<ScheduleChangedArgs>(wakeSchedulePanel_ScheduleChanged));
 taskPanel.Changed -= new EventHandler<EventArgs>(taskPanel_Changed);
 grdMonitor.SubscribeItems();
 ShowSettingsDialog(false);
@@ -174,13 +174,13 @@ private void taskPanel_Changed(object sender,EventArgs e){
 grdMain.RefreshCurrentRow();
 UpdateGrdRowDisplayLists();
 }
-private void wakeSchedulePanel_ScheduleChanged(object sender,ScheduleChangedEventArgs e){
+private void wakeSchedulePanel_ScheduleChanged(object sender,ScheduleChangedArgs e){
 StayAwakeSchedule ws=grdMain.GetCurrentRecord();
 // Edits from the schedule panel are written straight into the working copy's current record; with
 // no current row the change is dropped.
 if(ws!=null){
-ws.IsEnabled=e.GetEnabled();
-ws.RecurrenceRule=e.GetEntry();
+ws.IsEnabled=e.IsEnabled();
+ws.RecurrenceRule=e.GetRule();
 ws.WakeTime=e.GetStartTime();
 ws.Frequency=e.GetEndTime();
 grdMain.RefreshCurrentRow();

@@ -146,17 +146,17 @@ namespace WinSleepMonitor.Tests
             WakeSchedulePanel panel = new WakeSchedulePanel();
             host.Controls.Add(panel);
             panel.LoadSnapshot(new StayAwakeSchedule(new TimeSpan(7, 0, 0)) { IsEnabled = true });
-            ScheduleChangedEventArgs last = null;
+            ScheduleChangedArgs last = null;
             panel.AddScheduleChangedHandler((s, e) => last = e);
 
             Field<ComboBox>(panel, "frequencyComboBox").SelectedIndex = 2;
             Field<CheckedListBox>(panel, "monthDaysListBox").SetItemChecked(14, true);
             SetTime(Field<DateTimePicker>(panel, "endTimePicker"), new TimeSpan(1, 30, 0));
 
-            Assert.Equal(new List<int> { 15 }, Assert.IsType<MonthlyRecurrence>(last.GetEntry()).Days);
+            Assert.Equal(new List<int> { 15 }, Assert.IsType<MonthlyRecurrence>(last.GetRule()).Days);
             Assert.Equal(new TimeSpan(7, 0, 0), last.GetStartTime());
             Assert.Equal(new TimeSpan(1, 30, 0), last.GetEndTime());
-            Assert.True(last.GetEnabled());
+            Assert.True(last.IsEnabled());
         }
 
         [Fact]
@@ -165,16 +165,16 @@ namespace WinSleepMonitor.Tests
             WakeSchedulePanel panel = new WakeSchedulePanel();
             host.Controls.Add(panel);
             panel.LoadSnapshot(new StayAwakeSchedule(new TimeSpan(7, 0, 0)) { RecurrenceRule = new WeeklyRecurrence() });
-            List<ScheduleChangedEventArgs> changes = new List<ScheduleChangedEventArgs>();
+            List<ScheduleChangedArgs> changes = new List<ScheduleChangedArgs>();
             panel.AddScheduleChangedHandler((s, e) => changes.Add(e));
             CheckBox all = Field<CheckBox>(panel, "allDaysCheckBox");
 
             UserClick(all);
-            Assert.Equal(7, Assert.IsType<WeeklyRecurrence>(Assert.Single(changes).GetEntry()).Days.Count);
+            Assert.Equal(7, Assert.IsType<WeeklyRecurrence>(Assert.Single(changes).GetRule()).Days.Count);
             Assert.Equal(CheckState.Checked, all.CheckState);
 
             UserClick(all);
-            Assert.Empty(Assert.IsType<WeeklyRecurrence>(changes[1].GetEntry()).Days);
+            Assert.Empty(Assert.IsType<WeeklyRecurrence>(changes[1].GetRule()).Days);
             Assert.Equal(CheckState.Unchecked, all.CheckState);
         }
     }
