@@ -90,7 +90,7 @@ namespace SleepAgent
                 pause = null;
         }
 
-        static string Format(DateTime time)
+        internal static string Format(DateTime time)
         {
             return time == DateTime.MinValue ? "-" : time.ToString(TimeFormat, CultureInfo.InvariantCulture);
         }
@@ -132,21 +132,17 @@ namespace SleepAgent
 
         internal List<string> SystemInfo()
         {
-            lock (sync)
+            return new List<string>
             {
-                ApplyTime(DateTime.Now);
-                return new List<string>
-                {
-                    "1\tMachineName\t" + Environment.MachineName,
-                    "1\tOSVersion\t" + Environment.OSVersion,
-                    "1\tProcessorCount\t" + Environment.ProcessorCount,
-                    "1\tIs64BitOperatingSystem\t" + Environment.Is64BitOperatingSystem,
-                    "2\tUserName\t" + Environment.UserName,
-                    "2\tVersion\t" + Environment.Version,
-                    "2\tWorkingSet\t" + Environment.WorkingSet,
-                    "2\tCurrentDirectory\t" + Environment.CurrentDirectory,
-                };
-            }
+                "1\tMachineName\t" + Environment.MachineName,
+                "1\tOSVersion\t" + Environment.OSVersion,
+                "1\tProcessorCount\t" + Environment.ProcessorCount,
+                "1\tIs64BitOperatingSystem\t" + Environment.Is64BitOperatingSystem,
+                "2\tUserName\t" + Environment.UserName,
+                "2\tVersion\t" + Environment.Version,
+                "2\tWorkingSet\t" + Environment.WorkingSet,
+                "2\tCurrentDirectory\t" + Environment.CurrentDirectory,
+            };
         }
 
         internal List<string> History()
@@ -165,7 +161,6 @@ namespace SleepAgent
         {
             lock (sync)
             {
-                ApplyTime(DateTime.Now);
                 List<string> lines = new List<string>();
                 foreach (Span span in spans)
                     lines.Add(span.Kind + " " + Format(span.Start) + " " + Format(span.End) + " " + span.Key);
@@ -197,14 +192,21 @@ namespace SleepAgent
             }
         }
 
+        // Every command counts as activity; the caller holds the lock.
+        DateTime TakeCommand()
+        {
+            DateTime now = DateTime.Now;
+            ApplyTime(now);
+            lastCommand = now;
+            return now;
+        }
+
         // Sleep and Hibernate are refused while the agent is not awake or a pause keeps it awake.
         internal bool Suspend(bool hibernate)
         {
             lock (sync)
             {
-                DateTime now = DateTime.Now;
-                ApplyTime(now);
-                lastCommand = now;
+                DateTime now = TakeCommand();
                 string command = hibernate ? "Hibernate" : "Sleep";
                 if (state != Awake || pause != null)
                 {
@@ -224,9 +226,7 @@ namespace SleepAgent
         {
             lock (sync)
             {
-                DateTime now = DateTime.Now;
-                ApplyTime(now);
-                lastCommand = now;
+                DateTime now = TakeCommand();
                 if (state != Awake || duration <= TimeSpan.Zero)
                     return false;
                 if (pause == null)
@@ -244,9 +244,7 @@ namespace SleepAgent
         {
             lock (sync)
             {
-                DateTime now = DateTime.Now;
-                ApplyTime(now);
-                lastCommand = now;
+                DateTime now = TakeCommand();
                 if (pause != null)
                 {
                     pause.End = now;
@@ -260,32 +258,31 @@ namespace SleepAgent
         {
             lock (sync)
             {
-                lastCommand = DateTime.Now;
+                TakeCommand();
                 return true;
             }
         }
 
         // The update is taken only when it was made against the current list; the list then gets a
-        // new stamp, later than the old one.
-        static DateTime NextStamp(DateTime old)
+        // new stamp, later than the old one. The caller holds the lock.
+        bool TakeUpdate(DateTime basedOn, ref DateTime listStamp, out DateTime stamp)
         {
-            DateTime now = DateTime.Now;
-            return now > old ? now : old.AddTicks(1);
+            DateTime now = TakeCommand();
+            bool taken = basedOn == listStamp;
+            if (taken)
+                listStamp = now > listStamp ? now : listStamp.AddTicks(1);
+            stamp = listStamp;
+            return taken;
         }
 
         internal bool UpdateSleepLists(DateTime basedOn, List<string> schedules, List<string> plans, out DateTime stamp)
         {
             lock (sync)
             {
-                lastCommand = DateTime.Now;
-                if (basedOn != sleepStamp)
-                {
-                    stamp = sleepStamp;
+                if (!TakeUpdate(basedOn, ref sleepStamp, out stamp))
                     return false;
-                }
                 sleepSchedules = schedules;
                 powerPlans = plans;
-                stamp = sleepStamp = NextStamp(sleepStamp);
                 return true;
             }
         }
@@ -294,21 +291,11 @@ namespace SleepAgent
         {
             lock (sync)
             {
-                lastCommand = DateTime.Now;
-                if (basedOn != wakeStamp)
-                {
-                    stamp = wakeStamp;
+                if (!TakeUpdate(basedOn, ref wakeStamp, out stamp))
                     return false;
-                }
                 wakeSchedules = schedules;
-                stamp = wakeStamp = NextStamp(wakeStamp);
                 return true;
             }
-        }
-
-        internal static string FormatStamp(DateTime stamp)
-        {
-            return Format(stamp);
         }
     }
 }

@@ -132,7 +132,7 @@ namespace SleepAgent
             bool taken = verb == "UpdateSleepSchedules"
                 ? agent.UpdateSleepLists(basedOn, schedules, plans, out stamp)
                 : agent.UpdateWakeList(basedOn, schedules, out stamp);
-            return Result(taken) + " " + AgentState.FormatStamp(stamp);
+            return Result(taken) + " " + AgentState.Format(stamp);
         }
     }
 }

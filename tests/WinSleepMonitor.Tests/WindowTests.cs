@@ -14,101 +14,10 @@ using Xunit;
 namespace WinSleepMonitor.Tests
 {
     /// <summary>
-    /// The windows joined as the program joins them: a main window with one client on the agent
-    /// stand-in, its client view opened by a double-click, and the view's buttons pressed.
-    /// Confirmation boxes are answered Yes by a timer.
+    /// The view's buttons and windows pressed as a user would.
     /// </summary>
-    public class WindowTests : IDisposable
+    public class WindowTests : WindowHarness
     {
-        private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(15);
-        private readonly AgentFixture agent = new AgentFixture();
-        private readonly string oldPath = SessionLogger.ConfigPath;
-        private readonly List<PowerMonitor> oldEntries = SessionLogger.Entries;
-        private readonly PowerMonitor monitor;
-        private readonly MainForm mainForm;
-        private readonly ClientViewForm view;
-
-        public WindowTests()
-        {
-            SessionLogger.ConfigPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "test.cfg");
-            SessionLogger.Entries = new List<PowerMonitor>();
-            monitor = SessionLogger.AddEntry(AgentFixture.Host, false, agent.Port, false);
-            monitor.apj(TimeSpan.FromMilliseconds(200));
-            monitor.api(true);
-            mainForm = new MainForm();
-            mainForm.Show();
-            object grid = Field<object>(mainForm, "scheduleGrid");
-            grid.GetType().GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, 0) });
-            view = Application.OpenForms.OfType<ClientViewForm>().Single();
-        }
-
-        public void Dispose()
-        {
-            try
-            {
-                if (!mainForm.IsDisposed)
-                {
-                    mainForm.Close();
-                }
-            }
-            finally
-            {
-                monitor.api(false);
-                agent.Dispose();
-                SessionLogger.IsShuttingDown = false;
-                SessionLogger.ConfigPath = oldPath;
-                SessionLogger.Entries = oldEntries;
-            }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        private MonitorSession Session
-        {
-            get { return Field<MonitorSession>(view, "session"); }
-        }
-
-        // Runs the UI thread's queue until the condition holds.
-        private static void PumpUntil(Func<bool> condition)
-        {
-            DateTime end = DateTime.Now + Timeout;
-            while (!condition())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        private static void AnswerYes(Action action)
-        {
-            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (open.Modal)
-                        {
-                            open.DialogResult = DialogResult.Yes;
-                        }
-                    }
-                };
-                answer.Start();
-                action();
-            }
-        }
-
-        private void SleepAndWake()
-        {
-            AnswerYes(() => Field<Button>(view, "sleepButton").PerformClick());
-            PumpUntil(() => Session.Activities.Count == 3 && Session.yn > Session.ym);
-        }
-
         [Fact]
         public void SleepInTheClientViewSuspendsTheAgentAndTheViewShowsIt()
         {

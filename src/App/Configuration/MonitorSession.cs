@@ -30,8 +30,6 @@ namespace App.Configuration
             }
         }
 
-        private const string Acknowledged = "Acknowledged";
-
         internal readonly PowerMonitor Monitor;
 
         // Connected since, last sleep, last wake, last report, pause start and end (client time;
@@ -173,18 +171,9 @@ namespace App.Configuration
             });
         }
 
-        private List<string> Read(string request)
-        {
-            List<string> reply = Monitor.Request(request, null);
-            if (reply == null || reply[0] != Acknowledged)
-                return null;
-            reply.RemoveAt(0);
-            return reply;
-        }
-
         private void ReadSystemInfo()
         {
-            List<string> lines = Read("SystemInfo");
+            List<string> lines = Monitor.Query("SystemInfo");
             if (lines == null)
                 return;
             List<KeyValuePair<string, string>> computer = new List<KeyValuePair<string, string>>();
@@ -201,7 +190,7 @@ namespace App.Configuration
 
         private void ReadHistory()
         {
-            List<string> lines = Read("History");
+            List<string> lines = Monitor.Query("History");
             if (lines == null)
                 return;
             List<ActivityEntry> activities = new List<ActivityEntry>();
@@ -218,7 +207,7 @@ namespace App.Configuration
 
         private void ReadPolicies()
         {
-            List<string> lines = Read("Policies");
+            List<string> lines = Monitor.Query("Policies");
             if (lines == null)
                 return;
             Dictionary<string, IEnumerable<PolicySpan>> spans = new Dictionary<string, IEnumerable<PolicySpan>>();
@@ -286,62 +275,63 @@ namespace App.Configuration
         // the agent answered both.
         private bool ReadLists()
         {
-            List<string> sleep = Read("SleepSchedules");
-            if (sleep != null && sleep.Count > 0)
+            DateTime sleepStamp;
+            List<string> sleep = Monitor.Query("SleepSchedules");
+            if (IsNewList(sleep, LastUpdate, out sleepStamp))
             {
-                DateTime stamp = PowerMonitor.ParseTime(sleep[0].Substring(sleep[0].IndexOf(' ') + 1));
-                if (stamp != LastUpdate)
+                List<PowerPlan> plans = ParseItems(sleep, "P ", item => new PowerPlan(item));
+                if (FindSPM(StringTable.DefaultPowerPlanName(), plans) == null)
+                    plans.Insert(0, defaultPlan);
+                PowerPlan fallback = FindDefaultPolicy(plans);
+                List<SleepPolicySchedule> schedules = ParseItems(sleep, "S ", item => new SleepPolicySchedule(item, plans, fallback));
+                SessionLogger.RunLocked(Monitor.GetMonitorName(), () =>
                 {
-                    List<PowerPlan> plans = new List<PowerPlan>();
-                    foreach (string line in sleep)
-                        if (line.StartsWith("P ", StringComparison.Ordinal))
-                            Parse(() => plans.Add(new PowerPlan(PowerMonitor.Unescape(line.Substring(2)))));
-                    if (FindSPM(StringTable.DefaultPowerPlanName(), plans) == null)
-                        plans.Insert(0, defaultPlan);
-                    PowerPlan fallback = FindDefaultPolicy(plans);
-                    List<SleepPolicySchedule> schedules = new List<SleepPolicySchedule>();
-                    foreach (string line in sleep)
-                        if (line.StartsWith("S ", StringComparison.Ordinal))
-                            Parse(() => schedules.Add(new SleepPolicySchedule(PowerMonitor.Unescape(line.Substring(2)), plans, fallback)));
-                    SessionLogger.RunLocked(Monitor.GetMonitorName(), () =>
-                    {
-                        PowerPlans = plans;
-                        Schedules = schedules;
-                        LastUpdate = stamp;
-                    });
-                }
+                    PowerPlans = plans;
+                    Schedules = schedules;
+                    LastUpdate = sleepStamp;
+                });
             }
 
-            List<string> wake = Read("WakeSchedules");
-            if (wake != null && wake.Count > 0)
+            DateTime wakeStamp;
+            List<string> wake = Monitor.Query("WakeSchedules");
+            if (IsNewList(wake, ScheduleTimestamp, out wakeStamp))
             {
-                DateTime stamp = PowerMonitor.ParseTime(wake[0].Substring(wake[0].IndexOf(' ') + 1));
-                if (stamp != ScheduleTimestamp)
+                List<StayAwakeSchedule> schedules = ParseItems(wake, "W ", item => new StayAwakeSchedule(item));
+                SessionLogger.RunLocked(Monitor.GetMonitorName(), () =>
                 {
-                    List<StayAwakeSchedule> schedules = new List<StayAwakeSchedule>();
-                    foreach (string line in wake)
-                        if (line.StartsWith("W ", StringComparison.Ordinal))
-                            Parse(() => schedules.Add(new StayAwakeSchedule(PowerMonitor.Unescape(line.Substring(2)))));
-                    SessionLogger.RunLocked(Monitor.GetMonitorName(), () =>
-                    {
-                        ModWakeSchedules = schedules;
-                        ScheduleTimestamp = stamp;
-                    });
-                }
+                    ModWakeSchedules = schedules;
+                    ScheduleTimestamp = wakeStamp;
+                });
             }
             return sleep != null && wake != null;
         }
 
-        // An item that this program cannot read (written by another one) is left out.
-        private static void Parse(Action read)
+        // A list's first line is "Stamp <time>"; true when the agent answered with another stamp
+        // than the known one.
+        private static bool IsNewList(List<string> lines, DateTime known, out DateTime stamp)
         {
-            try
+            stamp = lines != null && lines.Count > 0 ? PowerMonitor.ParseTime(lines[0].Substring(lines[0].IndexOf(' ') + 1)) : known;
+            return stamp != known;
+        }
+
+        // The items of the lines that start with the prefix. An item that this program cannot read
+        // (written by another one) is left out.
+        private static List<T> ParseItems<T>(List<string> lines, string prefix, Func<string, T> read)
+        {
+            List<T> items = new List<T>();
+            foreach (string line in lines)
             {
-                read();
+                if (!line.StartsWith(prefix, StringComparison.Ordinal))
+                    continue;
+                try
+                {
+                    items.Add(read(PowerMonitor.Unescape(line.Substring(prefix.Length))));
+                }
+                catch (Exception)
+                {
+                }
             }
-            catch (Exception)
-            {
-            }
+            return items;
         }
 
         // A new plan named after the default plan and the first free number.

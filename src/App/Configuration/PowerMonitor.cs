@@ -110,8 +110,11 @@ namespace App.Configuration
             this.port = port;
         }
 
+        // The status of an agent that has not answered: no status values.
+        private static readonly MonitorEventArgs NoStatus = new MonitorEventArgs(MonitorEventArgs.ChangeKind.Unchanged, TimeSpan.Zero, null, -1);
+
         // Last status event (Unchanged until the agent has answered).
-        internal MonitorEventArgs apf = new MonitorEventArgs(MonitorEventArgs.ChangeKind.Unchanged, TimeSpan.Zero, null, -1);
+        internal MonitorEventArgs apf = NoStatus;
 
         // Policy column text: the policy keeping the client awake, else its last power state.
         internal object apd;
@@ -134,11 +137,7 @@ namespace App.Configuration
 
         internal void api(string value)
         {
-            if (name != value)
-            {
-                name = value ?? string.Empty;
-                RaiseSettingsChanged();
-            }
+            SetSetting(ref name, value ?? string.Empty);
         }
 
         // Name column text.
@@ -156,28 +155,22 @@ namespace App.Configuration
         internal string aoo
         {
             get { return freeText; }
-            set
-            {
-                if (freeText != value)
-                {
-                    freeText = value ?? string.Empty;
-                    RaiseSettingsChanged();
-                }
-            }
+            set { SetSetting(ref freeText, value ?? string.Empty); }
         }
 
         // Idle threshold in minutes: a client idle this long counts as Idle, else Busy.
         internal int aot
         {
             get { return idleThreshold; }
-            set
-            {
-                if (idleThreshold != value)
-                {
-                    idleThreshold = value;
-                    RaiseSettingsChanged();
-                }
-            }
+            set { SetSetting(ref idleThreshold, value); }
+        }
+
+        private void SetSetting<T>(ref T field, T value)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value))
+                return;
+            field = value;
+            RaiseSettingsChanged();
         }
 
         internal bool apz()
@@ -334,7 +327,7 @@ namespace App.Configuration
         /// Sends one request and returns the reply lines (the first is the result), or null when
         /// the agent cannot be reached or the reply is cut short.
         /// </summary>
-        internal List<string> Request(string request, List<string> items)
+        private List<string> Request(string request, List<string> items)
         {
             List<string> reply = null;
             try
@@ -378,12 +371,25 @@ namespace App.Configuration
         }
 
         /// <summary>
+        /// Asks the agent for data and returns the lines after the result, or null when the agent
+        /// cannot be reached or does not acknowledge the request.
+        /// </summary>
+        internal List<string> Query(string request)
+        {
+            List<string> reply = Request(request, null);
+            if (reply == null || reply[0] != Acknowledged)
+                return null;
+            reply.RemoveAt(0);
+            return reply;
+        }
+
+        /// <summary>
         /// Asks the agent for its status and keeps it as the last status. Null when unreachable.
         /// </summary>
         internal Dictionary<string, string> ReadStatus()
         {
-            List<string> reply = Request("Status", null);
-            if (reply == null || reply[0] != Acknowledged)
+            List<string> lines = Query("Status");
+            if (lines == null)
             {
                 lock (gate)
                     connectedSince = DateTime.MinValue;
@@ -391,11 +397,11 @@ namespace App.Configuration
             }
 
             Dictionary<string, string> status = new Dictionary<string, string>();
-            for (int i = 1; i < reply.Count; i++)
+            foreach (string line in lines)
             {
-                int space = reply[i].IndexOf(' ');
+                int space = line.IndexOf(' ');
                 if (space > 0)
-                    status[reply[i].Substring(0, space)] = reply[i].Substring(space + 1);
+                    status[line.Substring(0, space)] = line.Substring(space + 1);
             }
             lock (gate)
             {
@@ -463,7 +469,7 @@ namespace App.Configuration
                 apd = null;
                 if (polledOk || first)
                 {
-                    apf = new MonitorEventArgs(MonitorEventArgs.ChangeKind.Unchanged, TimeSpan.Zero, null, -1);
+                    apf = NoStatus;
                     Raise(apf);
                 }
                 polledOk = false;
@@ -477,17 +483,13 @@ namespace App.Configuration
             int count;
             string state = GetText(status, "State");
             int idleMinutes = GetInt(status, "Idle") / 60;
-            if (state != MachinePowerState.Awake.ToString())
-            {
-                kind = MonitorEventArgs.ChangeKind.Idle;
-                count = 0;
-            }
-            else if (reason.Length > 0)
+            bool awake = state == MachinePowerState.Awake.ToString();
+            if (awake && reason.Length > 0)
             {
                 kind = MonitorEventArgs.ChangeKind.StayAwake;
                 count = 1;
             }
-            else if (idleMinutes >= aot)
+            else if (!awake || idleMinutes >= aot)
             {
                 kind = MonitorEventArgs.ChangeKind.Idle;
                 count = 0;

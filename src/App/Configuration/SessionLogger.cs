@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Media;
@@ -30,7 +31,7 @@ namespace App.Configuration
 
         private const string DebugVariable = "WINSLEEPMONITOR_DEBUG";
 
-        private static readonly Dictionary<string, object> locks = new Dictionary<string, object>();
+        private static readonly ConcurrentDictionary<string, object> locks = new ConcurrentDictionary<string, object>();
         private static readonly object logLock = new object();
 
         internal static bool IsShuttingDown;
@@ -179,17 +180,7 @@ namespace App.Configuration
         /// </summary>
         internal static void RunLocked(string lockName, Action body)
         {
-            object gate;
-            lock (locks)
-            {
-                if (!locks.TryGetValue(lockName, out gate))
-                {
-                    gate = new object();
-                    locks.Add(lockName, gate);
-                }
-            }
-
-            lock (gate)
+            lock (locks.GetOrAdd(lockName, name => new object()))
                 body();
         }
     }
