@@ -23,9 +23,6 @@ namespace WinSleepMonitor
 
         internal EditClientDialog()
         {
-            Button okButton = new Button { Text = StringTable.cll(), Location = new Point(172, 118), Size = new Size(75, 23) };
-            Button cancelButton = new Button { Text = StringTable.chu(), DialogResult = DialogResult.Cancel, Location = new Point(257, 118), Size = new Size(75, 23) };
-            okButton.Click += OkButton_Click;
             AddRow(StringTable.cml(), nameBox, 12);
             AddRow(StringTable.cmr(), textBox, 38);
             AddRow(StringTable.cmv(), idleBox, 64);
@@ -37,16 +34,9 @@ namespace WinSleepMonitor
             enabledBox.AutoSize = true;
             Text = StringTable.cug();
             ClientSize = new Size(344, 153);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            AcceptButton = okButton;
-            CancelButton = cancelButton;
             Controls.Add(enabledBox);
-            Controls.Add(okButton);
-            Controls.Add(cancelButton);
+            Button okButton = RenameSleepPolicyDialog.AddOkCancel(this, new Point(172, 118), DialogResult.None);
+            okButton.Click += OkButton_Click;
         }
 
         private void AddRow(string caption, Control editor, int top)

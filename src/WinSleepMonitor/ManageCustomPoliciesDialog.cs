@@ -19,9 +19,6 @@ namespace WinSleepMonitor
 
         internal ManageCustomPoliciesDialog()
         {
-            Button okButton = new Button { Text = StringTable.cll(), DialogResult = DialogResult.OK, Location = new Point(112, 206), Size = new Size(75, 23) };
-            Button cancelButton = new Button { Text = StringTable.chu(), DialogResult = DialogResult.Cancel, Location = new Point(197, 206), Size = new Size(75, 23) };
-            okButton.Click += new EventHandler(OnAccept);
             policyList.Location = new Point(12, 12);
             policyList.Size = new Size(260, 184);
             policyList.IntegralHeight = false;
@@ -29,16 +26,9 @@ namespace WinSleepMonitor
             policyList.Sorted = true;
             Text = StringTable.AddPoliciesButtonText();
             ClientSize = new Size(284, 241);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            AcceptButton = okButton;
-            CancelButton = cancelButton;
             Controls.Add(policyList);
-            Controls.Add(okButton);
-            Controls.Add(cancelButton);
+            Button okButton = RenameSleepPolicyDialog.AddOkCancel(this, new Point(112, 206), DialogResult.OK);
+            okButton.Click += new EventHandler(OnAccept);
         }
 
         /// <summary>

@@ -14,22 +14,32 @@ namespace WinSleepMonitor
 
         internal RenameSleepPolicyDialog()
         {
-            Button okButton = new Button { Text = StringTable.cll(), DialogResult = DialogResult.OK, Location = new Point(112, 42), Size = new Size(75, 23) };
-            Button cancelButton = new Button { Text = StringTable.chu(), DialogResult = DialogResult.Cancel, Location = new Point(197, 42), Size = new Size(75, 23) };
             nameBox.Location = new Point(12, 12);
             nameBox.Size = new Size(260, 20);
             Text = StringTable.RenameText();
             ClientSize = new Size(284, 77);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
-            AcceptButton = okButton;
-            CancelButton = cancelButton;
             Controls.Add(nameBox);
-            Controls.Add(okButton);
-            Controls.Add(cancelButton);
+            AddOkCancel(this, new Point(112, 42), DialogResult.OK);
+        }
+
+        /// <summary>
+        /// Makes the form a fixed dialog centred on its parent and adds OK at okLocation and
+        /// Cancel to its right as the accept and cancel buttons; returns the OK button.
+        /// </summary>
+        internal static Button AddOkCancel(Form dialog, Point okLocation, DialogResult okResult)
+        {
+            Button okButton = new Button { Text = StringTable.cll(), DialogResult = okResult, Location = okLocation, Size = new Size(75, 23) };
+            Button cancelButton = new Button { Text = StringTable.chu(), DialogResult = DialogResult.Cancel, Location = new Point(okLocation.X + 85, okLocation.Y), Size = new Size(75, 23) };
+            dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
+            dialog.MaximizeBox = false;
+            dialog.MinimizeBox = false;
+            dialog.ShowInTaskbar = false;
+            dialog.StartPosition = FormStartPosition.CenterParent;
+            dialog.AcceptButton = okButton;
+            dialog.CancelButton = cancelButton;
+            dialog.Controls.Add(okButton);
+            dialog.Controls.Add(cancelButton);
+            return okButton;
         }
 
         internal void SetPPname(string name)
