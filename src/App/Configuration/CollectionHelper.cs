@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Localization;
 
 namespace App.Configuration
 {
@@ -10,6 +9,8 @@ namespace App.Configuration
     /// </summary>
     class CollectionHelper
     {
+        private const string IdKey = "Id";
+
         internal Guid ScheduleId = Guid.NewGuid();
 
         internal CollectionHelper()
@@ -25,7 +26,7 @@ namespace App.Configuration
             {
                 string key;
                 string value;
-                if (TextCodec.asf(part, out key, out value) && key == StringTable.GetString740())
+                if (TextCodec.asf(part, out key, out value) && key == IdKey)
                     ScheduleId = new Guid(value);
             }
         }
@@ -35,7 +36,7 @@ namespace App.Configuration
         /// </summary>
         internal virtual string Serialize(bool full)
         {
-            return ";" + StringTable.GetString740() + "=" + ScheduleId;
+            return ";" + IdKey + "=" + ScheduleId;
         }
 
         /// <summary>
