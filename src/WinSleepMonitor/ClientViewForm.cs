@@ -499,6 +499,7 @@ namespace WinSleepMonitor
             session.Monitor.Subscribe(new EventHandler<EventArgs>(OnSettingsChanged));
             scheduleGrid.BuildColumns();
             scheduleGrid.AddItem(session.Monitor, false);
+            scheduleGrid.UpdateItemStatus(session.Monitor, session.Monitor.apf);
             scheduleGrid.RefreshLayout();
             scheduleGrid.ApplyColumnWidths();
             RefreshTitle();

@@ -68,6 +68,7 @@ namespace WinSleepMonitor
             foreach (PowerMonitor monitor in SessionLogger.Entries)
             {
                 monitor.Subscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
+                scheduleGrid.UpdateItemStatus(monitor, monitor.apf);
                 if (monitor.Settings.ClientViewWindow.bcs)
                 {
                     ShowClientView(monitor);
@@ -158,6 +159,7 @@ namespace WinSleepMonitor
                     scheduleGrid.AddItem(dialog.Rule, true);
                     scheduleGrid.ApplyColumnWidths();
                     dialog.Rule.Subscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
+                    scheduleGrid.UpdateItemStatus(dialog.Rule, dialog.Rule.apf);
                     SessionLogger.Persist();
                 }
             }

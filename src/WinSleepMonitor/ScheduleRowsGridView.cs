@@ -175,6 +175,16 @@ namespace WinSleepMonitor
             }
         }
 
+        // Mono toggles a clicked check without marking the cell dirty, so the click commits it.
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (e.ColumnIndex == EnabledColumn)
+            {
+                CommitEdit(DataGridViewDataErrorContexts.Commit);
+            }
+        }
+
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e)
         {
             base.OnCellValueChanged(e);

@@ -369,7 +369,9 @@ namespace WinSleepMonitor
 		{
 			conMan.GetSettings().ShowLegend = chkTextDetails.Checked;
 			UpdatePaneTextAreaVisibility(chkTextDetails.Checked);
+			DataGridViewCell currentCell = grdEvents.CurrentCell; // re-adding the grid makes its first row current under Mono
 			SleprMonWinFrm_VisibleChanged(true);
+			grdEvents.CurrentCell = currentCell;
 			chkTextDetails.Focus();
 			// The details text for the current row is shown again only when the pane has just been
 			// turned on and a row is selected.

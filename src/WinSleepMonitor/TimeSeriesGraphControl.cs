@@ -891,6 +891,7 @@ namespace WinSleepMonitor
             DateTime fromDate = excludeDateFrom.AddSeconds(-30);
             DateTime toDate = excludeDateTo.AddSeconds(30);
             List<DataPoint> updatedPoints = new List<DataPoint>();
+            if (Chart.Series.FindByName(StringTable.PowerState()) == null) return;
             foreach (DataPoint point in Chart.Series[StringTable.PowerState()].Points)
             {
                 PointTag entry = point.Tag as PointTag;

@@ -514,7 +514,7 @@ namespace App.Configuration
                 Raise(current);
 
             string stamps = GetText(status, "SleepStamp") + " " + GetText(status, "WakeStamp");
-            string counts = GetText(status, "History") + " " + GetText(status, "Spans");
+            string counts = GetText(status, "History") + " " + GetText(status, "Spans") + " " + GetText(status, "PauseEnd");
             bool configChanged = lastStamps != null && lastStamps != stamps;
             bool dailyListChanged = lastCounts != null && lastCounts != counts;
             lastStamps = stamps;
