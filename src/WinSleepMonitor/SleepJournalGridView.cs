@@ -17,8 +17,6 @@ namespace WinSleepMonitor
     internal class SleepJournalGridView : DataGridView
     {
         private const int TimeColumn = 0;
-        private const int StateColumn = 1;
-        private const int TextColumn = 2;
 
         private MonitorSession session;
         private ClientViewForm owner;
