@@ -9,8 +9,7 @@ mono stubs/SleepAgent/bin/Debug/net48/SleepAgent.exe 57170 &
 agent=$!
 trap 'kill $agent 2>/dev/null || true' EXIT
 if [ -z "${DISPLAY:-}" ]; then
-  exec_prefix="xvfb-run -a -s '-screen 0 1280x1024x24'"
-  eval "$exec_prefix mono src/bin/Debug/net48/WinSleepMonitor.exe"
+  xvfb-run -a -s "-screen 0 1280x1024x24" mono src/bin/Debug/net48/WinSleepMonitor.exe
 else
   mono src/bin/Debug/net48/WinSleepMonitor.exe
 fi
