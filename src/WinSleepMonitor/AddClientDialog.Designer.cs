@@ -106,7 +106,6 @@ namespace WinSleepMonitor
             // BtnOK
             // 
             this.BtnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.BtnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.BtnOK.Location = new System.Drawing.Point(262, 271);
             this.BtnOK.Name = StringTable.clk();
             this.BtnOK.Size = new System.Drawing.Size(75, 23);
@@ -361,7 +360,7 @@ namespace WinSleepMonitor
             // 
             this.TimFrom.CustomFormat = StringTable.cna();
             this.TimFrom.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.TimFrom.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.TimFrom.Format = System.Windows.Forms.DateTimePickerFormat.Time;
             this.TimFrom.Location = new System.Drawing.Point(100, 71);
             this.TimFrom.Name = StringTable.cnd();
             this.TimFrom.ShowUpDown = true;

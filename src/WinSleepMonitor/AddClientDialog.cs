@@ -60,8 +60,8 @@ namespace WinSleepMonitor
 
         private void Form_Ok(object sender, EventArgs e)
         {
-            // BtnOK carries DialogResult.OK, so it is reset first; any failed check then returns
-            // and keeps the dialog open.
+            // BtnOK carries no DialogResult; any failed check returns with None and keeps the
+            // dialog open.
             DialogResult = DialogResult.None;
             bool useDomain = RbtnDomain.Checked;
             string domain = useDomain ? TxtDomain.Text : string.Empty;

@@ -41,7 +41,7 @@ namespace WinSleepMonitor
 
         private void AddRow(string caption, Control editor, int top)
         {
-            Controls.Add(new Label { Text = caption, Location = new Point(12, top + 3), Size = new Size(130, 13) });
+            Controls.Add(new Label { Text = caption, Location = new Point(12, top + 3), AutoSize = true });
             editor.Location = new Point(150, top);
             editor.Size = new Size(182, 20);
             Controls.Add(editor);

@@ -11,7 +11,7 @@ namespace WinSleepMonitor
     /// check is edited; a change of the current row or of that check is passed to the subclass,
     /// which fills the cells and raises its own events.
     /// </summary>
-    internal abstract class ScheduleRowsGridView<T> : DataGridView where T : CollectionHelper
+    internal abstract class ScheduleRowsGridView<T> : BetterGridView where T : CollectionHelper
     {
         protected const int EnabledColumn = 0;
         protected const int SummaryColumn = 1;
@@ -163,25 +163,6 @@ namespace WinSleepMonitor
             if (!filling && CurrentItem != lastSelected)
             {
                 RaiseSelectedCurrent();
-            }
-        }
-
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
-        {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && CurrentCell != null && CurrentCell.ColumnIndex == EnabledColumn)
-            {
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
-            }
-        }
-
-        // Mono toggles a clicked check without marking the cell dirty, so the click commits it.
-        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
-        {
-            base.OnCellContentClick(e);
-            if (e.ColumnIndex == EnabledColumn)
-            {
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
             }
         }
 

@@ -263,7 +263,6 @@ namespace WinSleepMonitor
 			{
 				saveFileDialog1.Title            = StringTable.HelpJournalSave();
 				saveFileDialog1.RestoreDirectory = true;
-				saveFileDialog1.Filter           = StringTable.FilterJournalExport();
 				saveFileDialog1.FileName         = StringTable.NameJournalCsv();
 				saveFileDialog1.DefaultExt       = StringTable.StrCsvExt();
 				saveFileDialog1.ValidateNames    = true;
@@ -506,7 +505,7 @@ namespace WinSleepMonitor
 			// grdDate
 			//
 			grdDate.CustomFormat = StringTable.DateFormat();
-			grdDate.Format = DateTimePickerFormat.Custom;
+			grdDate.Format = DateTimePickerFormat.Short;
 			grdDate.Location = new Point(4, 8);
 			grdDate.Name = StringTable.nameDtpDate();
 			grdDate.Size = new Size(80, 20);

@@ -26,7 +26,7 @@ namespace WinSleepMonitor
 		private CheckBox checkBoxUseExplicitDaterange;
 		private Label labelRangeStart;
 		private Label labelDaysBack;
-		private NumericUpDown UpDownDaysBack;
+		private BetterNumericUpDown UpDownDaysBack;
 		private CheckBox checkBoxUseOnToday;
 		private Timer updateDurationTimer;
 		private Panel rangePanel;
@@ -1287,7 +1287,7 @@ namespace WinSleepMonitor
             checkBoxUseExplicitDaterange = new CheckBox();
             labelRangeStart = new Label();
             labelDaysBack = new Label();
-            UpDownDaysBack = new NumericUpDown();
+            UpDownDaysBack = new BetterNumericUpDown();
             checkBoxUseOnToday = new CheckBox();
             updateDurationTimer = new Timer(components);
             rangePanel = new Panel();
@@ -1337,7 +1337,7 @@ namespace WinSleepMonitor
             //
             dateTimePickerRangeStart.CustomFormat = StringTable.DatePickerFormat();
             dateTimePickerRangeStart.Enabled = false;
-            dateTimePickerRangeStart.Format = DateTimePickerFormat.Custom;
+            dateTimePickerRangeStart.Format = DateTimePickerFormat.Short;
             dateTimePickerRangeStart.Location = new Point(41, 7);
             dateTimePickerRangeStart.Name = StringTable.RangeStartPickerName();
             dateTimePickerRangeStart.Size = new Size(80, 20);

@@ -254,7 +254,7 @@ namespace WinSleepMonitor
             this.endTimeLabel.Text = StringTable.eak();
             this.endTimePicker.CustomFormat = StringTable.dgb();
             this.endTimePicker.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.endTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.endTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Time;
             this.endTimePicker.Location = new System.Drawing.Point(104, 48);
             this.endTimePicker.Name = StringTable.eal();
             this.endTimePicker.ShowUpDown = true;
@@ -322,7 +322,7 @@ namespace WinSleepMonitor
             this.frequencyComboBox.SelectedIndexChanged += new System.EventHandler(this.OnFrequencyChanged);
             this.startTimePicker.CustomFormat = StringTable.dgb();
             this.startTimePicker.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.startTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.startTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Time;
             this.startTimePicker.Location = new System.Drawing.Point(104, 20);
             this.startTimePicker.Name = StringTable.eao();
             this.startTimePicker.ShowUpDown = true;

@@ -1,10 +1,9 @@
 // Stands in for the framework's System.Windows.Forms.DataVisualization.Charting, which is empty under Mono.
-using System.Collections.ObjectModel;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
     /// <summary>The annotations of a chart.</summary>
-    public class AnnotationCollection : Collection<Annotation>
+    public class AnnotationCollection : ChartElementCollection<Annotation>
     {
     }
 }

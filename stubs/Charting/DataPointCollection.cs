@@ -1,10 +1,9 @@
 // Stands in for the framework's System.Windows.Forms.DataVisualization.Charting, which is empty under Mono.
-using System.Collections.ObjectModel;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
     /// <summary>The points of a series.</summary>
-    public class DataPointCollection : Collection<DataPoint>
+    public class DataPointCollection : ChartElementCollection<DataPoint>
     {
         /// <summary>Adds a point; DateTime values are stored as OADate numbers. Returns its index.</summary>
         public int AddXY(object xValue, params object[] yValue)

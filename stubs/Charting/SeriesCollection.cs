@@ -1,10 +1,9 @@
 // Stands in for the framework's System.Windows.Forms.DataVisualization.Charting, which is empty under Mono.
-using System.Collections.ObjectModel;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
     /// <summary>The series of a chart, found by name.</summary>
-    public class SeriesCollection : Collection<Series>
+    public class SeriesCollection : ChartElementCollection<Series>
     {
         /// <summary>Adds a new series; a name already present throws, as in the framework.</summary>
         public Series Add(string name)
@@ -13,6 +12,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Series series = new Series(name);
             Add(series);
             return series;
+        }
+
+        protected override void Attach(Series item)
+        {
+            item.Points.Changed = () => Changed();
         }
 
         public Series FindByName(string name)

@@ -118,7 +118,7 @@ namespace SleepAgent
                     "LastWake " + Format(lastWake),
                     "PauseStart " + Format(pause == null ? DateTime.MinValue : pause.Start),
                     "PauseEnd " + Format(pause == null ? DateTime.MinValue : pause.End),
-                    "Reason " + (pause == null ? string.Empty : pause.Key),
+                    "Reason " + Reason(now),
                     "Idle " + ((int)(now - lastCommand).TotalSeconds).ToString(CultureInfo.InvariantCulture),
                     "History " + journal.Count.ToString(CultureInfo.InvariantCulture),
                     "Spans " + spans.Count.ToString(CultureInfo.InvariantCulture),
@@ -128,6 +128,15 @@ namespace SleepAgent
                     "Message " + message,
                 };
             }
+        }
+
+        // The key of the newest span that still runs (the pause or a started policy), or empty.
+        string Reason(DateTime now)
+        {
+            for (int i = spans.Count - 1; i >= 0; i--)
+                if (spans[i].End > now)
+                    return spans[i].Key;
+            return string.Empty;
         }
 
         internal List<string> SystemInfo()
@@ -236,6 +245,20 @@ namespace SleepAgent
                 }
                 pause.End = now + duration;
                 message = string.Empty;
+                return true;
+            }
+        }
+
+        // Something on the client keeps it awake for a while: a span of the given kind (P, D, R, G
+        // or N) and key.
+        internal bool StartPolicy(string kind, TimeSpan duration, string key)
+        {
+            lock (sync)
+            {
+                DateTime now = TakeCommand();
+                if (kind.Length != 1 || "PDRGN".IndexOf(kind[0]) < 0 || duration <= TimeSpan.Zero || key.Trim().Length == 0)
+                    return false;
+                spans.Add(new Span { Kind = kind, Start = now, End = now + duration, Key = key });
                 return true;
             }
         }

@@ -98,6 +98,13 @@ namespace SleepAgent
                         && agent.Pause(TimeSpan.FromSeconds(seconds));
                     reply.Add(Result(paused));
                     break;
+                case "Policy":
+                    string[] parts = argument.Split(new char[] { ' ' }, 3);
+                    int minutes;
+                    bool started = parts.Length == 3 && int.TryParse(parts[1], NumberStyles.Integer, CultureInfo.InvariantCulture, out minutes)
+                        && agent.StartPolicy(parts[0], TimeSpan.FromMinutes(minutes), parts[2]);
+                    reply.Add(Result(started));
+                    break;
                 case "UpdateSleepSchedules":
                 case "UpdateWakeSchedules":
                     reply.Add(Update(verb, argument, reader));

@@ -104,7 +104,8 @@ namespace App.Configuration
             UtcOffset = TimeSpan.FromMinutes(PowerMonitor.GetInt(status, "UtcOffset"));
         }
 
-        // Forget the data read so far and, when asked, read it again; true when the agent answered.
+        // Forget the data read so far and, when asked, read it again and raise SchedulesChanged as
+        // RequestUpdate does; true when the agent answered.
         internal bool yv(bool reload)
         {
             SessionLogger.RunLocked(Monitor.GetMonitorName(), () =>
@@ -116,7 +117,10 @@ namespace App.Configuration
                 yu = new List<KeyValuePair<string, string>>();
             });
             if (reload)
+            {
                 zc();
+                Monitor.Raise(new MonitorEventArgs(Monitor.apf, false, false, false, true));
+            }
             return Monitor.IsReachable();
         }
 
@@ -160,13 +164,15 @@ namespace App.Configuration
 
         /// <summary>
         /// Re-reads the schedule lists in the background, then raises SchedulesChanged on the
-        /// monitor with OperationContinues, so open editors reload from this session.
+        /// monitor with OperationContinues, so open editors reload from this session: when the user
+        /// asked, or else only when a list with another stamp was loaded.
         /// </summary>
         internal void RequestUpdate(bool userRequested)
         {
             ThreadPool.QueueUserWorkItem(state =>
             {
-                if (ReadLists())
+                DateTime sleepStamp = LastUpdate, wakeStamp = ScheduleTimestamp;
+                if (ReadLists() && (userRequested || LastUpdate != sleepStamp || ScheduleTimestamp != wakeStamp))
                     Monitor.Raise(new MonitorEventArgs(Monitor.apf, false, false, false, true));
             });
         }
@@ -303,6 +309,7 @@ namespace App.Configuration
                     ScheduleTimestamp = wakeStamp;
                 });
             }
+            Monitor.SetLoadedStamps(LastUpdate, ScheduleTimestamp);
             return sleep != null && wake != null;
         }
 

@@ -26,6 +26,10 @@
 //   UpdateWakeSchedules <stamp>, then W items and "."
 //                           Acknowledged <new stamp> when <stamp> is the list's current stamp,
 //                           else Rejected <current stamp>.
+//   Policy <kind> <minutes> <key>
+//                           Acknowledged or Rejected. Not sent by the program: a way for a user to
+//                           make something keep the agent stand-in awake (a span of that kind and
+//                           key, reported in Policies and, while it lasts, as Reason in Status).
 //   Items are the program's own serialized text with "\" written "\\", CR "\r" and LF "\n".
 using System;
 using System.Collections.Generic;
@@ -319,8 +323,10 @@ namespace App.Configuration
             if (reply == null)
                 return false;
             lastCommand = DateTime.Now;
-            RequestPoll();
-            return reply[0] == Acknowledged || reply[0].StartsWith(Acknowledged + " ", StringComparison.Ordinal);
+            bool acknowledged = reply[0] == Acknowledged || reply[0].StartsWith(Acknowledged + " ", StringComparison.Ordinal);
+            if (acknowledged)
+                RequestPoll();
+            return acknowledged;
         }
 
         /// <summary>
@@ -426,6 +432,14 @@ namespace App.Configuration
                 return connectedSince;
         }
 
+        // The stamps of the schedule lists a session loaded: a poll reports the config changed
+        // only for other stamps.
+        internal void SetLoadedStamps(DateTime sleepStamp, DateTime wakeStamp)
+        {
+            lock (gate)
+                lastStamps = FormatTime(sleepStamp) + " " + FormatTime(wakeStamp);
+        }
+
         private void RequestPoll()
         {
             lock (gate)
@@ -515,9 +529,13 @@ namespace App.Configuration
 
             string stamps = GetText(status, "SleepStamp") + " " + GetText(status, "WakeStamp");
             string counts = GetText(status, "History") + " " + GetText(status, "Spans") + " " + GetText(status, "PauseEnd");
-            bool configChanged = lastStamps != null && lastStamps != stamps;
+            bool configChanged;
+            lock (gate)
+            {
+                configChanged = lastStamps != null && lastStamps != stamps;
+                lastStamps = stamps;
+            }
             bool dailyListChanged = lastCounts != null && lastCounts != counts;
-            lastStamps = stamps;
             lastCounts = counts;
             if (first || configChanged || dailyListChanged)
                 Raise(new MonitorEventArgs(current, configChanged, dailyListChanged, first, configChanged));

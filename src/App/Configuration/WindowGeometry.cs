@@ -48,11 +48,24 @@ namespace App.Configuration
         }
 
         /// <summary>
-        /// Applies the stored place to the form, moved inside the working area of the screen
-        /// nearest to it.
+        /// The form's font scale: the size is stored at the scale the form was designed for.
+        /// </summary>
+        private static SizeF ScaleOf(Form form)
+        {
+            SizeF design = form.AutoScaleDimensions, current = form.CurrentAutoScaleDimensions;
+            if (design.Width == 0 || design.Height == 0 || current.Width == 0 || current.Height == 0)
+                return new SizeF(1, 1);
+            return new SizeF(current.Width / design.Width, current.Height / design.Height);
+        }
+
+        /// <summary>
+        /// Applies the stored place to the form, its size scaled by the form's font scale and
+        /// moved inside the working area of the screen nearest to it.
         /// </summary>
         internal void Track(Form form)
         {
+            SizeF scale = ScaleOf(form);
+            Size size = new Size((int)Math.Round(this.size.Width * scale.Width), (int)Math.Round(this.size.Height * scale.Height));
             Rectangle area = Screen.GetWorkingArea(new Rectangle(location, size));
             int x = Math.Max(area.Left, Math.Min(location.X, area.Right - size.Width));
             int y = Math.Max(area.Top, Math.Min(location.Y, area.Bottom - size.Height));
@@ -65,13 +78,14 @@ namespace App.Configuration
         }
 
         /// <summary>
-        /// Stores the form's place (its normal bounds when it is maximised or minimised) and the
-        /// open flag.
+        /// Stores the form's place (its normal bounds when it is maximised or minimised), its size
+        /// unscaled, and the open flag.
         /// </summary>
         internal void Track(Form form, bool open)
         {
             Rectangle bounds = form.WindowState == FormWindowState.Normal ? form.Bounds : form.RestoreBounds;
-            size = bounds.Size;
+            SizeF scale = ScaleOf(form);
+            size = new Size((int)Math.Round(bounds.Width / scale.Width), (int)Math.Round(bounds.Height / scale.Height));
             location = bounds.Location;
             maximized = form.WindowState == FormWindowState.Maximized;
             bcs = open;
