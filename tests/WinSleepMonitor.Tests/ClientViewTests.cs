@@ -113,16 +113,23 @@ namespace WinSleepMonitor.Tests
         }
 
         [Fact]
-        public void ResetReadsTheAgentsDataAgain()
+        public void ResetReadsTheAgentsDataAgainAndTheViewShowsIt()
         {
-            // Without polling only the reset brings the agent's news.
+            // Without polling only the reset brings the agent's news: a second Sleep while the
+            // client sleeps is refused with a message.
             monitor.api(false);
+            PumpFor(500);
             Assert.Single(Session.Activities);
             Assert.True(monitor.api(MonitorCommand.Sleep));
+            Assert.False(monitor.api(MonitorCommand.Sleep));
+            Label message = Field<Label>(view, "messageLabel");
+            Assert.Equal(string.Empty, message.Text);
 
             Field<Button>(view, "resetButton").PerformClick();
 
             Assert.Contains(MachinePowerState.Suspended, Session.Activities.Select(a => a.GetPowerState()));
+            PumpUntil(() => message.Text == StringTable.ctd() + Session.ys);
+            Assert.NotEqual(string.Empty, Session.ys);
         }
 
         [Fact]
@@ -137,8 +144,11 @@ namespace WinSleepMonitor.Tests
         [Fact]
         public void EditSettingsOkRefreshesTheRowAndIsSaved()
         {
+            List<Label> lowCaptions = null;
             int warnings = Drive<EditClientDialog>(() => Field<Button>(view, "editSettingsButton").PerformClick(), dialog =>
             {
+                // Mono draws no text in a label lower than its text.
+                lowCaptions = dialog.Controls.OfType<Label>().Where(l => l.Height < l.PreferredHeight).ToList();
                 Field<TextBox>(dialog, "nameBox").Text = "Office";
                 Field<TextBox>(dialog, "idleBox").Text = "20";
                 Field<TimePicker>(dialog, "intervalPicker").SetTime(TimeSpan.FromSeconds(5));
@@ -146,6 +156,7 @@ namespace WinSleepMonitor.Tests
             });
 
             Assert.Equal(0, warnings);
+            Assert.Empty(lowCaptions);
             Assert.Equal("Office", Field<Data.ScheduleGrid>(view, "scheduleGrid").Rows[0].Cells[1].Value);
             Assert.Equal(StringTable.cst() + "Office", view.Text);
             PowerMonitor saved = MainWindowTests.LoadSaved().Single();
@@ -240,6 +251,41 @@ namespace WinSleepMonitor.Tests
             PumpUntil(() => Grid.Rows.Cast<DataGridViewRow>().All(r => !string.IsNullOrEmpty(r.Cells[5].Value as string)));
             added.api(false);
             Assert.Equal(new[] { AgentFixture.Host, "localhost" }, LoadSaved().Select(m => m.apn()));
+        }
+
+        [Fact]
+        public void ARefusedAddKeepsTheDialogAndWhatWasTypedUntilACorrectedOk()
+        {
+            DialogResult afterRefusal = DialogResult.OK;
+            int warnings = ClientViewTests.Drive<AddClientDialog>(() => Field<Button>(mainForm, "addButton").PerformClick(), dialog =>
+            {
+                Field<Control>(dialog, "TxtSubnetMask").Text = AgentFixture.FreePort().ToString();
+                TimePicker interval = Field<TimePicker>(dialog, "TimFrom");
+                PressKey(interval, Keys.Right, 3);
+                PressKey(interval, Keys.Up, 20);
+                Field<Button>(dialog, "BtnOK").PerformClick();
+                afterRefusal = dialog.DialogResult;
+                Field<Control>(dialog, "TxtIp").Text = AgentFixture.Host;
+                Field<Button>(dialog, "BtnOK").PerformClick();
+            });
+
+            Assert.Equal(1, warnings);
+            Assert.Equal(DialogResult.None, afterRefusal);
+            PowerMonitor added = SessionLogger.Entries[1];
+            Assert.Equal(TimeSpan.FromSeconds(30), added.apt());
+            added.api(false);
+            Assert.Equal(TimeSpan.FromSeconds(30), LoadSaved()[1].apt());
+        }
+
+        [Fact]
+        public void OneClickOnAClientsEnabledCheckStopsItsPollingAndIsSaved()
+        {
+            Grid.CurrentCell = Grid.Rows[0].Cells[0];
+            typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+
+            Assert.False(monitor.apz());
+            Assert.False(LoadSaved().Single().apz());
         }
 
         [Fact]

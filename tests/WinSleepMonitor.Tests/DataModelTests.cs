@@ -122,6 +122,22 @@ namespace WinSleepMonitor.Tests
         }
 
         [Fact]
+        public void AStoredSizeIsScaledByTheFontWhenAppliedAndStoredUnscaled()
+        {
+            using (Form form = new Form { AutoScaleMode = AutoScaleMode.Font })
+            {
+                WindowGeometry geometry = new WindowGeometry(new Size(600, 390), new Point(50, 50), true);
+                SizeF font = form.CurrentAutoScaleDimensions;
+
+                geometry.Track(form);
+                Assert.Equal(new Size((int)Math.Round(600 * font.Width / 6), (int)Math.Round(390 * font.Height / 13)), form.Size);
+
+                geometry.Track(form, true);
+                Assert.StartsWith("600,390,", geometry.bcx());
+            }
+        }
+
+        [Fact]
         public void ScheduleNamingAMissingPlanFallsBackToTheDefault()
         {
             PowerPlan fallback = new PowerPlan(Localization.StringTable.DefaultPowerPlanName(), PowerState.Suspend);

@@ -53,22 +53,13 @@ namespace WinSleepMonitor.Tests
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
 
-        // Lets the monitor's first poll and the reload it causes go by, so data set by a test stays.
-        private void Settle()
-        {
-            PumpUntil(() => Field<string>(monitor, "lastCounts") != null);
-            DateTime end = DateTime.Now.AddMilliseconds(500);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         [Fact]
         public void TheDaysBoxSetsHowManyDaysUpToTodayTheGraphShows()
         {
-            GraphControl<NumericUpDown>("UpDownDaysBack").Value = 2;
+            NumericUpDown days = GraphControl<NumericUpDown>("UpDownDaysBack");
+            // Mono draws a right-aligned spinner's number outside its box.
+            Assert.Equal(HorizontalAlignment.Left, days.TextAlign);
+            days.Value = 2;
 
             DateTime today = Session.GetLastDate().Date;
             Assert.Equal(today.AddDays(-1), Graph.RangeStart);
@@ -177,10 +168,9 @@ namespace WinSleepMonitor.Tests
         public void APolicyUntickedInThePoliciesDialogLeavesTheGraphAndItsList()
         {
             const string policy = "Backup";
-            Settle();
-            DateTime now = Session.GetLastDate();
-            SessionLogger.RunLocked(monitor.GetMonitorName(), () =>
-                Session.PolicySpans = new Dictionary<string, IEnumerable<PolicySpan>> { { policy, new List<PolicySpan> { new PolicySpan(now.AddHours(-1), now) } } });
+            // A named policy starts on the client, as a user makes it happen at the agent stand-in.
+            Assert.NotNull(monitor.Query("Policy N 60 " + policy));
+            PumpUntil(() => Session.PolicySpans.ContainsKey(policy) && Session.GetLastDate() > Session.PolicySpans[policy].First().Start);
             Graph.GraphSettings = true;
             Graph.RefreshPolicyChecks();
             CheckedListBox list = GraphControl<CheckedListBox>("policiesCheckedListBox");
@@ -279,24 +269,37 @@ namespace WinSleepMonitor.Tests
             Assert.Equal(DockStyle.Fill, Field<Panel>(journal, "pnlFooter").Dock);
         }
 
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
+
         [Fact]
-        public void TheSaveButtonsExportFollowsTheGridsSortWithTheWindowBusyMeanwhile()
+        public void TheSaveButtonWritesTheRowsInTheGridsOrderToTheFileNamedInItsDialog()
         {
             SleepAndWake();
             SleepJournalForm journal = OpenJournal();
             SleepJournalGridView grid = Field<SleepJournalGridView>(journal, "grdEvents");
-            Assert.True(Field<Button>(journal, "cmdGridSave").Enabled);
             grid.Sort(grid.Columns[0], ListSortDirection.Descending);
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
 
-            // The Save button's path once the file dialog has given the name.
-            ExportSession session = new ExportSession(journal, false);
-            Assert.Same(Cursors.WaitCursor, journal.Cursor);
-            using (StreamWriter writer = new StreamWriter(file, false, Encoding.UTF8, 65536))
+            // The file dialog is answered as a user would: a path typed as the name, then Save.
+            using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 })
             {
-                grid.Export(writer, null);
+                answer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                    ComboBox name = dialog == null ? null : Descendants(dialog).OfType<ComboBox>().FirstOrDefault(c => c.Text == StringTable.NameJournalCsv());
+                    if (name != null)
+                    {
+                        answer.Stop();
+                        name.Text = file;
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    }
+                };
+                answer.Start();
+                Field<Button>(journal, "cmdGridSave").PerformClick();
             }
-            session.Finish();
 
             Assert.Same(Cursors.Default, journal.Cursor);
             Assert.True(journal.Enabled);

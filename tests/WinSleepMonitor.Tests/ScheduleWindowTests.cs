@@ -38,6 +38,14 @@ namespace WinSleepMonitor.Tests
             return Field<RemoteEditStatusBar>(form, bar).ModificationState;
         }
 
+        // Stops the background polls (after the one that a new interval starts), so that only the
+        // test's own steps reach the agent.
+        private void PollRarely()
+        {
+            monitor.apj(TimeSpan.FromHours(1));
+            PumpFor(500);
+        }
+
         // Another program changes the client's lists through the agent, based on its current stamps.
         private PowerMonitor OtherClient()
         {
@@ -188,8 +196,9 @@ namespace WinSleepMonitor.Tests
         }
 
         [Fact]
-        public void ASendBasedOnAnOutdatedListIsRejectedAndTheFreshListShown()
+        public void ARefusedSendShowsRejectedWithTheEditsUntilApplyBringsTheFreshList()
         {
+            PollRarely();
             SleepSchedulesForm form = OpenSleepSchedules();
             RemoteEditStatusBar bar = Field<RemoteEditStatusBar>(form, "remoteEditStatusBar");
             Click(form, "newButton");
@@ -197,11 +206,31 @@ namespace WinSleepMonitor.Tests
             OtherClientSendsOneSleepSchedule();
 
             Field<Button>(bar, "sendButton").PerformClick();
+            PumpFor(1000);
             Assert.Equal(ModificationState.Rejected, bar.ModificationState);
+            Assert.Equal(2, Field<List<SleepPolicySchedule>>(form, "mySchedules").Count);
 
+            Click(form, "applyButton");
             PumpUntil(() => Field<SleepSchedulesGridView>(form, "sleepSchedulesGridView").Rows.Count == 1);
-            Assert.Equal(new TimeSpan(1, 0, 0), Session.Schedules.Single().StartTime);
             Assert.Equal(new TimeSpan(1, 0, 0), Field<List<SleepPolicySchedule>>(form, "mySchedules").Single().StartTime);
+            Assert.Equal(ModificationState.None, bar.ModificationState);
+        }
+
+        [Fact]
+        public void AnEditMadeJustAfterASendOutlivesTheSendTimersTick()
+        {
+            SleepSchedulesForm form = OpenSleepSchedules();
+            RemoteEditStatusBar bar = Field<RemoteEditStatusBar>(form, "remoteEditStatusBar");
+            Click(form, "newButton");
+            Field<Button>(bar, "sendButton").PerformClick();
+            PumpUntil(() => bar.ModificationState == ModificationState.Accepted);
+            Click(form, "newButton");
+
+            form.GetType().GetMethod("RemoteApplyTimer_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            PumpFor(1000);
+
+            Assert.Equal(ModificationState.Unsent, bar.ModificationState);
+            Assert.Equal(2, Field<List<SleepPolicySchedule>>(form, "mySchedules").Count);
         }
 
         [Fact]
@@ -344,6 +373,24 @@ namespace WinSleepMonitor.Tests
 
             PumpUntil(() => Field<WakeSchedulesGridView>(form, "grdMain").Rows.Count == 1);
             Assert.Equal(theirs.ScheduleId, Field<List<StayAwakeSchedule>>(form, "clientWakeSchedules").Single().ScheduleId);
+        }
+
+        [Fact]
+        public void AnEditAfterRefreshOutlivesTheNextPoll()
+        {
+            PollRarely();
+            WakeSchedulesForm form = OpenWakeSchedules();
+            RemoteEditStatusBar bar = Field<RemoteEditStatusBar>(form, "barResult");
+            Assert.True(OtherClient().PostSchedules(Session.ScheduleTimestamp, new List<string> { new StayAwakeSchedule(new TimeSpan(4, 0, 0)).Serialize() }));
+            Click(form, "btnRefresh");
+            PumpUntil(() => Field<WakeSchedulesGridView>(form, "grdMain").Rows.Count == 1);
+            Click(form, "btnAdd");
+
+            monitor.apj(TimeSpan.FromMilliseconds(200));
+            PumpFor(1000);
+
+            Assert.Equal(ModificationState.Unsent, bar.ModificationState);
+            Assert.Equal(2, Field<List<StayAwakeSchedule>>(form, "clientWakeSchedules").Count);
         }
 
         [Fact]

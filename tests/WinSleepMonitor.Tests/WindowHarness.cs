@@ -84,6 +84,28 @@ namespace WinSleepMonitor.Tests
             }
         }
 
+        // Runs the UI thread's queue for a while, so that what would follow has its chance.
+        protected static void PumpFor(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        // Presses a key on the control as the keyboard would.
+        protected static void PressKey(Control control, Keys key, int times = 1)
+        {
+            control.Focus();
+            MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; i < times; i++)
+            {
+                keyDown.Invoke(control, new object[] { new KeyEventArgs(key) });
+            }
+        }
+
         protected static void AnswerYes(Action action)
         {
             using (System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 })

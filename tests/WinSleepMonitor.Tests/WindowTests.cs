@@ -8,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using App.Configuration;
+using Data;
 using Localization;
 using Xunit;
 
@@ -56,11 +57,26 @@ namespace WinSleepMonitor.Tests
 
             Field<Button>(form, "btnAdd").PerformClick();
             Assert.Equal(ModificationState.Unsent, bar.ModificationState);
+            // The times are set with the arrow keys: the wake time from 7:00 to 6:45, the
+            // stay-awake time from 0:00 to 1:30.
+            WakeSchedulePanel panel = Field<WakeSchedulePanel>(form, "wakeSchedulePanel");
+            TimePicker wake = Field<TimePicker>(panel, "startTimePicker");
+            PressKey(wake, Keys.Right);
+            PressKey(wake, Keys.Down);
+            PressKey(wake, Keys.Right);
+            PressKey(wake, Keys.Down, 15);
+            TimePicker stayAwake = Field<TimePicker>(panel, "endTimePicker");
+            PressKey(stayAwake, Keys.Right);
+            PressKey(stayAwake, Keys.Up);
+            PressKey(stayAwake, Keys.Right);
+            PressKey(stayAwake, Keys.Up, 30);
             Field<Button>(bar, "sendButton").PerformClick();
             Assert.Equal(ModificationState.Sent, bar.ModificationState);
 
             PumpUntil(() => bar.ModificationState == ModificationState.Accepted);
-            Assert.Single(Session.ModWakeSchedules);
+            StayAwakeSchedule sent = Session.ModWakeSchedules.Single();
+            Assert.Equal(new TimeSpan(6, 45, 0), sent.WakeTime);
+            Assert.Equal(new TimeSpan(1, 30, 0), sent.Frequency);
         }
 
         [Fact]

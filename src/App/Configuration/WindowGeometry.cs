@@ -47,15 +47,19 @@ namespace App.Configuration
                 location.X + Separator + location.Y + Separator + maximized + Separator + bcs;
         }
 
+        // The font dimensions the forms are designed at (their AutoScaleDimensions); once a form
+        // is scaled, Windows Forms sets its AutoScaleDimensions to the current ones.
+        private static readonly SizeF DesignDimensions = new SizeF(6F, 13F);
+
         /// <summary>
-        /// The form's font scale: the size is stored at the scale the form was designed for.
+        /// The form's font scale: the size is stored at the scale the forms were designed for.
         /// </summary>
         private static SizeF ScaleOf(Form form)
         {
-            SizeF design = form.AutoScaleDimensions, current = form.CurrentAutoScaleDimensions;
-            if (design.Width == 0 || design.Height == 0 || current.Width == 0 || current.Height == 0)
+            SizeF current = form.CurrentAutoScaleDimensions;
+            if (form.AutoScaleMode != AutoScaleMode.Font)
                 return new SizeF(1, 1);
-            return new SizeF(current.Width / design.Width, current.Height / design.Height);
+            return new SizeF(current.Width / DesignDimensions.Width, current.Height / DesignDimensions.Height);
         }
 
         /// <summary>
