@@ -9,7 +9,7 @@ using System.Globalization;
 namespace SleepAgent
 {
     /// <summary>
-    /// The agent's power state, journal, pause spans and schedule lists.
+    /// The agent's power state, journal, spans (the pause and started policies) and schedule lists.
     /// </summary>
     class AgentState
     {
