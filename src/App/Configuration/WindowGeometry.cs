@@ -56,9 +56,9 @@ namespace App.Configuration
         /// </summary>
         private static SizeF ScaleOf(Form form)
         {
-            SizeF current = form.CurrentAutoScaleDimensions;
             if (form.AutoScaleMode != AutoScaleMode.Font)
                 return new SizeF(1, 1);
+            SizeF current = form.CurrentAutoScaleDimensions;
             return new SizeF(current.Width / DesignDimensions.Width, current.Height / DesignDimensions.Height);
         }
 
