@@ -234,6 +234,25 @@ namespace WinSleepMonitor.Tests
         }
 
         [Fact]
+        public void ASendIsAcceptedThoughTheViewReReadTheListsBeforeThePoll()
+        {
+            SleepSchedulesForm form = OpenSleepSchedules();
+            RemoteEditStatusBar bar = Field<RemoteEditStatusBar>(form, "remoteEditStatusBar");
+            Click(form, "newButton");
+            monitor.api(false);
+            DateTime sent = Session.LastUpdate;
+            Field<Button>(bar, "sendButton").PerformClick();
+            Assert.Equal(ModificationState.Sent, bar.ModificationState);
+
+            // A journal change: the view reads everything again, the lists included.
+            monitor.Raise(new MonitorEventArgs(monitor.apf, false, true, false, false));
+            PumpUntil(() => Session.LastUpdate != sent);
+            monitor.api(true);
+
+            PumpUntil(() => bar.ModificationState == ModificationState.Accepted);
+        }
+
+        [Fact]
         public void ApplyFetchesTheListsAnotherClientChanged()
         {
             SleepSchedulesForm form = OpenSleepSchedules();

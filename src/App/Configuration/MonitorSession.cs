@@ -119,7 +119,7 @@ namespace App.Configuration
             if (reload)
             {
                 zc();
-                Monitor.Raise(new MonitorEventArgs(Monitor.apf, false, false, false, true));
+                RaiseReload();
             }
             return Monitor.IsReachable();
         }
@@ -173,8 +173,16 @@ namespace App.Configuration
             {
                 DateTime sleepStamp = LastUpdate, wakeStamp = ScheduleTimestamp;
                 if (ReadLists() && (userRequested || LastUpdate != sleepStamp || ScheduleTimestamp != wakeStamp))
-                    Monitor.Raise(new MonitorEventArgs(Monitor.apf, false, false, false, true));
+                    RaiseReload();
             });
+        }
+
+        // Tells open editors to reload the lists this session holds; a poll then reports the config
+        // changed only for other stamps.
+        private void RaiseReload()
+        {
+            Monitor.SetLoadedStamps(LastUpdate, ScheduleTimestamp);
+            Monitor.Raise(new MonitorEventArgs(Monitor.apf, false, false, false, true));
         }
 
         private void ReadSystemInfo()
@@ -309,7 +317,6 @@ namespace App.Configuration
                     ScheduleTimestamp = wakeStamp;
                 });
             }
-            Monitor.SetLoadedStamps(LastUpdate, ScheduleTimestamp);
             return sleep != null && wake != null;
         }
 

@@ -432,8 +432,8 @@ namespace App.Configuration
                 return connectedSince;
         }
 
-        // The stamps of the schedule lists a session loaded: a poll reports the config changed
-        // only for other stamps.
+        // The stamps of the schedule lists open editors were told to reload: a poll reports the
+        // config changed only for other stamps.
         internal void SetLoadedStamps(DateTime sleepStamp, DateTime wakeStamp)
         {
             lock (gate)
