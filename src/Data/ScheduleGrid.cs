@@ -248,7 +248,7 @@ namespace Data {
             SelectItem(rule);
 
             // refresh the apply cell when it is the current cell
-            if (CurrentCell.ColumnIndex == enabledColumn && CurrentRow != null) {
+            if (CurrentRow != null && CurrentCell.ColumnIndex == enabledColumn) {
                 CurrentCell = CurrentRow.Cells[nameColumn];
                 CurrentCell = CurrentRow.Cells[enabledColumn];
             }

@@ -772,6 +772,7 @@ namespace WinSleepMonitor
                 scheduleGrid.SelectItem(GetMonitor());
                 SessionLogger.Persist();
             }
+            dialog.Dispose();
         }
 
         protected override void Dispose(Boolean disposing)

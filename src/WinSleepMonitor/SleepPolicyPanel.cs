@@ -99,7 +99,7 @@ namespace WinSleepMonitor
 
         /// <summary>
         /// Any failure here is swallowed and leaves the remaining controls at their earlier values;
-        /// a limit outside a spinner's Minimum or Maximum throws and stops the rest of the fill.
+        /// a limit outside a spinner's Minimum or Maximum is shown at that bound.
         /// </summary>
         private void PopulateControls(PowerPlan slpDM)
         {
@@ -109,12 +109,12 @@ namespace WinSleepMonitor
                 // 0 is Suspend and index 1 is Hibernate.
                 cbxSystemState.SelectedIndex = (int)slpDM.PowerMode;
                 BusyLimits pwoMap = slpDM.Limits;
-                numACSTandard.Value = (decimal)pwoMap.ac_standby;
-                numACFast.Value = (decimal)pwoMap.ac_processor;
-                numACPrompt.Value = (decimal)pwoMap.ac_screen;
+                numACSTandard.SetValue((decimal)pwoMap.ac_standby);
+                numACFast.SetValue((decimal)pwoMap.ac_processor);
+                numACPrompt.SetValue((decimal)pwoMap.ac_screen);
                 // Whole minutes only; the spinner has no decimal places, so 90 seconds becomes
                 // 1.5, which is rounded for display.
-                numTimeout.Value = (decimal)pwoMap.unAttendedTimeOut.TotalMinutes;
+                numTimeout.SetValue((decimal)pwoMap.unAttendedTimeOut.TotalMinutes);
                 numIdleTimeout.SetValue((decimal)pwoMap.sessionIdleTimeOut.TotalMinutes);
             }
             catch (Exception) { }
@@ -202,8 +202,8 @@ namespace WinSleepMonitor
         {
             if (null != _selectedSP)
             {
-                // Fractions are truncated: a spinner value of 2.7 is stored as 2 minutes.
-                _selectedSP.Limits.unAttendedTimeOut = new TimeSpan(0, (int)numTimeout.Value, 0);
+                // Fractions are kept, so a loaded 90 seconds is written back unchanged.
+                _selectedSP.Limits.unAttendedTimeOut = TimeSpan.FromMinutes((double)numTimeout.Value);
                 FireEvent();
             }
         }
@@ -212,7 +212,7 @@ namespace WinSleepMonitor
         {
             if (null != _selectedSP)
             {
-                _selectedSP.Limits.sessionIdleTimeOut = new TimeSpan(0, (int)numIdleTimeout.Value, 0);
+                _selectedSP.Limits.sessionIdleTimeOut = TimeSpan.FromMinutes((double)numIdleTimeout.Value);
                 FireEvent();
             }
         }
@@ -282,6 +282,7 @@ namespace WinSleepMonitor
                         DialogHelper.ShowWarning(this, msg, StringTable.WarningCaption());
                     }
                 }
+                _dlg.Dispose();
             }
         }
 

@@ -194,7 +194,7 @@ namespace WinSleepMonitor
             sleepPolicyPanelSplitter.MinExtra = topPanel.Height + plainTextSleepPolicyPanel.MinimumSize.Height;
             sleepPolicyPanelSplitter.MinSize = bottomPanel.MinimumSize.Height;
 
-            this.detailedViewCheckBox.Checked = false;
+            this.detailedViewCheckBox.Checked = this.myClientManager.GetSettings().ShowSleepSchedulesHelp;
             this.ApplyDetailedView( this.detailedViewCheckBox.Checked);
 
             this.RefreshAll();
@@ -493,6 +493,7 @@ namespace WinSleepMonitor
         private void CloseButton_Click( object sender, EventArgs e)
         {
             MainForm.Current.Activate();
+            this.Close();
         }
         //================================================================================================================================================
         private void ViewXmlButton_Click( object sender, EventArgs e)

@@ -1257,7 +1257,7 @@ namespace WinSleepMonitor
                 RefreshPolicyChecks();
                 SetAdditionalInfoLabelToWarningVisibility(true);
             }
-
+            dialog.Dispose();
         }
 
         private DateTime LocalTime

@@ -118,9 +118,8 @@ barResult.RejectButtonClickEvent += new EventHandler(barResult_UndoClicked);
 // px minimum below.
 splitter.MinExtra=pnlButtons.Height+pnlEventTrace.MinimumSize.Height;
 splitter.MinSize=pnlClient.MinimumSize.Height;
-// The trace is always hidden on open, whatever the saved setting says, and this runs after the
-// setting was first applied above.
-btnShowWindowsTask.Checked=false;
+// The saved setting is applied again once the splitter limits above are set.
+btnShowWindowsTask.Checked=clientManager.GetSettings().ShowWakeSchedulesHelp;
 UpdateGUIEnabled(btnShowWindowsTask.Checked);
 RefreshFromSession();
 UpdateLayout(true);

@@ -293,6 +293,14 @@ namespace WinSleepMonitor.Tests
             Assert.True(form.Controls.Contains(text) && text.Visible);
             Assert.True(monitor.Settings.ShowSleepSchedulesHelp);
 
+            Click(form, "closeButton");
+            Assert.True(form.IsDisposed);
+            form = OpenSleepSchedules();
+            detailed = Field<CheckBox>(form, "detailedViewCheckBox");
+            text = Field<Panel>(form, "plainTextSleepPolicyPanel");
+            Assert.True(detailed.Checked && form.Controls.Contains(text));
+            Assert.True(monitor.Settings.ShowSleepSchedulesHelp);
+
             detailed.Checked = false;
             Assert.False(form.Controls.Contains(text));
             Assert.False(monitor.Settings.ShowSleepSchedulesHelp);
@@ -421,6 +429,13 @@ namespace WinSleepMonitor.Tests
 
             trace.Checked = true;
             Assert.True(form.Controls.Contains(panel) && panel.Visible);
+            Assert.True(monitor.Settings.ShowWakeSchedulesHelp);
+
+            form.Close();
+            form = OpenWakeSchedules();
+            trace = Field<CheckBox>(form, "btnShowWindowsTask");
+            panel = Field<Panel>(form, "pnlEventTrace");
+            Assert.True(trace.Checked && form.Controls.Contains(panel));
             Assert.True(monitor.Settings.ShowWakeSchedulesHelp);
 
             trace.Checked = false;

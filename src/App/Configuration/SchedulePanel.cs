@@ -53,6 +53,7 @@ namespace App.Configuration
                 endTimePicker.SetTime(endTimePicker.MinValue);
                 endTimePicker.Enabled = false;
                 wakeAtEndCheckBox.Checked = false;
+                wakeAtEndCheckBox.Enabled = false;
                 scheduleController.LoadRule(null);
             }
             busyFlag.SetBusy(false);
