@@ -99,7 +99,7 @@ namespace WinSleepMonitor
 
         /// <summary>
         /// Any failure here is swallowed and leaves the remaining controls at their earlier values;
-        /// a limit outside a spinner's Minimum or Maximum is shown at that bound.
+        /// a limit outside a spinner's Minimum or Maximum is shown, and written back, at that bound.
         /// </summary>
         private void PopulateControls(PowerPlan slpDM)
         {
