@@ -48,7 +48,7 @@ namespace Data {
             foreach (string part in parts) {
                 string key;
                 string value;
-                if (TextCodec.asf(part, out key, out value)) {
+                if (TextCodec.SplitPart(part, out key, out value)) {
                     if (key == StringTable.ebr())
                         Name(value);
                     else if (key == StringTable.dwz())
@@ -67,7 +67,7 @@ namespace Data {
             String rtn = base.Serialize(full) + 
                 StringTable.eef() + Name() + 
                 StringTable.eeg() + PowerMode + 
-                StringTable.eeh() + Limits.avp();
+                StringTable.eeh() + Limits.Serialize();
 
             return rtn;
         }

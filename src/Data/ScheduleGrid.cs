@@ -54,18 +54,18 @@ namespace Data {
             Columns.Clear();
 
             // create all the columns
-            enabledColumn = wy(StringTable.cln(), 60, StringTable.clo(), true);
-            nameColumn = wy(StringTable.eei(), 130, StringTable.cmj() + Environment.NewLine + StringTable.eej());
+            enabledColumn = AddColumn(StringTable.cln(), 60, StringTable.clo(), true);
+            nameColumn = AddColumn(StringTable.eei(), 130, StringTable.cmj() + Environment.NewLine + StringTable.eej());
 
-            policyColumn = wy(StringTable.eek(), 90, StringTable.eel());
-            conditionColumn = wy(StringTable.eem(), 90, StringTable.cmf(), DataGridViewContentAlignment.MiddleCenter);
+            policyColumn = AddColumn(StringTable.eek(), 90, StringTable.eel());
+            conditionColumn = AddColumn(StringTable.eem(), 90, StringTable.cmf(), DataGridViewContentAlignment.MiddleCenter);
 
-            frequencyColumn = wy(StringTable.een(), 90, StringTable.cne(), DataGridViewContentAlignment.MiddleCenter);
-            summaryColumn = wy(StringTable.eeo(), 90, StringTable.eep());
+            frequencyColumn = AddColumn(StringTable.een(), 90, StringTable.cne(), DataGridViewContentAlignment.MiddleCenter);
+            summaryColumn = AddColumn(StringTable.eeo(), 90, StringTable.eep());
 
-            actionColumn = wy(StringTable.eeq(), 130, StringTable.eer());
-            wakeColumn = wy(StringTable.ees(), 50, StringTable.eet(), DataGridViewContentAlignment.MiddleCenter);
-            stayAwakeColumn = wy(StringTable.eeu(), 50, StringTable.eev(), DataGridViewContentAlignment.MiddleCenter);
+            actionColumn = AddColumn(StringTable.eeq(), 130, StringTable.eer());
+            wakeColumn = AddColumn(StringTable.ees(), 50, StringTable.eet(), DataGridViewContentAlignment.MiddleCenter);
+            stayAwakeColumn = AddColumn(StringTable.eeu(), 50, StringTable.eev(), DataGridViewContentAlignment.MiddleCenter);
 
             // adjust the columns for the current size
             RefreshLayout();
@@ -81,7 +81,7 @@ namespace Data {
         }
 
         internal void RefreshLayout() {
-            wy(nameColumn);
+            StretchColumn(nameColumn);
             Invalidate();
         }
 
@@ -108,7 +108,7 @@ namespace Data {
         internal void SetAllEnabled(bool enabled) {
             foreach (DataGridViewRow dr in Rows) {
                 PowerMonitor tag = (dr.Tag as PowerMonitor);
-                tag.api(enabled);
+                tag.SetEnabled(enabled);
             }
 
             InvalidateColumn(enabledColumn);
@@ -129,41 +129,41 @@ namespace Data {
                 if (dr.Tag == item) {
                     // Enabled rows use Beige and disabled rows LightGray. A stay-awake change
                     // switches enabled rows to LightGreen.
-                    Color color = (item.apz() ? Color.Beige : Color.LightGray);
+                    Color color = (item.IsEnabled() ? Color.Beige : Color.LightGray);
 
-                    string str = (args.aqr() == null ? string.Empty : args.aqr().ToString());
-                    xa(dr.Index, policyColumn, str);
+                    string str = (args.GetPolicy() == null ? string.Empty : args.GetPolicy().ToString());
+                    SetCellValue(dr.Index, policyColumn, str);
 
                     if (args.GetChangeKind() == MonitorEventArgs.ChangeKind.Idle) {
-                        xa(dr.Index, wakeColumn, string.Empty);
+                        SetCellValue(dr.Index, wakeColumn, string.Empty);
                         dr.Cells[wakeColumn].ToolTipText = string.Empty;
                         UpdateRowTooltip(dr);
 
-                        xa(dr.Index, summaryColumn, StringTable.eew());
+                        SetCellValue(dr.Index, summaryColumn, StringTable.eew());
 
                     } else if (args.GetChangeKind() == MonitorEventArgs.ChangeKind.Busy) {
-                        xa(dr.Index, wakeColumn, args.aqs().ToString());
+                        SetCellValue(dr.Index, wakeColumn, args.GetCount().ToString());
 
                         UpdateRowTooltip(dr);
 
-                        xa(dr.Index, summaryColumn, StringTable.ees());
+                        SetCellValue(dr.Index, summaryColumn, StringTable.ees());
 
-                        dr.Cells[wakeColumn].ToolTipText = StringTable.eex() + args.aqs().ToString(StringTable.cpb()) + StringTable.eey();
+                        dr.Cells[wakeColumn].ToolTipText = StringTable.eex() + args.GetCount().ToString(StringTable.cpb()) + StringTable.eey();
 
                     } else if (args.GetChangeKind() == MonitorEventArgs.ChangeKind.StayAwake) {
-                        xa(dr.Index, summaryColumn, StringTable.eeu());
-                        UpdateRowTooltip(dr, args.aqs());
+                        SetCellValue(dr.Index, summaryColumn, StringTable.eeu());
+                        UpdateRowTooltip(dr, args.GetCount());
 
-                        color = (item.apz() ? Color.LightGreen : Color.LightGray);
+                        color = (item.IsEnabled() ? Color.LightGreen : Color.LightGray);
 
                     }
 
-                    xa(dr.Index, actionColumn, DurationFormat.FormatTimeZoneRelativeApproximate(args.aqq()));
+                    SetCellValue(dr.Index, actionColumn, DurationFormat.FormatTimeZoneRelativeApproximate(args.GetTimeInState()));
 
-                    dr.Cells[actionColumn].ToolTipText = TextFormatter.aur(args.aqq());
+                    dr.Cells[actionColumn].ToolTipText = TextFormatter.FormatLongDuration(args.GetTimeInState());
 
 
-                    wy(dr.Index, color);
+                    SetRowBackColor(dr.Index, color);
 
                     RefreshLayout();
 
@@ -178,17 +178,17 @@ namespace Data {
         void UpdateRowTooltip(DataGridViewRow row, int stayAwakeCount = -1) {
             PowerMonitor rule = row.Tag as PowerMonitor;
             if (rule != null) {
-                xa(row.Index, stayAwakeColumn, stayAwakeCount >= 0 ? stayAwakeCount.ToString() : string.Empty);
+                SetCellValue(row.Index, stayAwakeColumn, stayAwakeCount >= 0 ? stayAwakeCount.ToString() : string.Empty);
 
                 string str = string.Empty;
-                if (TextFormatter.auq(rule.apr())) {
+                if (TextFormatter.IsSet(rule.GetLastCommandTime())) {
 
                     // add in the name
                     if (Rows.Count > 1)
                         str += rule.GetDisplayName() + Environment.NewLine;
 
                     // add in the kind
-                    str += StringTable.eez() + TextFormatter.auw(rule.apr()) + StringTable.chi();
+                    str += StringTable.eez() + TextFormatter.FormatDateTime(rule.GetLastCommandTime()) + StringTable.chi();
                 }
 
                 // append the stay awake count
@@ -381,34 +381,34 @@ namespace Data {
                 // flag event handling we are changing the value so don't call onrulemodified
                 updatingFlag.SetBusy(true);
 
-                wy(rowIndex, enabledColumn, item.apz());
+                SetCellValue(rowIndex, enabledColumn, item.IsEnabled());
 
-                xa(rowIndex, nameColumn, item.apl());
+                SetCellValue(rowIndex, nameColumn, item.GetDisplayName());
 
                 string str = string.Empty;
-                if (item.apd != null)
-                    str = item.apd.ToString();
+                if (item.AwakePolicy != null)
+                    str = item.AwakePolicy.ToString();
 
-                else if (item.aom != null)
-                    str = item.aom.ToString();
+                else if (item.LastState != null)
+                    str = item.LastState.ToString();
 
-                xa(rowIndex, conditionColumn, item.aps().ToString());
-                xa(rowIndex, frequencyColumn, DurationFormat.aux(item.apt()));
-                Rows[rowIndex].Cells[frequencyColumn].ToolTipText = StringTable.efb() + DurationFormat.aux(item.apt(), false) + StringTable.chi();
-                xa(rowIndex, policyColumn, str);
+                SetCellValue(rowIndex, conditionColumn, item.GetPort().ToString());
+                SetCellValue(rowIndex, frequencyColumn, DurationFormat.FormatDuration(item.GetInterval()));
+                Rows[rowIndex].Cells[frequencyColumn].ToolTipText = StringTable.efb() + DurationFormat.FormatDuration(item.GetInterval(), false) + StringTable.chi();
+                SetCellValue(rowIndex, policyColumn, str);
 
                 // Live status cells are cleared only for disabled monitors. Enabled ones keep
                 // their last status.
-                if (item.apz() == false) {
-                    xa(rowIndex, summaryColumn, string.Empty);
-                    xa(rowIndex, actionColumn, string.Empty);
-                    xa(rowIndex, wakeColumn, string.Empty);
+                if (item.IsEnabled() == false) {
+                    SetCellValue(rowIndex, summaryColumn, string.Empty);
+                    SetCellValue(rowIndex, actionColumn, string.Empty);
+                    SetCellValue(rowIndex, wakeColumn, string.Empty);
                     Rows[rowIndex].Cells[wakeColumn].ToolTipText = string.Empty;
                 }
 
                 UpdateRowTooltip(Rows[rowIndex]);
 
-                wy(rowIndex, item.apz() ? Color.Beige : Color.LightGray);
+                SetRowBackColor(rowIndex, item.IsEnabled() ? Color.Beige : Color.LightGray);
                 updatingFlag.SetBusy(false);
             }
         }
@@ -427,25 +427,25 @@ namespace Data {
                         bool value = (bool)CurrentRow.Cells[enabledColumn].Value;
                         // The same value written again skips saving and logging but still clears
                         // the row's status.
-                        if (value != rule.apz()) {
-                            rule.api(value);
+                        if (value != rule.IsEnabled()) {
+                            rule.SetEnabled(value);
                             RaiseItemModified(rule);
 
                             SessionLogger.Persist();
 
-                            SessionLogger.WriteLog(StringTable.efc() + rule.apj() + StringTable.chi());
+                            SessionLogger.WriteLog(StringTable.efc() + rule.GetLogName() + StringTable.chi());
                         }
 
                         // update the row
                         int rowIndex = CurrentRow.Index;
 
                         // clear out status info
-                        xa(rowIndex, summaryColumn, string.Empty);
-                        xa(rowIndex, actionColumn, string.Empty);
-                        xa(rowIndex, wakeColumn, string.Empty);
+                        SetCellValue(rowIndex, summaryColumn, string.Empty);
+                        SetCellValue(rowIndex, actionColumn, string.Empty);
+                        SetCellValue(rowIndex, wakeColumn, string.Empty);
                         UpdateRowTooltip(CurrentRow);
 
-                        wy(rowIndex, value ? Color.Beige : Color.LightGray);
+                        SetRowBackColor(rowIndex, value ? Color.Beige : Color.LightGray);
                     }
 
                 }

@@ -60,7 +60,7 @@ namespace Data {
             foreach (string part in parts) {
                 string key;
                 string value;
-                if (TextCodec.asf(part, out key, out value)) {
+                if (TextCodec.SplitPart(part, out key, out value)) {
                     if (key == StringTable.cln()) {
                         IsEnabled = bool.Parse(value);
                     }
@@ -85,10 +85,10 @@ namespace Data {
                         }
                     }
                     else if (key == StringTable.edv()) {
-                        StartTime = TextCodec.asi(value);
+                        StartTime = TextCodec.ParseTimeSpan(value);
                      }
                     else if (key == StringTable.edw()) {
-                        EndTime = TextCodec.asi(value);
+                        EndTime = TextCodec.ParseTimeSpan(value);
                     }
                     else if (key == StringTable.edx()) {
                         WakeAtEnd = bool.Parse(value);
@@ -114,8 +114,8 @@ namespace Data {
             string rtn = base.Serialize(full) +
                 StringTable.edp() + IsEnabled.ToString() +
                 StringTable.edy() + SleepPolicy.Name() +
-                StringTable.edz() + TextCodec.asg(StartTime) +
-                StringTable.eea() + TextCodec.asg(EndTime) +
+                StringTable.edz() + TextCodec.FormatTimeSpan(StartTime) +
+                StringTable.eea() + TextCodec.FormatTimeSpan(EndTime) +
                 StringTable.eeb() + WakeAtEnd.ToString() +
                 StringTable.edr() + RecurrenceRule.Serialize();
 

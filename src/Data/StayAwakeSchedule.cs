@@ -43,11 +43,11 @@ namespace Data {
                 string value;
                 // Parts that do not split into a key and a value are skipped, so empty parts from
                 // a trailing ';' do no harm.
-                if (TextCodec.asf(part, out key, out value)) {
+                if (TextCodec.SplitPart(part, out key, out value)) {
                     if (key == StringTable.cln())
                         IsEnabled = bool.Parse(value);
                     else if (key == StringTable.edm())
-                        WakeTime = TextCodec.asi(value);
+                        WakeTime = TextCodec.ParseTimeSpan(value);
                     else if (key == StringTable.edn())
                         RecurrenceRule = App.Configuration.RecurrenceRule.Parse(value);
 
@@ -55,14 +55,14 @@ namespace Data {
                         Task = new ScheduleTask(value);
 
                     else if (key == StringTable.cpn())
-                        Frequency = TextCodec.asi(value);
+                        Frequency = TextCodec.ParseTimeSpan(value);
 
                     else if (key == StringTable.edo()) {
                         // A last stay-awake time that cannot be read falls back to MinValue, which
                         // counts as never activated, so one bad value does not stop the whole
                         // schedule from loading.
                         try {
-                            LastStayAwake = TextCodec.asf(TextCodec.asg(value, StringTable.cqx()));
+                            LastStayAwake = TextCodec.ParseDateTime(TextCodec.RequireText(value, StringTable.cqx()));
 
                         } catch (Exception)                        {
                             LastStayAwake = DateTime.MinValue;
@@ -80,11 +80,11 @@ namespace Data {
         internal override string Serialize(bool full) {
             string rtn = base.Serialize(full) +
                 StringTable.edp() + IsEnabled.ToString() +
-                StringTable.edq() + TextCodec.asg(WakeTime) +
+                StringTable.edq() + TextCodec.FormatTimeSpan(WakeTime) +
                 StringTable.edr() + RecurrenceRule.Serialize() +
-                StringTable.eds() + Task.aat() +
-                StringTable.edt() + TextCodec.asg(Frequency) +
-                StringTable.edu() + TextCodec.asf(LastStayAwake);
+                StringTable.eds() + Task.Serialize() +
+                StringTable.edt() + TextCodec.FormatTimeSpan(Frequency) +
+                StringTable.edu() + TextCodec.FormatDateTime(LastStayAwake);
 
             return rtn;
         }

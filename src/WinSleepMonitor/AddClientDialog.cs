@@ -17,7 +17,7 @@ namespace WinSleepMonitor
         /// Null until Form_Ok passes every check; set only on the path that ends with
         /// DialogResult.OK.
         /// </summary>
-        internal PowerMonitor Rule { get; private set; }
+        internal PowerMonitor Monitor { get; private set; }
 
         private void Window_Load(object sender, EventArgs e)
         {
@@ -25,12 +25,12 @@ namespace WinSleepMonitor
             // back and rejects them if PowerMonitor refuses them.
             TxtSubnetMask.Text = 57170.ToString();
             TxtIdleTime.Text = 9.ToString();
-            TimFrom.SetTime(PowerMonitor.aop);
-            GridAvailable.bcd();
-            GridAvailable.bcd(new EventHandler<HostSelectedEventArgs>(Grid_HostSelected));
-            GridAvailable.bcf();
+            TimFrom.SetTime(PowerMonitor.DefaultInterval);
+            GridAvailable.SetupColumns();
+            GridAvailable.Subscribe(new EventHandler<HostSelectedEventArgs>(Grid_HostSelected));
+            GridAvailable.StartScan();
             // Wires StopScan into DialogHelper so the running grid scan can be stopped through it.
-            DialogHelper.bow(this, new Action(StopScan));
+            DialogHelper.WhenClosed(this, new Action(StopScan));
             TTip.Active = SessionLogger.CurrentSettings.ShowToolTips;
             UpdateControls();
         }
@@ -55,7 +55,7 @@ namespace WinSleepMonitor
             GridAvailable.Enabled = useDomain;
             TxtDomain.Enabled = useDomain;
             BtnScan.Enabled = useDomain;
-            GridAvailable.wy(useDomain ? Color.Honeydew : SystemColors.Control);
+            GridAvailable.SetBackColor(useDomain ? Color.Honeydew : SystemColors.Control);
         }
 
         private void Form_Ok(object sender, EventArgs e)
@@ -77,7 +77,7 @@ namespace WinSleepMonitor
             }
             // The same RichTextHelper check must fail for a host name and pass for an IP, so a
             // name it accepts is refused.
-            if (useDomain && RichTextHelper.bon(domain.Trim()))
+            if (useDomain && RichTextHelper.IsIPv4Address(domain.Trim()))
             {
                 ShowError(StringTable.clb());
                 return;
@@ -87,24 +87,24 @@ namespace WinSleepMonitor
                 ShowError(StringTable.clc());
                 return;
             }
-            if (!useDomain && !RichTextHelper.bon(ip))
+            if (!useDomain && !RichTextHelper.IsIPv4Address(ip))
             {
                 ShowError(StringTable.cld());
                 return;
             }
             // Despite its name, TxtSubnetMask holds the port; the port also takes part in the
             // duplicate check below.
-            if (!int.TryParse(TxtSubnetMask.Text, out port) || !PowerMonitor.apj(port))
+            if (!int.TryParse(TxtSubnetMask.Text, out port) || !PowerMonitor.IsValidPort(port))
             {
                 ShowError(StringTable.cle());
                 return;
             }
-            if (!int.TryParse(TxtIdleTime.Text, out idleTime) || !PowerMonitor.apk(idleTime))
+            if (!int.TryParse(TxtIdleTime.Text, out idleTime) || !PowerMonitor.IsValidIdleThreshold(idleTime))
             {
                 ShowError(StringTable.clf());
                 return;
             }
-            if (!PowerMonitor.api(TimFrom.GetTime()))
+            if (!PowerMonitor.IsValidInterval(TimFrom.GetTime()))
             {
                 ShowError(StringTable.clg());
                 return;
@@ -119,13 +119,13 @@ namespace WinSleepMonitor
 
             // The entry is added before the remaining values are set on it, so nothing may fail
             // between here and DialogResult.OK.
-            Rule = SessionLogger.AddEntry(useDomain ? domain : ip, useDomain, port, false);
-            Rule.api(TxtPort.Text);
-            Rule.aoo = TxtStr.Text;
-            Rule.api(sample);
-            Rule.apj(TimFrom.GetTime());
-            Rule.aot = idleTime;
-            SessionLogger.WriteLog(StringTable.cli() + Rule.apj() + StringTable.chi());
+            Monitor = SessionLogger.AddEntry(useDomain ? domain : ip, useDomain, port, false);
+            Monitor.SetName(TxtPort.Text);
+            Monitor.FreeText = TxtStr.Text;
+            Monitor.SetEnabled(sample);
+            Monitor.SetInterval(TimFrom.GetTime());
+            Monitor.IdleThreshold = idleTime;
+            SessionLogger.WriteLog(StringTable.cli() + Monitor.GetLogName() + StringTable.chi());
             DialogResult = DialogResult.OK;
         }
 
@@ -136,17 +136,17 @@ namespace WinSleepMonitor
 
         private void BtnScan_Click(object sender, EventArgs e)
         {
-            GridAvailable.bcf();
+            GridAvailable.StartScan();
         }
 
         private void Grid_HostSelected(object sender, HostSelectedEventArgs e)
         {
-            TxtDomain.Text = e.bcj();
+            TxtDomain.Text = e.GetName();
         }
 
         private void StopScan()
         {
-            GridAvailable.bce();
+            GridAvailable.StopScan();
         }
     }
 }

@@ -143,7 +143,7 @@ namespace WinSleepMonitor
         internal void OnMonitorEvent(Object e, MonitorEventArgs m)
         {
             // The dispatcher captures sender and arguments so the event can be handed to
-            // DialogHelper.bow as a parameterless Action.
+            // DialogHelper.InvokeOnUiThread as a parameterless Action.
             ClientViewForm.StateDispatcher dispatcher = new ClientViewForm.StateDispatcher();
             dispatcher.owner = this;
             dispatcher.sender = e;
@@ -169,11 +169,11 @@ namespace WinSleepMonitor
             if ((m.GetChangeKind() == MonitorEventArgs.ChangeKind.SchedulesChanged))
             {
                 RefreshTitle();
-                // session.zc is called again only for these three flags; the other refreshes below
+                // session.ReadAll is called again only for these three flags; the other refreshes below
                 // happen for every SuspendRequested change.
                 if ((m.IsConfigChanged() || m.IsDailyListChanged() || m.IsFirstLoadComplete()))
                 {
-                    session.zc();
+                    session.ReadAll();
                 }
 
                 ClearStaleActivity();
@@ -201,14 +201,14 @@ namespace WinSleepMonitor
         {
             String sleepTip = GetPlaceholderText();
             String wakeTip = GetPlaceholderText();
-            DateTime lastSleep = session.ym;
-            DateTime lastWake = session.yn;
+            DateTime lastSleep = session.LastSleep;
+            DateTime lastWake = session.LastWake;
             // Both times are shown only when the last wake is later than the last sleep; otherwise
             // both labels are cleared, so a pair where sleep follows wake is never displayed.
             if ((lastWake > lastSleep))
             {
-                String wakeText = TextFormatter.auw(lastWake);
-                wakeTip = TextFormatter.auq(lastWake) ? StringTable.csv() + TextFormatter.aus(lastWake) + StringTable.chi() : string.Empty;
+                String wakeText = TextFormatter.FormatDateTime(lastWake);
+                wakeTip = TextFormatter.IsSet(lastWake) ? StringTable.csv() + TextFormatter.FormatFullDateTime(lastWake) + StringTable.chi() : string.Empty;
                 // Text is assigned only on change, so an unchanged value does not reassign the
                 // label on every update.
                 if ((lastWakeLabel.Text != wakeText))
@@ -216,8 +216,8 @@ namespace WinSleepMonitor
                     lastWakeLabel.Text = wakeText;
                 }
 
-                String sleepText = TextFormatter.auw(lastSleep);
-                sleepTip = TextFormatter.auq(lastSleep) ? StringTable.csw() + TextFormatter.aus(lastSleep) + StringTable.chi() : string.Empty;
+                String sleepText = TextFormatter.FormatDateTime(lastSleep);
+                sleepTip = TextFormatter.IsSet(lastSleep) ? StringTable.csw() + TextFormatter.FormatFullDateTime(lastSleep) + StringTable.chi() : string.Empty;
                 if ((lastSleepLabel.Text != sleepText))
                 {
                     lastSleepLabel.Text = sleepText;
@@ -233,21 +233,21 @@ namespace WinSleepMonitor
                 }
             }
 
-            TooltipHelper.bpd(toolTip, lastSleepLabel, sleepTip);
-            TooltipHelper.bpd(toolTip, lastWakeLabel, wakeTip);
+            TooltipHelper.SetToolTip(toolTip, lastSleepLabel, sleepTip);
+            TooltipHelper.SetToolTip(toolTip, lastWakeLabel, wakeTip);
         }
 
         // Update status information.
         private void UpdateStatus()
         {
-            session.zi();
-            clientInfoLabel.Text = session.yp;
-            DateTime connectedSince = session.yl;
-            connectedSinceLabel.Text = TextFormatter.auw(connectedSince);
-            TooltipHelper.bpd(toolTip, connectedSinceLabel, TextFormatter.auq(connectedSince) ? StringTable.csx() + TextFormatter.aus(connectedSince) + StringTable.chi() : string.Empty);
-            DateTime lastReport = session.yo;
-            lastReportLabel.Text = TextFormatter.auw(lastReport);
-            TooltipHelper.bpd(toolTip, lastReportLabel, TextFormatter.auq(lastReport) ? StringTable.csz() + TextFormatter.aus(lastReport) + StringTable.chi() : StringTable.csy());
+            session.ApplyStatus();
+            clientInfoLabel.Text = session.AgentVersion;
+            DateTime connectedSince = session.ConnectedSince;
+            connectedSinceLabel.Text = TextFormatter.FormatDateTime(connectedSince);
+            TooltipHelper.SetToolTip(toolTip, connectedSinceLabel, TextFormatter.IsSet(connectedSince) ? StringTable.csx() + TextFormatter.FormatFullDateTime(connectedSince) + StringTable.chi() : string.Empty);
+            DateTime lastReport = session.LastReport;
+            lastReportLabel.Text = TextFormatter.FormatDateTime(lastReport);
+            TooltipHelper.SetToolTip(toolTip, lastReportLabel, TextFormatter.IsSet(lastReport) ? StringTable.csz() + TextFormatter.FormatFullDateTime(lastReport) + StringTable.chi() : StringTable.csy());
             UpdateSleepWakeTimes();
             // The local offset is taken for the current instant, so a daylight-saving change on
             // either machine can make the warning appear or disappear.
@@ -264,23 +264,23 @@ namespace WinSleepMonitor
 
             messageLabel.Text = string.Empty;
             String messageTip = string.Empty;
-            String message = session.ys;
+            String message = session.AgentMessage;
             if ((!string.IsNullOrWhiteSpace(message)))
             {
                 messageLabel.Text = StringTable.ctd() + message;
                 messageTip = StringTable.cte() + message + StringTable.ctf();
             }
 
-            TooltipHelper.bpd(toolTip, messageLabel, messageTip);
-            systemInfoGrid.qo(session.yt);
-            systemInfoGrid.qp(session.yu);
+            TooltipHelper.SetToolTip(toolTip, messageLabel, messageTip);
+            systemInfoGrid.SetComputerInfo(session.ComputerInfo);
+            systemInfoGrid.SetAgentInfo(session.AgentInfo);
             // Pause bounds are compared against the current time as converted by the session, not
             // the local clock, so local and client times are never mixed.
             DateTime clientNow = session.ToSessionTime(DateTime.Now);
             // Paused only when both pause bounds are set and client "now" lies within them,
             // widened by 10 seconds at each end. Example: a pause ending at 14:00:00 still shows
             // as paused at 14:00:09 client time, but not at 14:00:11.
-            Boolean isPaused = (session.yq != DateTime.MinValue) && (session.yr != DateTime.MinValue) && (session.yq.AddSeconds(-10) < clientNow) && (session.yr.AddSeconds(10) > clientNow);
+            Boolean isPaused = (session.PauseStart != DateTime.MinValue) && (session.PauseEnd != DateTime.MinValue) && (session.PauseStart.AddSeconds(-10) < clientNow) && (session.PauseEnd.AddSeconds(10) > clientNow);
             SetPausedState(isPaused);
             UpdatePauseRemaining();
         }
@@ -307,7 +307,7 @@ namespace WinSleepMonitor
                 PowerMonitor monitor = session.Monitor;
                 // The current state is forwarded right after showing so the new window does not
                 // wait for the next monitor event to fill in.
-                sleepSchedulesForm.ForwardRemoteChange(monitor, monitor.apf);
+                sleepSchedulesForm.ForwardRemoteChange(monitor, monitor.LastEvent);
             }
             else
             {
@@ -343,7 +343,7 @@ namespace WinSleepMonitor
                 wakeSchedulesForm.BindSession(this, session);
                 wakeSchedulesForm.Show();
                 PowerMonitor monitor = session.Monitor;
-                wakeSchedulesForm.HandleServiceEvent(monitor, monitor.apf);
+                wakeSchedulesForm.HandleServiceEvent(monitor, monitor.LastEvent);
             }
             else
             {
@@ -410,20 +410,20 @@ namespace WinSleepMonitor
         // Respond if the system appears to be starting or stopping.
         internal void SetAllFormsEnabled(Boolean e)
         {
-            FormEnabler.bpu(this, e);
+            FormEnabler.SetEnabled(this, e);
             if ((sleepJournalForm != null))
             {
-                FormEnabler.bpu(sleepJournalForm, e);
+                FormEnabler.SetEnabled(sleepJournalForm, e);
             }
 
             if ((sleepSchedulesForm != null))
             {
-                FormEnabler.bpu(sleepSchedulesForm, e);
+                FormEnabler.SetEnabled(sleepSchedulesForm, e);
             }
 
             if ((wakeSchedulesForm != null))
             {
-                FormEnabler.bpu(wakeSchedulesForm, e);
+                FormEnabler.SetEnabled(wakeSchedulesForm, e);
             }
         }
 
@@ -479,8 +479,8 @@ namespace WinSleepMonitor
         // Handle form loading.
         private void OnFormLoad(Object e, EventArgs m)
         {
-            session.zc();
-            systemInfoGrid.qp();
+            session.ReadAll();
+            systemInfoGrid.SetupColumns();
             ProgramSettings settings = session.GetSettings();
             graphControl.OwnerView = this;
             // Refresh is held off while data is bound and the chart rebuilt, then one RefreshView
@@ -499,7 +499,7 @@ namespace WinSleepMonitor
             session.Monitor.Subscribe(new EventHandler<EventArgs>(OnSettingsChanged));
             scheduleGrid.BuildColumns();
             scheduleGrid.AddItem(session.Monitor, false);
-            scheduleGrid.UpdateItemStatus(session.Monitor, session.Monitor.apf);
+            scheduleGrid.UpdateItemStatus(session.Monitor, session.Monitor.LastEvent);
             scheduleGrid.RefreshLayout();
             scheduleGrid.ApplyColumnWidths();
             RefreshTitle();
@@ -509,17 +509,17 @@ namespace WinSleepMonitor
             pauseDurationComboBox.SelectedIndex = 0;
             // Child windows reopen according to the saved settings, before the placement of this
             // window is restored.
-            if ((settings.SleepJournalWindow.bcs))
+            if ((settings.SleepJournalWindow.IsOpen))
             {
                 ShowSleepJournal();
             }
 
-            if ((settings.SleepSchedulesWindow.bcs))
+            if ((settings.SleepSchedulesWindow.IsOpen))
             {
                 ShowSleepSchedules();
             }
 
-            if ((settings.WakeSchedulesWindow.bcs))
+            if ((settings.WakeSchedulesWindow.IsOpen))
             {
                 ShowWakeSchedules();
             }
@@ -550,7 +550,7 @@ namespace WinSleepMonitor
             {
                 // Any failure to start the process is swallowed, so the diagnostics button never
                 // raises an error.
-                System.Diagnostics.Process.Start(StringTable.coc(), StringTable.cod() + session.Monitor.apn() + StringTable.coe());
+                System.Diagnostics.Process.Start(StringTable.coc(), StringTable.cod() + session.Monitor.GetHost() + StringTable.coe());
             }
             catch (Exception)
             {
@@ -560,7 +560,7 @@ namespace WinSleepMonitor
         // Handle "Reset" action.
         private void OnResetClick(Object e, EventArgs m)
         {
-            session.yv(true);
+            session.Reset(true);
         }
 
         // Handle "Pause Schedules" action.
@@ -610,7 +610,7 @@ namespace WinSleepMonitor
             // why and never asked to confirm.
             if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctn() + GetClientName() + StringTable.cto())))
             {
-                session.Monitor.apk(duration);
+                session.Monitor.PauseSchedules(duration);
                 // The paused look is set right away, before the monitor reports; the next
                 // UpdateStatus resets it from the session's pause bounds.
                 SetPausedState(true);
@@ -623,7 +623,7 @@ namespace WinSleepMonitor
         {
             if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctq() + GetClientName() + StringTable.cto())))
             {
-                session.Monitor.api(MonitorCommand.ResumeSchedules);
+                session.Monitor.SendPowerCommand(MonitorCommand.ResumeSchedules);
                 SetPausedState(false);
                 ShowActivity(StringTable.ctr());
             }
@@ -633,7 +633,7 @@ namespace WinSleepMonitor
         private Boolean CanModifySettings()
         {
             // Unlicensed users see an explanation here, so callers need only test the result.
-            Boolean allowed = session.Monitor.apz();
+            Boolean allowed = session.Monitor.IsEnabled();
             if ((!allowed))
             {
                 DialogHelper.ShowWarning(this, StringTable.cts(), StringTable.cbh());
@@ -646,8 +646,8 @@ namespace WinSleepMonitor
         private void SetPausedState(Boolean e)
         {
             pauseRemainingLabel.Visible = e;
-            RichTextHelper.bon(resumeButton, e, Color.Orange);
-            pauseButton.BackColor = e ? AppSettings.bdi : SystemColors.Control;
+            RichTextHelper.Highlight(resumeButton, e, Color.Orange);
+            pauseButton.BackColor = e ? AppSettings.PausedColor : SystemColors.Control;
         }
 
         // Display elapsed pause info.
@@ -656,12 +656,12 @@ namespace WinSleepMonitor
             // Remaining pause time is computed against the session-converted current time, the
             // same basis the paused test uses, so the label and the paused state agree.
             DateTime clientNow = session.ToSessionTime(DateTime.Now);
-            if ((TextFormatter.auq(session.yr)))
+            if ((TextFormatter.IsSet(session.PauseEnd)))
             {
                 // Remaining time may come out negative once the pause end has passed but is still
                 // within the 10-second grace used by the paused test.
-                TimeSpan remaining = session.yr.Subtract(clientNow);
-                pauseRemainingLabel.Text = StringTable.ctt() + DurationFormat.aux(remaining);
+                TimeSpan remaining = session.PauseEnd.Subtract(clientNow);
+                pauseRemainingLabel.Text = StringTable.ctt() + DurationFormat.FormatDuration(remaining);
             }
             else
             {
@@ -674,7 +674,7 @@ namespace WinSleepMonitor
         {
             if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctu() + GetClientName() + StringTable.cto())))
             {
-                session.Monitor.api(MonitorCommand.Sleep);
+                session.Monitor.SendPowerCommand(MonitorCommand.Sleep);
                 ShowActivity(StringTable.ctv());
             }
         }
@@ -684,7 +684,7 @@ namespace WinSleepMonitor
         {
             if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctw() + GetClientName() + StringTable.cto())))
             {
-                session.Monitor.api(MonitorCommand.Hibernate);
+                session.Monitor.SendPowerCommand(MonitorCommand.Hibernate);
                 ShowActivity(StringTable.ctx());
             }
         }
@@ -695,11 +695,11 @@ namespace WinSleepMonitor
             if ((CanModifySettings()))
             {
                 PowerMonitor monitor = session.Monitor;
-                // The license check comes before confirmation; a false result from apu shows an
+                // The license check comes before confirmation; a false result from PlaySound shows an
                 // error instead of the activity message.
                 if (DialogHelper.Confirm(this, StringTable.cty() + GetClientName() + StringTable.cto()))
                 {
-                    if ((!monitor.apu()))
+                    if ((!monitor.PlaySound()))
                     {
                         DialogHelper.ShowWarning(this, StringTable.ctz(), StringTable.cbh());
                     }
@@ -721,15 +721,15 @@ namespace WinSleepMonitor
             if ((!string.IsNullOrEmpty(e)))
             {
                 lastActivityTime = DateTime.Now;
-                text = e + StringTable.cub() + Environment.NewLine + StringTable.cuc() + TextFormatter.auw(DateTime.Now) + StringTable.chi();
+                text = e + StringTable.cub() + Environment.NewLine + StringTable.cuc() + TextFormatter.FormatDateTime(DateTime.Now) + StringTable.chi();
                 activityLabel.Visible = true;
             }
             else
             {
-                DateTime lastCommand = session.Monitor.apr();
-                if (TextFormatter.auq(lastCommand))
+                DateTime lastCommand = session.Monitor.GetLastCommandTime();
+                if (TextFormatter.IsSet(lastCommand))
                 {
-                    text = StringTable.cud() + Environment.NewLine + StringTable.cuc() + TextFormatter.auw(lastCommand) + StringTable.chi();
+                    text = StringTable.cud() + Environment.NewLine + StringTable.cuc() + TextFormatter.FormatDateTime(lastCommand) + StringTable.chi();
                     activityLabel.Visible = true;
                 }
                 else
@@ -764,7 +764,7 @@ namespace WinSleepMonitor
         // Handle "Edit Settings" event.
         private void OnEditSettingsClick(Object e, EventArgs m)
         {
-            EditClientDialog dialog = new EditClientDialog() { ahl = GetMonitor() };
+            EditClientDialog dialog = new EditClientDialog() { Monitor = GetMonitor() };
             // The grid selection is refreshed and settings are persisted only when the dialog is
             // confirmed.
             if ((dialog.ShowDialog(this) == DialogResult.OK))
@@ -1223,7 +1223,7 @@ namespace WinSleepMonitor
 
         /// <summary>
         /// Carries one monitor event from OnMonitorEvent to the UI-thread call made through
-        /// DialogHelper.bow.
+        /// DialogHelper.InvokeOnUiThread.
         /// </summary>
         private sealed class StateDispatcher
         {

@@ -38,7 +38,7 @@ namespace WinSleepMonitor
         /// <summary>
         /// Runs the action once when the form has closed.
         /// </summary>
-        internal static void bow(Form form, Action action)
+        internal static void WhenClosed(Form form, Action action)
         {
             form.FormClosed += (sender, e) => action();
         }

@@ -18,16 +18,16 @@ namespace WinSleepMonitor
             return sign + (minutes / 60).ToString("00") + ":" + (minutes % 60).ToString("00");
         }
 
-        internal static string aux(TimeSpan duration)
+        internal static string FormatDuration(TimeSpan duration)
         {
-            return aux(duration, true);
+            return FormatDuration(duration, true);
         }
 
         /// <summary>
         /// The short form counts whole hours ("26:05:00"); the long form puts any days in front
         /// ("1.02:05:00"). Fractions of a second are dropped; a negative span gets a minus sign.
         /// </summary>
-        internal static string aux(TimeSpan duration, bool shortForm)
+        internal static string FormatDuration(TimeSpan duration, bool shortForm)
         {
             string sign = duration < TimeSpan.Zero ? "-" : string.Empty;
             TimeSpan d = duration.Duration();

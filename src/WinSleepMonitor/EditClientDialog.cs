@@ -8,7 +8,7 @@ namespace WinSleepMonitor
 {
     /// <summary>
     /// Edits one client's settings in place (friendly name, free text, idle threshold, poll
-    /// interval, enabled). ahl must be set before the dialog is shown; OK applies only values that
+    /// interval, enabled). Monitor must be set before the dialog is shown; OK applies only values that
     /// pass AddClientDialog's checks.
     /// </summary>
     internal class EditClientDialog : Form
@@ -19,7 +19,7 @@ namespace WinSleepMonitor
         private readonly TimePicker intervalPicker = new TimePicker();
         private readonly CheckBox enabledBox = new CheckBox();
 
-        internal PowerMonitor ahl { get; set; }
+        internal PowerMonitor Monitor { get; set; }
 
         internal EditClientDialog()
         {
@@ -50,31 +50,31 @@ namespace WinSleepMonitor
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            nameBox.Text = ahl.GetDisplayName();
-            textBox.Text = ahl.aoo;
-            idleBox.Text = ahl.aot.ToString();
-            intervalPicker.SetTime(ahl.apt());
-            enabledBox.Checked = ahl.apz();
+            nameBox.Text = Monitor.GetDisplayName();
+            textBox.Text = Monitor.FreeText;
+            idleBox.Text = Monitor.IdleThreshold.ToString();
+            intervalPicker.SetTime(Monitor.GetInterval());
+            enabledBox.Checked = Monitor.IsEnabled();
         }
 
         private void OkButton_Click(object sender, EventArgs e)
         {
             int idle;
-            if (!int.TryParse(idleBox.Text, out idle) || !PowerMonitor.apk(idle))
+            if (!int.TryParse(idleBox.Text, out idle) || !PowerMonitor.IsValidIdleThreshold(idle))
             {
                 DialogHelper.ShowWarning(this, StringTable.clf(), StringTable.clj());
                 return;
             }
-            if (!PowerMonitor.api(intervalPicker.GetTime()))
+            if (!PowerMonitor.IsValidInterval(intervalPicker.GetTime()))
             {
                 DialogHelper.ShowWarning(this, StringTable.clg(), StringTable.clj());
                 return;
             }
-            ahl.api(nameBox.Text);
-            ahl.aoo = textBox.Text;
-            ahl.aot = idle;
-            ahl.apj(intervalPicker.GetTime());
-            ahl.api(enabledBox.Checked);
+            Monitor.SetName(nameBox.Text);
+            Monitor.FreeText = textBox.Text;
+            Monitor.IdleThreshold = idle;
+            Monitor.SetInterval(intervalPicker.GetTime());
+            Monitor.SetEnabled(enabledBox.Checked);
             DialogResult = DialogResult.OK;
         }
     }

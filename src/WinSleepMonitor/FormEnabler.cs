@@ -7,7 +7,7 @@ namespace WinSleepMonitor
     /// </summary>
     internal static class FormEnabler
     {
-        internal static void bpu(Form form, bool enabled)
+        internal static void SetEnabled(Form form, bool enabled)
         {
             if (!form.IsDisposed)
             {

@@ -59,7 +59,7 @@ namespace WinSleepMonitor
             scheduleGrid.ApplyColumnWidths();
             scheduleGrid.RefreshControls();
             scheduleGrid.AddItemDoubleClicked(new EventHandler<ItemEventArgs>(OnItemDoubleClicked));
-            enabledCheckBox.Checked = SessionLogger.Entries.TrueForAll(m => m.apz());
+            enabledCheckBox.Checked = SessionLogger.Entries.TrueForAll(m => m.IsEnabled());
             enabledCheckBox.CheckedChanged += OnEnabledCheckedChanged;
             SystemEvents.PowerModeChanged += OnPowerModeChanged;
             SystemEvents.SessionEnding += OnSessionEnding;
@@ -68,8 +68,8 @@ namespace WinSleepMonitor
             foreach (PowerMonitor monitor in SessionLogger.Entries)
             {
                 monitor.Subscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
-                scheduleGrid.UpdateItemStatus(monitor, monitor.apf);
-                if (monitor.Settings.ClientViewWindow.bcs)
+                scheduleGrid.UpdateItemStatus(monitor, monitor.LastEvent);
+                if (monitor.Settings.ClientViewWindow.IsOpen)
                 {
                     ShowClientView(monitor);
                 }
@@ -156,10 +156,10 @@ namespace WinSleepMonitor
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    scheduleGrid.AddItem(dialog.Rule, true);
+                    scheduleGrid.AddItem(dialog.Monitor, true);
                     scheduleGrid.ApplyColumnWidths();
-                    dialog.Rule.Subscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
-                    scheduleGrid.UpdateItemStatus(dialog.Rule, dialog.Rule.apf);
+                    dialog.Monitor.Subscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
+                    scheduleGrid.UpdateItemStatus(dialog.Monitor, dialog.Monitor.LastEvent);
                     SessionLogger.Persist();
                 }
             }
@@ -184,7 +184,7 @@ namespace WinSleepMonitor
             scheduleGrid.RemoveItem(monitor);
             SessionLogger.Entries.Remove(monitor);
             // A removed client stops polling its agent.
-            monitor.api(false);
+            monitor.SetEnabled(false);
             SessionLogger.Persist();
         }
 

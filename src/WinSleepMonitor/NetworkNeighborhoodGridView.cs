@@ -21,7 +21,7 @@ namespace WinSleepMonitor
             this.name = name;
         }
 
-        internal string bcj()
+        internal string GetName()
         {
             return name;
         }
@@ -42,7 +42,7 @@ namespace WinSleepMonitor
         /// <summary>
         /// Sets up the name and address columns.
         /// </summary>
-        internal void bcd()
+        internal void SetupColumns()
         {
             ReadOnly = true;
             Columns.Clear();
@@ -50,7 +50,7 @@ namespace WinSleepMonitor
             Columns.Add(new DataGridViewTextBoxColumn { HeaderText = StringTable.cmc(), Width = 90 });
         }
 
-        internal void bcd(EventHandler<HostSelectedEventArgs> handler)
+        internal void Subscribe(EventHandler<HostSelectedEventArgs> handler)
         {
             HostSelected += handler;
         }
@@ -58,9 +58,9 @@ namespace WinSleepMonitor
         /// <summary>
         /// Starts a new scan, stopping the one still running; the rows of the last scan go.
         /// </summary>
-        internal void bcf()
+        internal void StartScan()
         {
-            bce();
+            StopScan();
             Rows.Clear();
             CancellationTokenSource current = new CancellationTokenSource();
             scan = current;
@@ -69,7 +69,7 @@ namespace WinSleepMonitor
             thread.Start();
         }
 
-        internal void bce()
+        internal void StopScan()
         {
             if (scan != null)
             {
@@ -78,7 +78,7 @@ namespace WinSleepMonitor
             }
         }
 
-        internal void wy(Color color)
+        internal void SetBackColor(Color color)
         {
             BackgroundColor = color;
         }
@@ -190,7 +190,7 @@ namespace WinSleepMonitor
 
         protected override void Dispose(bool disposing)
         {
-            bce();
+            StopScan();
             base.Dispose(disposing);
         }
     }

@@ -26,7 +26,7 @@ namespace WinSleepMonitor
         /// <summary>
         /// Paints the button in the colour while on, and gives it back its default look when off.
         /// </summary>
-        internal static void bon(Button button, bool on, Color color)
+        internal static void Highlight(Button button, bool on, Color color)
         {
             button.BackColor = on ? color : SystemColors.Control;
             button.UseVisualStyleBackColor = !on;
@@ -35,7 +35,7 @@ namespace WinSleepMonitor
         /// <summary>
         /// True only for a dotted IPv4 address with four parts.
         /// </summary>
-        internal static bool bon(string text)
+        internal static bool IsIPv4Address(string text)
         {
             IPAddress address;
             return text != null

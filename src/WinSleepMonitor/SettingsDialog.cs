@@ -20,10 +20,10 @@ namespace WinSleepMonitor
         {
             AppSettings settings = SessionLogger.CurrentSettings;
             ChkEnable.Checked = settings.ShowToolTips;
-            ChkLogEvent.Checked = settings.bde;
-            ChkRememberClients.Checked = settings.bdf;
-            ChkLogMovement.Checked = settings.bdg;
-            ChkCheckDuration.Checked = settings.bdh;
+            ChkLogEvent.Checked = settings.LogEvents;
+            ChkRememberClients.Checked = settings.RememberClients;
+            ChkLogMovement.Checked = settings.LogMovement;
+            ChkCheckDuration.Checked = settings.CheckDuration;
             // The same setting that drives the first check box also turns this dialog's tooltips
             // on or off.
             TTip.Active = settings.ShowToolTips;
@@ -37,10 +37,10 @@ namespace WinSleepMonitor
         {
             AppSettings settings = SessionLogger.CurrentSettings;
             settings.ShowToolTips = ChkEnable.Checked;
-            settings.bde = ChkLogEvent.Checked;
-            settings.bdf = ChkRememberClients.Checked;
-            settings.bdg = ChkLogMovement.Checked;
-            settings.bdh = ChkCheckDuration.Checked;
+            settings.LogEvents = ChkLogEvent.Checked;
+            settings.RememberClients = ChkRememberClients.Checked;
+            settings.LogMovement = ChkLogMovement.Checked;
+            settings.CheckDuration = ChkCheckDuration.Checked;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace WinSleepMonitor
 {
     /// <summary>
     /// Read-only name/value grid of a client's system information, filled from two parts: the
-    /// rows of qo come first, then the rows of qp.
+    /// rows of SetComputerInfo come first, then the rows of SetAgentInfo.
     /// </summary>
     internal class SystemInfoGridView : DataGridView
     {
@@ -15,7 +15,7 @@ namespace WinSleepMonitor
         /// <summary>
         /// Sets up the name and value columns, with no rows.
         /// </summary>
-        internal void qp()
+        internal void SetupColumns()
         {
             ReadOnly = true;
             ColumnHeadersVisible = false;
@@ -24,13 +24,13 @@ namespace WinSleepMonitor
             Columns.Add(new DataGridViewTextBoxColumn { AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill, SortMode = DataGridViewColumnSortMode.NotSortable });
         }
 
-        internal void qo(List<KeyValuePair<string, string>> rows)
+        internal void SetComputerInfo(List<KeyValuePair<string, string>> rows)
         {
             firstPart = rows ?? new List<KeyValuePair<string, string>>();
             Fill();
         }
 
-        internal void qp(List<KeyValuePair<string, string>> rows)
+        internal void SetAgentInfo(List<KeyValuePair<string, string>> rows)
         {
             secondPart = rows ?? new List<KeyValuePair<string, string>>();
             Fill();
@@ -40,7 +40,7 @@ namespace WinSleepMonitor
         {
             if (Columns.Count < 2)
             {
-                qp();
+                SetupColumns();
             }
             Rows.Clear();
             foreach (KeyValuePair<string, string> pair in firstPart)

@@ -8,24 +8,24 @@ namespace WinSleepMonitor
     /// </summary>
     internal static class TextFormatter
     {
-        internal static bool auq(DateTime time)
+        internal static bool IsSet(DateTime time)
         {
             return time != DateTime.MinValue;
         }
 
-        internal static string auw(DateTime time)
+        internal static string FormatDateTime(DateTime time)
         {
-            return auq(time) ? time.ToString("g", CultureInfo.CurrentCulture) : string.Empty;
+            return IsSet(time) ? time.ToString("g", CultureInfo.CurrentCulture) : string.Empty;
         }
 
-        internal static string aus(DateTime time)
+        internal static string FormatFullDateTime(DateTime time)
         {
-            return auq(time) ? time.ToString("F", CultureInfo.CurrentCulture) : string.Empty;
+            return IsSet(time) ? time.ToString("F", CultureInfo.CurrentCulture) : string.Empty;
         }
 
-        internal static string aur(TimeSpan duration)
+        internal static string FormatLongDuration(TimeSpan duration)
         {
-            return DurationFormat.aux(duration, false);
+            return DurationFormat.FormatDuration(duration, false);
         }
 
         internal static string FormatTimeOfDay(DateTime time)

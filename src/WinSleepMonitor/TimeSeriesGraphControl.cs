@@ -422,7 +422,7 @@ namespace WinSleepMonitor
                     String.Format(StringTable.ToolTipStateSpanFormat(), policyName, ToTimeOnFirstDate(start).ToString(StringTable.ShortTimeFormat()), ToTimeOnFirstDate(end).ToString(StringTable.ShortTimeFormat())) :
                     string.Empty;
               
-                point.ToolTip = TextFormatter2.Truncate(showingToolTipsInsteadOfDates, maxToolTipLength);
+                point.ToolTip = TextTruncation.Truncate(showingToolTipsInsteadOfDates, maxToolTipLength);
                 // The tag keeps the real day and times. The double-click and highlight handlers
                 // rebuild absolute times from it, because the plotted Y value is on RangeStart.
                 point.Tag = new PointTag(barType, date, start, end);

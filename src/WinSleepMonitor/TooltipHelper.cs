@@ -7,7 +7,7 @@ namespace WinSleepMonitor
     /// </summary>
     internal static class TooltipHelper
     {
-        internal static void bpd(ToolTip toolTip, Control control, string text)
+        internal static void SetToolTip(ToolTip toolTip, Control control, string text)
         {
             if (toolTip.GetToolTip(control) != text)
             {

@@ -21,17 +21,17 @@ namespace WinSleepMonitor.Tests
         public void TheViewShowsTheAgentsStatusAndSystemInfo()
         {
             Assert.Equal(StringTable.cst() + AgentFixture.Host, view.Text);
-            Assert.NotEqual(string.Empty, Session.yp);
-            Assert.Equal(Session.yp, Field<Label>(view, "clientInfoLabel").Text);
-            Assert.Equal(TextFormatter.auw(Session.yl), Field<Label>(view, "connectedSinceLabel").Text);
-            Assert.Equal(TextFormatter.auw(Session.yo), Field<Label>(view, "lastReportLabel").Text);
+            Assert.NotEqual(string.Empty, Session.AgentVersion);
+            Assert.Equal(Session.AgentVersion, Field<Label>(view, "clientInfoLabel").Text);
+            Assert.Equal(TextFormatter.FormatDateTime(Session.ConnectedSince), Field<Label>(view, "connectedSinceLabel").Text);
+            Assert.Equal(TextFormatter.FormatDateTime(Session.LastReport), Field<Label>(view, "lastReportLabel").Text);
             Assert.NotEqual(string.Empty, Field<Label>(view, "lastReportLabel").Text);
             DataGridViewRow row = Field<Data.ScheduleGrid>(view, "scheduleGrid").Rows[0];
             PumpUntil(() => !string.IsNullOrEmpty(row.Cells[5].Value as string));
 
             SystemInfoGridView info = Field<SystemInfoGridView>(view, "systemInfoGrid");
             Assert.Equal(8, info.Rows.Count);
-            Assert.Equal(Session.yt.Concat(Session.yu).Select(p => p.Key + "=" + p.Value),
+            Assert.Equal(Session.ComputerInfo.Concat(Session.AgentInfo).Select(p => p.Key + "=" + p.Value),
                 info.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "=" + r.Cells[1].Value));
             Assert.Equal("MachineName=" + Environment.MachineName, info.Rows[0].Cells[0].Value + "=" + info.Rows[0].Cells[1].Value);
         }
@@ -77,9 +77,9 @@ namespace WinSleepMonitor.Tests
             AnswerYes(() => Field<Button>(view, "hibernateButton").PerformClick());
             Assert.StartsWith(StringTable.ctx(), Field<Label>(view, "activityLabel").Text);
 
-            PumpUntil(() => Session.Activities.Count == 3 && Session.yn > Session.ym);
+            PumpUntil(() => Session.Activities.Count == 3 && Session.LastWake > Session.LastSleep);
             Assert.Equal(MachinePowerState.Hibernating, Session.Activities[1].GetPowerState());
-            Assert.Equal(TextFormatter.auw(Session.ym), Field<Label>(view, "lastSleepLabel").Text);
+            Assert.Equal(TextFormatter.FormatDateTime(Session.LastSleep), Field<Label>(view, "lastSleepLabel").Text);
         }
 
         [Fact]
@@ -88,12 +88,12 @@ namespace WinSleepMonitor.Tests
             AnswerYes(() => Field<ComboBox>(view, "pauseDurationComboBox").SelectedIndex = 2);
 
             // The paused look stays once the view has read the pause bounds back from the agent.
-            PumpUntil(() => Session.yr != DateTime.MinValue);
-            Assert.Equal(TimeSpan.FromHours(1), Session.yr - Session.yq);
+            PumpUntil(() => Session.PauseEnd != DateTime.MinValue);
+            Assert.Equal(TimeSpan.FromHours(1), Session.PauseEnd - Session.PauseStart);
             Label remaining = Field<Label>(view, "pauseRemainingLabel");
             Assert.True(remaining.Visible);
             Assert.StartsWith(StringTable.ctt() + "0:59:", remaining.Text);
-            Assert.Equal(AppSettings.bdi, Field<Button>(view, "pauseButton").BackColor);
+            Assert.Equal(AppSettings.PausedColor, Field<Button>(view, "pauseButton").BackColor);
             Assert.Equal(Color.Orange, Field<Button>(view, "resumeButton").BackColor);
         }
 
@@ -101,11 +101,11 @@ namespace WinSleepMonitor.Tests
         public void ResumeEndsThePauseAndTheViewsPausedLook()
         {
             AnswerYes(() => Field<Button>(view, "pauseButton").PerformClick());
-            PumpUntil(() => Session.yr != DateTime.MinValue && monitor.apd != null);
+            PumpUntil(() => Session.PauseEnd != DateTime.MinValue && monitor.AwakePolicy != null);
 
             AnswerYes(() => Field<Button>(view, "resumeButton").PerformClick());
 
-            PumpUntil(() => monitor.apd == null);
+            PumpUntil(() => monitor.AwakePolicy == null);
             Assert.False(Field<Label>(view, "pauseRemainingLabel").Visible);
             Assert.Equal(SystemColors.Control, Field<Button>(view, "pauseButton").BackColor);
             Assert.Equal(SystemColors.Control, Field<Button>(view, "resumeButton").BackColor);
@@ -117,19 +117,19 @@ namespace WinSleepMonitor.Tests
         {
             // Without polling only the reset brings the agent's news: a second Sleep while the
             // client sleeps is refused with a message.
-            monitor.api(false);
+            monitor.SetEnabled(false);
             PumpFor(500);
             Assert.Single(Session.Activities);
-            Assert.True(monitor.api(MonitorCommand.Sleep));
-            Assert.False(monitor.api(MonitorCommand.Sleep));
+            Assert.True(monitor.SendPowerCommand(MonitorCommand.Sleep));
+            Assert.False(monitor.SendPowerCommand(MonitorCommand.Sleep));
             Label message = Field<Label>(view, "messageLabel");
             Assert.Equal(string.Empty, message.Text);
 
             Field<Button>(view, "resetButton").PerformClick();
 
             Assert.Contains(MachinePowerState.Suspended, Session.Activities.Select(a => a.GetPowerState()));
-            PumpUntil(() => message.Text == StringTable.ctd() + Session.ys);
-            Assert.NotEqual(string.Empty, Session.ys);
+            PumpUntil(() => message.Text == StringTable.ctd() + Session.AgentMessage);
+            Assert.NotEqual(string.Empty, Session.AgentMessage);
         }
 
         [Fact]
@@ -138,7 +138,7 @@ namespace WinSleepMonitor.Tests
             AnswerYes(() => Field<Button>(view, "playSoundButton").PerformClick());
 
             Assert.StartsWith(StringTable.cua(), Field<Label>(view, "activityLabel").Text);
-            Assert.True(DateTime.Now - monitor.apr() < TimeSpan.FromSeconds(10));
+            Assert.True(DateTime.Now - monitor.GetLastCommandTime() < TimeSpan.FromSeconds(10));
         }
 
         [Fact]
@@ -161,8 +161,8 @@ namespace WinSleepMonitor.Tests
             Assert.Equal(StringTable.cst() + "Office", view.Text);
             PowerMonitor saved = MainWindowTests.LoadSaved().Single();
             Assert.Equal("Office", saved.GetDisplayName());
-            Assert.Equal(20, saved.aot);
-            Assert.Equal(TimeSpan.FromSeconds(5), saved.apt());
+            Assert.Equal(20, saved.IdleThreshold);
+            Assert.Equal(TimeSpan.FromSeconds(5), saved.GetInterval());
         }
 
         // Opens a modal dialog and fills it once it is shown; any other box that opens meanwhile
@@ -217,7 +217,7 @@ namespace WinSleepMonitor.Tests
             Assert.True(File.Exists(SessionLogger.ConfigPath));
             SessionLogger.Entries = new List<PowerMonitor>();
             SessionLogger.Load();
-            SessionLogger.Entries.ForEach(m => m.api(false));
+            SessionLogger.Entries.ForEach(m => m.SetEnabled(false));
             return SessionLogger.Entries;
         }
 
@@ -237,20 +237,20 @@ namespace WinSleepMonitor.Tests
                 int row = scan.Rows.Cast<DataGridViewRow>().First(r => "localhost".Equals(r.Cells[0].Value)).Index;
                 scan.GetType().GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(scan, new object[] { new DataGridViewCellEventArgs(0, row) });
-                Field<Control>(dialog, "TxtSubnetMask").Text = monitor.aps().ToString();
+                Field<Control>(dialog, "TxtSubnetMask").Text = monitor.GetPort().ToString();
                 Field<CheckBox>(dialog, "ChkCSample").Checked = true;
                 Field<Button>(dialog, "BtnOK").PerformClick();
             });
 
             Assert.Equal(0, warnings);
             PowerMonitor added = SessionLogger.Entries[1];
-            Assert.Equal("localhost", added.apn());
-            Assert.True(added.IsDomainName && added.apz());
+            Assert.Equal("localhost", added.GetHost());
+            Assert.True(added.IsDomainName && added.IsEnabled());
             Assert.Same(added, Grid.Rows[1].Tag);
             // The status of each client reaches its row, the one known before the row was made too.
             PumpUntil(() => Grid.Rows.Cast<DataGridViewRow>().All(r => !string.IsNullOrEmpty(r.Cells[5].Value as string)));
-            added.api(false);
-            Assert.Equal(new[] { AgentFixture.Host, "localhost" }, LoadSaved().Select(m => m.apn()));
+            added.SetEnabled(false);
+            Assert.Equal(new[] { AgentFixture.Host, "localhost" }, LoadSaved().Select(m => m.GetHost()));
         }
 
         [Fact]
@@ -272,9 +272,9 @@ namespace WinSleepMonitor.Tests
             Assert.Equal(1, warnings);
             Assert.Equal(DialogResult.None, afterRefusal);
             PowerMonitor added = SessionLogger.Entries[1];
-            Assert.Equal(TimeSpan.FromSeconds(30), added.apt());
-            added.api(false);
-            Assert.Equal(TimeSpan.FromSeconds(30), LoadSaved()[1].apt());
+            Assert.Equal(TimeSpan.FromSeconds(30), added.GetInterval());
+            added.SetEnabled(false);
+            Assert.Equal(TimeSpan.FromSeconds(30), LoadSaved()[1].GetInterval());
         }
 
         [Fact]
@@ -284,8 +284,8 @@ namespace WinSleepMonitor.Tests
             typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(Grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
 
-            Assert.False(monitor.apz());
-            Assert.False(LoadSaved().Single().apz());
+            Assert.False(monitor.IsEnabled());
+            Assert.False(LoadSaved().Single().IsEnabled());
         }
 
         [Fact]
@@ -295,12 +295,12 @@ namespace WinSleepMonitor.Tests
             Assert.True(all.Checked);
 
             all.Checked = false;
-            Assert.False(monitor.apz());
+            Assert.False(monitor.IsEnabled());
             Assert.Equal(false, Grid.Rows[0].Cells[0].Value);
-            Assert.False(LoadSaved().Single().apz());
+            Assert.False(LoadSaved().Single().IsEnabled());
 
             all.Checked = true;
-            Assert.True(monitor.apz());
+            Assert.True(monitor.IsEnabled());
             Assert.Equal(true, Grid.Rows[0].Cells[0].Value);
         }
 
@@ -312,7 +312,7 @@ namespace WinSleepMonitor.Tests
             Assert.True(view.IsDisposed);
             Assert.Equal(0, Grid.Rows.Count);
             Assert.Empty(SessionLogger.Entries);
-            Assert.False(monitor.apz());
+            Assert.False(monitor.IsEnabled());
             Assert.Empty(LoadSaved());
         }
 

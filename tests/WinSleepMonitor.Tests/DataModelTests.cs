@@ -105,8 +105,8 @@ namespace WinSleepMonitor.Tests
 
             Assert.Equal(settings.Serialize(), parsed.Serialize());
             Assert.Equal(new List<string> { "one", "two" }, parsed.GraphSeriesVisible());
-            Assert.True(parsed.SleepJournalWindow.bcs);
-            Assert.False(parsed.ClientViewWindow.bcs);
+            Assert.True(parsed.SleepJournalWindow.IsOpen);
+            Assert.False(parsed.ClientViewWindow.IsOpen);
         }
 
         [Fact]
@@ -133,7 +133,7 @@ namespace WinSleepMonitor.Tests
                 Assert.Equal(new Size((int)Math.Round(600 * font.Width / 6), (int)Math.Round(390 * font.Height / 13)), form.Size);
 
                 geometry.Track(form, true);
-                Assert.StartsWith("600,390,", geometry.bcx());
+                Assert.StartsWith("600,390,", geometry.Serialize());
             }
         }
 

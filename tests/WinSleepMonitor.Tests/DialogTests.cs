@@ -70,9 +70,9 @@ namespace WinSleepMonitor.Tests
 
                 Assert.Equal(0, warnings);
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
-                Assert.Same(dialog.Rule, Assert.Single(SessionLogger.Entries));
-                Assert.Equal("127.0.0.1", dialog.Rule.apn());
-                Assert.Equal(57171, dialog.Rule.aps());
+                Assert.Same(dialog.Monitor, Assert.Single(SessionLogger.Entries));
+                Assert.Equal("127.0.0.1", dialog.Monitor.GetHost());
+                Assert.Equal(57171, dialog.Monitor.GetPort());
             }
         }
 
@@ -99,7 +99,7 @@ namespace WinSleepMonitor.Tests
 
                 Assert.Equal(1, warnings);
                 Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
-                Assert.Null(dialog.Rule);
+                Assert.Null(dialog.Monitor);
                 Assert.Equal(before, SessionLogger.Entries.Count);
             }
         }
@@ -108,7 +108,7 @@ namespace WinSleepMonitor.Tests
         public void SettingsOkWritesTheFiveSettings()
         {
             AppSettings settings = SessionLogger.CurrentSettings;
-            settings.ShowToolTips = settings.bde = settings.bdf = settings.bdg = settings.bdh = false;
+            settings.ShowToolTips = settings.LogEvents = settings.RememberClients = settings.LogMovement = settings.CheckDuration = false;
             using (SettingsDialog dialog = new SettingsDialog())
             {
                 dialog.Show();
@@ -120,7 +120,7 @@ namespace WinSleepMonitor.Tests
                 ClickOk(dialog);
             }
 
-            Assert.True(settings.ShowToolTips && settings.bde && settings.bdf && settings.bdg && settings.bdh);
+            Assert.True(settings.ShowToolTips && settings.LogEvents && settings.RememberClients && settings.LogMovement && settings.CheckDuration);
         }
     }
 }

@@ -24,14 +24,14 @@ namespace WinSleepMonitor.Tests
         public MonitorTests()
         {
             monitor = new PowerMonitor(AgentFixture.Host, false, agent.Port);
-            monitor.apj(TimeSpan.FromMilliseconds(200));
+            monitor.SetInterval(TimeSpan.FromMilliseconds(200));
             monitor.Subscribe(new EventHandler<MonitorEventArgs>((sender, e) => events.Add(e)));
             session = new MonitorSession(monitor);
         }
 
         public void Dispose()
         {
-            monitor.api(false);
+            monitor.SetEnabled(false);
             agent.Dispose();
         }
 
@@ -48,52 +48,52 @@ namespace WinSleepMonitor.Tests
         [Fact]
         public void PollingReadsTheStatusAndRaisesAChange()
         {
-            monitor.api(true);
+            monitor.SetEnabled(true);
             WaitFor(e => e.GetChangeKind() == MonitorEventArgs.ChangeKind.Busy);
             WaitFor(e => e.GetChangeKind() == MonitorEventArgs.ChangeKind.SchedulesChanged && e.IsFirstLoadComplete());
 
-            Assert.True(monitor.apk(TimeSpan.FromMinutes(5)));
+            Assert.True(monitor.PauseSchedules(TimeSpan.FromMinutes(5)));
 
             MonitorEventArgs stayAwake = WaitFor(e => e.GetChangeKind() == MonitorEventArgs.ChangeKind.StayAwake);
-            Assert.NotNull(stayAwake.aqr());
-            Assert.Equal(MonitorEventArgs.ChangeKind.StayAwake, monitor.apf.GetChangeKind());
+            Assert.NotNull(stayAwake.GetPolicy());
+            Assert.Equal(MonitorEventArgs.ChangeKind.StayAwake, monitor.LastEvent.GetChangeKind());
         }
 
         [Fact]
         public void SleepIsAcknowledgedAndTheHistoryHoldsTheSuspendedSpanAndTheWake()
         {
-            Assert.True(monitor.api(MonitorCommand.Sleep));
+            Assert.True(monitor.SendPowerCommand(MonitorCommand.Sleep));
             Thread.Sleep(AgentFixture.WakeDelay + TimeSpan.FromMilliseconds(300));
-            session.zc();
+            session.ReadAll();
 
             List<ActivityEntry> history = session.Activities;
             Assert.Equal(new List<MachinePowerState> { MachinePowerState.Awake, MachinePowerState.Suspended, MachinePowerState.Awake },
                 history.Select(a => a.GetPowerState()).ToList());
-            Assert.Equal(session.ym, history[1].Time());
-            Assert.Equal(session.yn, history[2].Time());
-            Assert.Equal(AgentFixture.WakeDelay, session.yn - session.ym);
+            Assert.Equal(session.LastSleep, history[1].Time());
+            Assert.Equal(session.LastWake, history[2].Time());
+            Assert.Equal(AgentFixture.WakeDelay, session.LastWake - session.LastSleep);
         }
 
         [Fact]
         public void PauseSetsThePauseBoundsAndResumeClearsThem()
         {
-            Assert.True(monitor.apk(TimeSpan.FromMinutes(10)));
-            session.zc();
-            Assert.Equal(TimeSpan.FromMinutes(10), session.yr - session.yq);
-            Assert.True(session.yq <= session.yo && session.yo < session.yr);
+            Assert.True(monitor.PauseSchedules(TimeSpan.FromMinutes(10)));
+            session.ReadAll();
+            Assert.Equal(TimeSpan.FromMinutes(10), session.PauseEnd - session.PauseStart);
+            Assert.True(session.PauseStart <= session.LastReport && session.LastReport < session.PauseEnd);
 
-            Assert.True(monitor.api(MonitorCommand.ResumeSchedules));
-            session.zc();
-            Assert.Equal(DateTime.MinValue, session.yq);
-            Assert.Equal(DateTime.MinValue, session.yr);
+            Assert.True(monitor.SendPowerCommand(MonitorCommand.ResumeSchedules));
+            session.ReadAll();
+            Assert.Equal(DateTime.MinValue, session.PauseStart);
+            Assert.Equal(DateTime.MinValue, session.PauseEnd);
             PolicyUsage pause = Assert.Single(session.Usage.StayAwakePolicies);
-            Assert.True(pause.End <= session.yo);
+            Assert.True(pause.End <= session.LastReport);
         }
 
         [Fact]
         public void ASleepListUpdateIsTakenOnlyWithTheCurrentStamp()
         {
-            session.zc();
+            session.ReadAll();
             PowerPlan defaultPlan = Assert.Single(session.PowerPlans);
             Assert.Equal(StringTable.DefaultPowerPlanName(), defaultPlan.Name());
 
@@ -120,13 +120,13 @@ namespace WinSleepMonitor.Tests
         {
             agent.Dispose();
 
-            Assert.False(monitor.api(MonitorCommand.Sleep));
+            Assert.False(monitor.SendPowerCommand(MonitorCommand.Sleep));
             Assert.False(monitor.PostSchedules(DateTime.MinValue, new List<string>()));
-            session.zc();
-            monitor.api(true);
+            session.ReadAll();
+            monitor.SetEnabled(true);
             Assert.Equal(MonitorEventArgs.ChangeKind.Unchanged, WaitFor(e => true).GetChangeKind());
             Assert.False(monitor.IsReachable());
-            Assert.Equal(DateTime.MinValue, session.yo);
+            Assert.Equal(DateTime.MinValue, session.LastReport);
         }
     }
 }

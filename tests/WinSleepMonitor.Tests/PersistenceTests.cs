@@ -24,7 +24,7 @@ namespace WinSleepMonitor.Tests
         public void Dispose()
         {
             foreach (PowerMonitor entry in SessionLogger.Entries)
-                entry.api(false);
+                entry.SetEnabled(false);
             SessionLogger.ConfigPath = oldPath;
             SessionLogger.Entries = oldEntries;
             SessionLogger.CurrentSettings = oldSettings;
@@ -36,17 +36,17 @@ namespace WinSleepMonitor.Tests
         public void TwoClientsAndTheSettingsLoadBack()
         {
             PowerMonitor first = SessionLogger.AddEntry("host.example", true, 57170, false);
-            first.api("Lab; A=1");
-            first.aoo = "note";
-            first.aot = 12;
-            first.apj(TimeSpan.FromMinutes(2));
+            first.SetName("Lab; A=1");
+            first.FreeText = "note";
+            first.IdleThreshold = 12;
+            first.SetInterval(TimeSpan.FromMinutes(2));
             first.Settings.GraphDays = 6;
             PowerMonitor second = SessionLogger.AddEntry("127.0.0.1", false, 57171, true);
-            second.api(true);
+            second.SetEnabled(true);
             SessionLogger.CurrentSettings.ShowToolTips = false;
-            SessionLogger.CurrentSettings.bdg = true;
+            SessionLogger.CurrentSettings.LogMovement = true;
             SessionLogger.Persist();
-            second.api(false);
+            second.SetEnabled(false);
             SessionLogger.Entries = new List<PowerMonitor>();
             SessionLogger.CurrentSettings = new AppSettings();
 
@@ -54,34 +54,34 @@ namespace WinSleepMonitor.Tests
 
             Assert.Equal(2, SessionLogger.Entries.Count);
             PowerMonitor a = SessionLogger.Entries[0];
-            Assert.Equal("host.example", a.apn());
+            Assert.Equal("host.example", a.GetHost());
             Assert.True(a.IsDomainName);
-            Assert.Equal(57170, a.aps());
+            Assert.Equal(57170, a.GetPort());
             Assert.Equal("Lab; A=1", a.GetDisplayName());
-            Assert.Equal("note", a.aoo);
-            Assert.Equal(12, a.aot);
-            Assert.Equal(TimeSpan.FromMinutes(2), a.apt());
-            Assert.False(a.apz());
+            Assert.Equal("note", a.FreeText);
+            Assert.Equal(12, a.IdleThreshold);
+            Assert.Equal(TimeSpan.FromMinutes(2), a.GetInterval());
+            Assert.False(a.IsEnabled());
             Assert.Equal(6, a.Settings.GraphDays);
             PowerMonitor b = SessionLogger.Entries[1];
-            Assert.Equal("127.0.0.1", b.apn());
+            Assert.Equal("127.0.0.1", b.GetHost());
             Assert.False(b.IsDomainName);
-            Assert.True(b.apz());
+            Assert.True(b.IsEnabled());
             Assert.False(SessionLogger.CurrentSettings.ShowToolTips);
-            Assert.True(SessionLogger.CurrentSettings.bdg);
+            Assert.True(SessionLogger.CurrentSettings.LogMovement);
         }
 
         [Fact]
         public void ClientsAreNotKeptWhenRememberClientsIsOff()
         {
             SessionLogger.AddEntry("host.example", true, 57170, false);
-            SessionLogger.CurrentSettings.bdf = false;
+            SessionLogger.CurrentSettings.RememberClients = false;
             SessionLogger.Persist();
 
             SessionLogger.Load();
 
             Assert.Empty(SessionLogger.Entries);
-            Assert.False(SessionLogger.CurrentSettings.bdf);
+            Assert.False(SessionLogger.CurrentSettings.RememberClients);
         }
 
         [Fact]

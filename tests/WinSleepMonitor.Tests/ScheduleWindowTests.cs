@@ -42,14 +42,14 @@ namespace WinSleepMonitor.Tests
         // test's own steps reach the agent.
         private void PollRarely()
         {
-            monitor.apj(TimeSpan.FromHours(1));
+            monitor.SetInterval(TimeSpan.FromHours(1));
             PumpFor(500);
         }
 
         // Another program changes the client's lists through the agent, based on its current stamps.
         private PowerMonitor OtherClient()
         {
-            return new PowerMonitor(AgentFixture.Host, false, monitor.aps());
+            return new PowerMonitor(AgentFixture.Host, false, monitor.GetPort());
         }
 
         private void OtherClientSendsOneSleepSchedule()
@@ -239,15 +239,15 @@ namespace WinSleepMonitor.Tests
             SleepSchedulesForm form = OpenSleepSchedules();
             RemoteEditStatusBar bar = Field<RemoteEditStatusBar>(form, "remoteEditStatusBar");
             Click(form, "newButton");
-            monitor.api(false);
+            monitor.SetEnabled(false);
             DateTime sent = Session.LastUpdate;
             Field<Button>(bar, "sendButton").PerformClick();
             Assert.Equal(ModificationState.Sent, bar.ModificationState);
 
             // A journal change: the view reads everything again, the lists included.
-            monitor.Raise(new MonitorEventArgs(monitor.apf, false, true, false, false));
+            monitor.Raise(new MonitorEventArgs(monitor.LastEvent, false, true, false, false));
             PumpUntil(() => Session.LastUpdate != sent);
-            monitor.api(true);
+            monitor.SetEnabled(true);
 
             PumpUntil(() => bar.ModificationState == ModificationState.Accepted);
         }
@@ -256,7 +256,7 @@ namespace WinSleepMonitor.Tests
         public void ApplyFetchesTheListsAnotherClientChanged()
         {
             SleepSchedulesForm form = OpenSleepSchedules();
-            monitor.api(false);
+            monitor.SetEnabled(false);
             Click(form, "newButton");
             Click(form, "newButton");
             OtherClientSendsOneSleepSchedule();
@@ -392,7 +392,7 @@ namespace WinSleepMonitor.Tests
         public void RefreshFetchesTheWakeListAnotherClientChanged()
         {
             WakeSchedulesForm form = OpenWakeSchedules();
-            monitor.api(false);
+            monitor.SetEnabled(false);
             StayAwakeSchedule theirs = new StayAwakeSchedule(new TimeSpan(4, 0, 0));
             Assert.True(OtherClient().PostSchedules(Session.ScheduleTimestamp, new List<string> { theirs.Serialize() }));
 
@@ -413,7 +413,7 @@ namespace WinSleepMonitor.Tests
             PumpUntil(() => Field<WakeSchedulesGridView>(form, "grdMain").Rows.Count == 1);
             Click(form, "btnAdd");
 
-            monitor.apj(TimeSpan.FromMilliseconds(200));
+            monitor.SetInterval(TimeSpan.FromMilliseconds(200));
             PumpFor(1000);
 
             Assert.Equal(ModificationState.Unsent, bar.ModificationState);

@@ -33,8 +33,8 @@ namespace WinSleepMonitor.Tests
             SessionLogger.ConfigPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "test.cfg");
             SessionLogger.Entries = new List<PowerMonitor>();
             monitor = SessionLogger.AddEntry(AgentFixture.Host, false, agent.Port, false);
-            monitor.apj(TimeSpan.FromMilliseconds(200));
-            monitor.api(true);
+            monitor.SetInterval(TimeSpan.FromMilliseconds(200));
+            monitor.SetEnabled(true);
             mainForm = new MainForm();
             mainForm.Show();
             object grid = Field<object>(mainForm, "scheduleGrid");
@@ -54,7 +54,7 @@ namespace WinSleepMonitor.Tests
             }
             finally
             {
-                monitor.api(false);
+                monitor.SetEnabled(false);
                 agent.Dispose();
                 SessionLogger.IsShuttingDown = false;
                 SessionLogger.ConfigPath = oldPath;
@@ -128,7 +128,7 @@ namespace WinSleepMonitor.Tests
         protected void SleepAndWake()
         {
             AnswerYes(() => Field<Button>(view, "sleepButton").PerformClick());
-            PumpUntil(() => Session.Activities.Count == 3 && Session.yn > Session.ym);
+            PumpUntil(() => Session.Activities.Count == 3 && Session.LastWake > Session.LastSleep);
         }
     }
 }

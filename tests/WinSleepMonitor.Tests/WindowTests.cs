@@ -29,7 +29,7 @@ namespace WinSleepMonitor.Tests
 
             Assert.Equal(MachinePowerState.Suspended, Session.Activities[1].GetPowerState());
             PumpUntil(() => lastSleep.Text.Length > 0);
-            Assert.Equal(TextFormatter.auw(Session.ym), lastSleep.Text);
+            Assert.Equal(TextFormatter.FormatDateTime(Session.LastSleep), lastSleep.Text);
         }
 
         [Fact]
@@ -115,10 +115,10 @@ namespace WinSleepMonitor.Tests
 
             SessionLogger.Load();
             PowerMonitor loaded = SessionLogger.Entries.Single();
-            loaded.api(false);
-            Assert.True(loaded.Settings.ClientViewWindow.bcs);
-            Assert.True(loaded.Settings.SleepJournalWindow.bcs);
-            Assert.False(loaded.Settings.WakeSchedulesWindow.bcs);
+            loaded.SetEnabled(false);
+            Assert.True(loaded.Settings.ClientViewWindow.IsOpen);
+            Assert.True(loaded.Settings.SleepJournalWindow.IsOpen);
+            Assert.False(loaded.Settings.WakeSchedulesWindow.IsOpen);
         }
     }
 }

@@ -11,17 +11,17 @@ namespace App.Configuration
         /// <summary>
         /// Log events: SessionLogger.WriteLog writes only while it is set.
         /// </summary>
-        internal bool bde = true;
+        internal bool LogEvents = true;
         /// <summary>
         /// Remember clients: SessionLogger.Persist writes the clients only while it is set.
         /// </summary>
-        internal bool bdf = true;
-        internal bool bdg;
-        internal bool bdh;
+        internal bool RememberClients = true;
+        internal bool LogMovement;
+        internal bool CheckDuration;
 
         /// <summary>
         /// Back colour of the pause button while a client is paused.
         /// </summary>
-        internal static readonly Color bdi = Color.Orange;
+        internal static readonly Color PausedColor = Color.Orange;
     }
 }

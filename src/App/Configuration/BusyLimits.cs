@@ -27,7 +27,7 @@ namespace App.Configuration
         }
 
         /// <summary>
-        /// Reads the text written by avp(); a missing or bad value throws.
+        /// Reads the text written by Serialize(); a missing or bad value throws.
         /// </summary>
         internal BusyLimits(string serialized)
         {
@@ -35,17 +35,17 @@ namespace App.Configuration
             ac_standby = float.Parse(values[0], CultureInfo.InvariantCulture);
             ac_processor = float.Parse(values[1], CultureInfo.InvariantCulture);
             ac_screen = float.Parse(values[2], CultureInfo.InvariantCulture);
-            unAttendedTimeOut = TextCodec.asi(values[3]);
-            sessionIdleTimeOut = TextCodec.asi(values[4]);
+            unAttendedTimeOut = TextCodec.ParseTimeSpan(values[3]);
+            sessionIdleTimeOut = TextCodec.ParseTimeSpan(values[4]);
         }
 
-        internal string avp()
+        internal string Serialize()
         {
             return ac_standby.ToString("R", CultureInfo.InvariantCulture) + Separator +
                 ac_processor.ToString("R", CultureInfo.InvariantCulture) + Separator +
                 ac_screen.ToString("R", CultureInfo.InvariantCulture) + Separator +
-                TextCodec.asg(unAttendedTimeOut) + Separator +
-                TextCodec.asg(sessionIdleTimeOut);
+                TextCodec.FormatTimeSpan(unAttendedTimeOut) + Separator +
+                TextCodec.FormatTimeSpan(sessionIdleTimeOut);
         }
     }
 }

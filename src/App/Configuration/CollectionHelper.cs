@@ -26,7 +26,7 @@ namespace App.Configuration
             {
                 string key;
                 string value;
-                if (TextCodec.asf(part, out key, out value) && key == IdKey)
+                if (TextCodec.SplitPart(part, out key, out value) && key == IdKey)
                     ScheduleId = new Guid(value);
             }
         }

@@ -79,17 +79,17 @@ namespace App.Configuration
             return operationContinues;
         }
 
-        internal TimeSpan aqq()
+        internal TimeSpan GetTimeInState()
         {
             return timeInState;
         }
 
-        internal object aqr()
+        internal object GetPolicy()
         {
             return policy;
         }
 
-        internal int aqs()
+        internal int GetCount()
         {
             return count;
         }

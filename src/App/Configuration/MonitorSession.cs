@@ -34,22 +34,22 @@ namespace App.Configuration
 
         // Connected since, last sleep, last wake, last report, pause start and end (client time;
         // MinValue = none).
-        internal DateTime yl = DateTime.MinValue;
-        internal DateTime ym = DateTime.MinValue;
-        internal DateTime yn = DateTime.MinValue;
-        internal DateTime yo = DateTime.MinValue;
-        internal DateTime yq = DateTime.MinValue;
-        internal DateTime yr = DateTime.MinValue;
+        internal DateTime ConnectedSince = DateTime.MinValue;
+        internal DateTime LastSleep = DateTime.MinValue;
+        internal DateTime LastWake = DateTime.MinValue;
+        internal DateTime LastReport = DateTime.MinValue;
+        internal DateTime PauseStart = DateTime.MinValue;
+        internal DateTime PauseEnd = DateTime.MinValue;
 
         // Client (agent) version and the agent's message.
-        internal string yp = string.Empty;
-        internal string ys = string.Empty;
+        internal string AgentVersion = string.Empty;
+        internal string AgentMessage = string.Empty;
 
         internal TimeSpan UtcOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
 
         // System information: the computer, and the agent.
-        internal List<KeyValuePair<string, string>> yt = new List<KeyValuePair<string, string>>();
-        internal List<KeyValuePair<string, string>> yu = new List<KeyValuePair<string, string>>();
+        internal List<KeyValuePair<string, string>> ComputerInfo = new List<KeyValuePair<string, string>>();
+        internal List<KeyValuePair<string, string>> AgentInfo = new List<KeyValuePair<string, string>>();
 
         internal List<ActivityEntry> Activities = new List<ActivityEntry>();
         internal IDictionary<string, IEnumerable<PolicySpan>> PolicySpans = new Dictionary<string, IEnumerable<PolicySpan>>();
@@ -77,10 +77,10 @@ namespace App.Configuration
         }
 
         // Reload everything from the agent. What the agent does not answer keeps its old value.
-        internal void zc()
+        internal void ReadAll()
         {
             Monitor.ReadStatus();
-            zi();
+            ApplyStatus();
             ReadSystemInfo();
             ReadHistory();
             ReadPolicies();
@@ -88,37 +88,37 @@ namespace App.Configuration
         }
 
         // Recompute the status fields from the monitor's last status.
-        internal void zi()
+        internal void ApplyStatus()
         {
             Dictionary<string, string> status = Monitor.GetLastStatus();
             if (status == null)
                 return;
-            yl = Monitor.GetConnectedSince();
-            ym = PowerMonitor.GetTime(status, "LastSleep");
-            yn = PowerMonitor.GetTime(status, "LastWake");
-            yo = PowerMonitor.GetTime(status, "Now");
-            yq = PowerMonitor.GetTime(status, "PauseStart");
-            yr = PowerMonitor.GetTime(status, "PauseEnd");
-            yp = PowerMonitor.GetText(status, "Version");
-            ys = PowerMonitor.GetText(status, "Message");
+            ConnectedSince = Monitor.GetConnectedSince();
+            LastSleep = PowerMonitor.GetTime(status, "LastSleep");
+            LastWake = PowerMonitor.GetTime(status, "LastWake");
+            LastReport = PowerMonitor.GetTime(status, "Now");
+            PauseStart = PowerMonitor.GetTime(status, "PauseStart");
+            PauseEnd = PowerMonitor.GetTime(status, "PauseEnd");
+            AgentVersion = PowerMonitor.GetText(status, "Version");
+            AgentMessage = PowerMonitor.GetText(status, "Message");
             UtcOffset = TimeSpan.FromMinutes(PowerMonitor.GetInt(status, "UtcOffset"));
         }
 
         // Forget the data read so far and, when asked, read it again and raise SchedulesChanged as
         // RequestUpdate does; true when the agent answered.
-        internal bool yv(bool reload)
+        internal bool Reset(bool reload)
         {
             SessionLogger.RunLocked(Monitor.GetMonitorName(), () =>
             {
                 Activities = new List<ActivityEntry>();
                 PolicySpans = new Dictionary<string, IEnumerable<PolicySpan>>();
                 Usage = new UsageSummary(new List<PolicyUsage>(), new List<PolicyUsage>());
-                yt = new List<KeyValuePair<string, string>>();
-                yu = new List<KeyValuePair<string, string>>();
+                ComputerInfo = new List<KeyValuePair<string, string>>();
+                AgentInfo = new List<KeyValuePair<string, string>>();
             });
             if (reload)
             {
-                zc();
+                ReadAll();
                 RaiseReload();
             }
             return Monitor.IsReachable();
@@ -132,7 +132,7 @@ namespace App.Configuration
         // Time of the newest data: the agent's last report or the last journal entry.
         internal DateTime GetLastDate()
         {
-            DateTime last = yo;
+            DateTime last = LastReport;
             List<ActivityEntry> activities = Activities;
             if (activities.Count > 0 && activities[activities.Count - 1].Time() > last)
                 last = activities[activities.Count - 1].Time();
@@ -182,7 +182,7 @@ namespace App.Configuration
         private void RaiseReload()
         {
             Monitor.SetLoadedStamps(LastUpdate, ScheduleTimestamp);
-            Monitor.Raise(new MonitorEventArgs(Monitor.apf, false, false, false, true));
+            Monitor.Raise(new MonitorEventArgs(Monitor.LastEvent, false, false, false, true));
         }
 
         private void ReadSystemInfo()
@@ -198,8 +198,8 @@ namespace App.Configuration
                 if (parts.Length == 3)
                     (parts[0] == "1" ? computer : agent).Add(new KeyValuePair<string, string>(parts[1], parts[2]));
             }
-            yt = computer;
-            yu = agent;
+            ComputerInfo = computer;
+            AgentInfo = agent;
         }
 
         private void ReadHistory()
@@ -406,7 +406,7 @@ namespace App.Configuration
                 schedule.IsEnabled = wake.IsEnabled;
                 schedule.Frequency = wake.Frequency;
                 schedule.RecurrenceRule = RecurrenceRule.Parse(wake.RecurrenceRule.Serialize());
-                schedule.Task = new ScheduleTask(wake.Task.aat());
+                schedule.Task = new ScheduleTask(wake.Task.Serialize());
                 copy = schedule;
             }
             else

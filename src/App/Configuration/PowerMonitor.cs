@@ -58,25 +58,25 @@ namespace App.Configuration
         private static readonly TimeSpan MaxInterval = TimeSpan.FromHours(1);
 
         // Default poll interval.
-        internal static TimeSpan aop
+        internal static TimeSpan DefaultInterval
         {
             get { return TimeSpan.FromSeconds(10); }
         }
 
         // Port is valid.
-        internal static bool apj(int port)
+        internal static bool IsValidPort(int port)
         {
             return port >= 1 && port <= 65535;
         }
 
         // Idle threshold (minutes) is valid.
-        internal static bool apk(int idle)
+        internal static bool IsValidIdleThreshold(int idle)
         {
             return idle >= 1 && idle <= 1440;
         }
 
         // Poll interval is valid.
-        internal static bool api(TimeSpan interval)
+        internal static bool IsValidInterval(TimeSpan interval)
         {
             return interval >= MinInterval && interval <= MaxInterval;
         }
@@ -90,7 +90,7 @@ namespace App.Configuration
         private string freeText = string.Empty;
         private int idleThreshold = 9;
         private bool enabled;
-        private TimeSpan interval = aop;
+        private TimeSpan interval = DefaultInterval;
         private DateTime lastCommand = DateTime.MinValue;
 
         private readonly object gate = new object();
@@ -118,18 +118,18 @@ namespace App.Configuration
         private static readonly MonitorEventArgs NoStatus = new MonitorEventArgs(MonitorEventArgs.ChangeKind.Unchanged, TimeSpan.Zero, null, -1);
 
         // Last status event (Unchanged until the agent has answered).
-        internal MonitorEventArgs apf = NoStatus;
+        internal MonitorEventArgs LastEvent = NoStatus;
 
         // Policy column text: the policy keeping the client awake, else its last power state.
-        internal object apd;
-        internal object aom;
+        internal object AwakePolicy;
+        internal object LastState;
 
-        internal string apn()
+        internal string GetHost()
         {
             return host;
         }
 
-        internal int aps()
+        internal int GetPort()
         {
             return port;
         }
@@ -139,31 +139,25 @@ namespace App.Configuration
             return string.IsNullOrWhiteSpace(name) ? host : name;
         }
 
-        internal void api(string value)
+        internal void SetName(string value)
         {
             SetSetting(ref name, value ?? string.Empty);
         }
 
-        // Name column text.
-        internal string apl()
-        {
-            return GetDisplayName();
-        }
-
         // Identity text for log lines.
-        internal string apj()
+        internal string GetLogName()
         {
             return GetDisplayName() + " (" + host + ":" + port.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
-        internal string aoo
+        internal string FreeText
         {
             get { return freeText; }
             set { SetSetting(ref freeText, value ?? string.Empty); }
         }
 
         // Idle threshold in minutes: a client idle this long counts as Idle, else Busy.
-        internal int aot
+        internal int IdleThreshold
         {
             get { return idleThreshold; }
             set { SetSetting(ref idleThreshold, value); }
@@ -177,13 +171,13 @@ namespace App.Configuration
             RaiseSettingsChanged();
         }
 
-        internal bool apz()
+        internal bool IsEnabled()
         {
             return enabled;
         }
 
         // Enabling starts polling the agent on a background thread; disabling stops it.
-        internal void api(bool value)
+        internal void SetEnabled(bool value)
         {
             lock (gate)
             {
@@ -203,12 +197,12 @@ namespace App.Configuration
             RaiseSettingsChanged();
         }
 
-        internal TimeSpan apt()
+        internal TimeSpan GetInterval()
         {
             return interval;
         }
 
-        internal void apj(TimeSpan value)
+        internal void SetInterval(TimeSpan value)
         {
             lock (gate)
             {
@@ -226,7 +220,7 @@ namespace App.Configuration
         }
 
         // Time the last command was sent to the agent.
-        internal DateTime apr()
+        internal DateTime GetLastCommandTime()
         {
             return lastCommand;
         }
@@ -280,7 +274,7 @@ namespace App.Configuration
         }
 
         // Sleep, Hibernate or ResumeSchedules.
-        internal bool api(MonitorCommand command)
+        internal bool SendPowerCommand(MonitorCommand command)
         {
             if (command != MonitorCommand.Sleep && command != MonitorCommand.Hibernate && command != MonitorCommand.ResumeSchedules)
                 return false;
@@ -288,13 +282,13 @@ namespace App.Configuration
         }
 
         // Pause the client's sleep schedules: it stays awake for the given time.
-        internal bool apk(TimeSpan pause)
+        internal bool PauseSchedules(TimeSpan pause)
         {
             return SendCommand(MonitorCommand.StayAwake + " " + ((int)pause.TotalSeconds).ToString(CultureInfo.InvariantCulture), null);
         }
 
         // Play a sound on the client.
-        internal bool apu()
+        internal bool PlaySound()
         {
             return SendCommand("Sound", null);
         }
@@ -480,11 +474,11 @@ namespace App.Configuration
             if (status == null)
             {
                 // An unreachable agent is a state: reported once, with no status values.
-                apd = null;
+                AwakePolicy = null;
                 if (polledOk || first)
                 {
-                    apf = NoStatus;
-                    Raise(apf);
+                    LastEvent = NoStatus;
+                    Raise(LastEvent);
                 }
                 polledOk = false;
                 lastSince = null;
@@ -503,7 +497,7 @@ namespace App.Configuration
                 kind = MonitorEventArgs.ChangeKind.StayAwake;
                 count = 1;
             }
-            else if (!awake || idleMinutes >= aot)
+            else if (!awake || idleMinutes >= IdleThreshold)
             {
                 kind = MonitorEventArgs.ChangeKind.Idle;
                 count = 0;
@@ -515,15 +509,15 @@ namespace App.Configuration
             }
 
             object policy = reason.Length > 0 ? reason : null;
-            apd = policy;
-            aom = state;
+            AwakePolicy = policy;
+            LastState = state;
             TimeSpan inState = GetTime(status, "Now") - GetTime(status, "Since");
             string since = GetText(status, "Since");
-            MonitorEventArgs previous = apf;
-            bool changed = previous.GetChangeKind() != kind || !Equals(previous.aqr(), policy) || previous.aqs() != count || lastSince != since;
+            MonitorEventArgs previous = LastEvent;
+            bool changed = previous.GetChangeKind() != kind || !Equals(previous.GetPolicy(), policy) || previous.GetCount() != count || lastSince != since;
             lastSince = since;
             MonitorEventArgs current = new MonitorEventArgs(kind, inState, policy, count);
-            apf = current;
+            LastEvent = current;
             if (changed)
                 Raise(current);
 

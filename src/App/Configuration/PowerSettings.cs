@@ -24,7 +24,7 @@ namespace App.Configuration {
       foreach (string entry in settings.Split (Separator)) {
         try {
           string key, value;
-          if (TextCodec.asf (entry, out key, out value)) {
+          if (TextCodec.SplitPart (entry, out key, out value)) {
             if (key == AllowWindowsIdleTimerKey) {
               this.AllowWindowsIdleTimer = bool.Parse (value);
             } else if (key == SleepWarningDelaySecondsKey) {

@@ -68,19 +68,19 @@ namespace App.Configuration {
         /// are not saved unless they are passed back in.
         /// </summary>
         internal List<string> GraphSeriesVisible() {
-            return TextCodec.asf(seriesVisible, SeriesSeparator);
+            return TextCodec.SplitList(seriesVisible, SeriesSeparator);
         }
 
         internal void GraphSeriesVisible(List<string> series) {
-            seriesVisible = TextCodec.asf(series, SeriesSeparator);
+            seriesVisible = TextCodec.JoinList(series, SeriesSeparator);
         }
 
         internal List<string> GraphSeriesExcluded() {
-            return TextCodec.asf(seriesExcluded, SeriesSeparator);
+            return TextCodec.SplitList(seriesExcluded, SeriesSeparator);
         }
 
         internal void GraphSeriesExcluded(List<string> series) {
-            seriesExcluded = TextCodec.asf(series, SeriesSeparator);
+            seriesExcluded = TextCodec.JoinList(series, SeriesSeparator);
         }
 
         internal ProgramSettings() { }
@@ -95,7 +95,7 @@ namespace App.Configuration {
                 string key;
                 string value;
 
-                if (TextCodec.asf(part, out key, out value)) {
+                if (TextCodec.SplitPart(part, out key, out value)) {
                     if (key == StringTable.crt())
                         ClientViewWindow = new WindowGeometry(value);
 
@@ -141,10 +141,10 @@ namespace App.Configuration {
         internal string Serialize() {
             StringBuilder sb = new StringBuilder();
 
-           sb.Append(StringTable.csg() + ClientViewWindow.bcx());
-            sb.Append(StringTable.csh() + SleepJournalWindow.bcx());
-            sb.Append(StringTable.csi() + SleepSchedulesWindow.bcx());
-            sb.Append(StringTable.csj() + WakeSchedulesWindow.bcx());
+           sb.Append(StringTable.csg() + ClientViewWindow.Serialize());
+            sb.Append(StringTable.csh() + SleepJournalWindow.Serialize());
+            sb.Append(StringTable.csi() + SleepSchedulesWindow.Serialize());
+            sb.Append(StringTable.csj() + WakeSchedulesWindow.Serialize());
 
             sb.Append(StringTable.csk() + GraphDays);
             sb.Append(StringTable.csl() + ColorfulSleepJournal.ToString());

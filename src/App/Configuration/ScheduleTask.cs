@@ -35,7 +35,7 @@ namespace App.Configuration
             Arguments = Uri.UnescapeDataString(values[3]);
         }
 
-        internal string aat()
+        internal string Serialize()
         {
             return Enabled.ToString() + Separator + Repeat + Separator +
                 Uri.EscapeDataString(Program) + Separator + Uri.EscapeDataString(Arguments);

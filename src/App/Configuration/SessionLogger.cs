@@ -55,11 +55,11 @@ namespace App.Configuration
         {
             foreach (PowerMonitor entry in Entries)
             {
-                if (entry.aps() != port)
+                if (entry.GetPort() != port)
                     continue;
-                if (!string.IsNullOrEmpty(domain) && string.Equals(entry.apn(), domain, StringComparison.OrdinalIgnoreCase))
+                if (!string.IsNullOrEmpty(domain) && string.Equals(entry.GetHost(), domain, StringComparison.OrdinalIgnoreCase))
                     return true;
-                if (!string.IsNullOrEmpty(ip) && entry.apn() == ip)
+                if (!string.IsNullOrEmpty(ip) && entry.GetHost() == ip)
                     return true;
             }
 
@@ -80,18 +80,18 @@ namespace App.Configuration
         {
             AppSettings settings = CurrentSettings;
             List<string> lines = new List<string>();
-            lines.Add(ShowToolTipsKey + "=" + settings.ShowToolTips + ";" + LogEventsKey + "=" + settings.bde + ";" +
-                RememberClientsKey + "=" + settings.bdf + ";" + LogMovementKey + "=" + settings.bdg + ";" +
-                CheckDurationKey + "=" + settings.bdh);
+            lines.Add(ShowToolTipsKey + "=" + settings.ShowToolTips + ";" + LogEventsKey + "=" + settings.LogEvents + ";" +
+                RememberClientsKey + "=" + settings.RememberClients + ";" + LogMovementKey + "=" + settings.LogMovement + ";" +
+                CheckDurationKey + "=" + settings.CheckDuration);
 
-            if (settings.bdf)
+            if (settings.RememberClients)
             {
                 foreach (PowerMonitor entry in Entries)
                 {
-                    lines.Add(HostKey + "=" + entry.apn() + ";" + DomainKey + "=" + entry.IsDomainName + ";" +
-                        PortKey + "=" + entry.aps() + ";" + NameKey + "=" + Uri.EscapeDataString(entry.GetDisplayName()) + ";" +
-                        TextKey + "=" + Uri.EscapeDataString(entry.aoo) + ";" + IdleKey + "=" + entry.aot + ";" +
-                        EnabledKey + "=" + entry.apz() + ";" + IntervalKey + "=" + TextCodec.asg(entry.apt()) + ";" +
+                    lines.Add(HostKey + "=" + entry.GetHost() + ";" + DomainKey + "=" + entry.IsDomainName + ";" +
+                        PortKey + "=" + entry.GetPort() + ";" + NameKey + "=" + Uri.EscapeDataString(entry.GetDisplayName()) + ";" +
+                        TextKey + "=" + Uri.EscapeDataString(entry.FreeText) + ";" + IdleKey + "=" + entry.IdleThreshold + ";" +
+                        EnabledKey + "=" + entry.IsEnabled() + ";" + IntervalKey + "=" + TextCodec.FormatTimeSpan(entry.GetInterval()) + ";" +
                         SettingsKey + "=" + Uri.EscapeDataString(entry.Settings.Serialize()));
                 }
             }
@@ -112,22 +112,22 @@ namespace App.Configuration
             string[] lines = File.ReadAllLines(ConfigPath);
             Dictionary<string, string> values = ReadParts(lines[0]);
             CurrentSettings.ShowToolTips = bool.Parse(values[ShowToolTipsKey]);
-            CurrentSettings.bde = bool.Parse(values[LogEventsKey]);
-            CurrentSettings.bdf = bool.Parse(values[RememberClientsKey]);
-            CurrentSettings.bdg = bool.Parse(values[LogMovementKey]);
-            CurrentSettings.bdh = bool.Parse(values[CheckDurationKey]);
+            CurrentSettings.LogEvents = bool.Parse(values[LogEventsKey]);
+            CurrentSettings.RememberClients = bool.Parse(values[RememberClientsKey]);
+            CurrentSettings.LogMovement = bool.Parse(values[LogMovementKey]);
+            CurrentSettings.CheckDuration = bool.Parse(values[CheckDurationKey]);
 
             List<PowerMonitor> entries = new List<PowerMonitor>();
             for (int i = 1; i < lines.Length; i++)
             {
                 values = ReadParts(lines[i]);
                 PowerMonitor entry = new PowerMonitor(values[HostKey], bool.Parse(values[DomainKey]), int.Parse(values[PortKey]));
-                entry.api(Uri.UnescapeDataString(values[NameKey]));
-                entry.aoo = Uri.UnescapeDataString(values[TextKey]);
-                entry.aot = int.Parse(values[IdleKey]);
-                entry.apj(TextCodec.asi(values[IntervalKey]));
+                entry.SetName(Uri.UnescapeDataString(values[NameKey]));
+                entry.FreeText = Uri.UnescapeDataString(values[TextKey]);
+                entry.IdleThreshold = int.Parse(values[IdleKey]);
+                entry.SetInterval(TextCodec.ParseTimeSpan(values[IntervalKey]));
                 entry.Settings = new ProgramSettings(Uri.UnescapeDataString(values[SettingsKey]));
-                entry.api(bool.Parse(values[EnabledKey]));
+                entry.SetEnabled(bool.Parse(values[EnabledKey]));
                 entries.Add(entry);
             }
 
@@ -141,7 +141,7 @@ namespace App.Configuration
             {
                 string key;
                 string value;
-                if (TextCodec.asf(part, out key, out value))
+                if (TextCodec.SplitPart(part, out key, out value))
                     values[key] = value;
             }
 
@@ -153,7 +153,7 @@ namespace App.Configuration
         /// </summary>
         internal static void WriteLog(string text)
         {
-            if (!CurrentSettings.bde)
+            if (!CurrentSettings.LogEvents)
                 return;
 
             string logPath = Path.ChangeExtension(ConfigPath, ".log");

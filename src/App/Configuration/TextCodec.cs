@@ -14,7 +14,7 @@ namespace App.Configuration
         /// Splits one part at its first '=', so the value may itself hold '='. A part without '='
         /// or with an empty key gives false.
         /// </summary>
-        internal static bool asf(string part, out string key, out string value)
+        internal static bool SplitPart(string part, out string key, out string value)
         {
             int index = part.IndexOf('=');
             if (index <= 0)
@@ -29,12 +29,12 @@ namespace App.Configuration
             return true;
         }
 
-        internal static TimeSpan asi(string text)
+        internal static TimeSpan ParseTimeSpan(string text)
         {
             return TimeSpan.Parse(text, CultureInfo.InvariantCulture);
         }
 
-        internal static string asg(TimeSpan time)
+        internal static string FormatTimeSpan(TimeSpan time)
         {
             return time.ToString("c", CultureInfo.InvariantCulture);
         }
@@ -42,7 +42,7 @@ namespace App.Configuration
         /// <summary>
         /// Returns the text when it holds a value; an empty text throws with the message.
         /// </summary>
-        internal static string asg(string text, string message)
+        internal static string RequireText(string text, string message)
         {
             if (string.IsNullOrEmpty(text))
                 throw new ApplicationException(message + text);
@@ -51,14 +51,14 @@ namespace App.Configuration
         }
 
         /// <summary>
-        /// Reads the round-trip form that asf(DateTime) writes, kind included.
+        /// Reads the round-trip form that FormatDateTime(DateTime) writes, kind included.
         /// </summary>
-        internal static DateTime asf(string text)
+        internal static DateTime ParseDateTime(string text)
         {
             return DateTime.ParseExact(text, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
         }
 
-        internal static string asf(DateTime time)
+        internal static string FormatDateTime(DateTime time)
         {
             return time.ToString("o", CultureInfo.InvariantCulture);
         }
@@ -66,12 +66,12 @@ namespace App.Configuration
         /// <summary>
         /// Empty entries are dropped, so an empty text gives an empty list.
         /// </summary>
-        internal static List<string> asf(string text, char separator)
+        internal static List<string> SplitList(string text, char separator)
         {
             return new List<string>(text.Split(new char[] { separator }, StringSplitOptions.RemoveEmptyEntries));
         }
 
-        internal static string asf(List<string> items, char separator)
+        internal static string JoinList(List<string> items, char separator)
         {
             return string.Join(separator.ToString(), items);
         }

@@ -15,13 +15,13 @@ namespace App.Configuration
         private Size size;
         private Point location;
         private bool maximized;
-        internal bool bcs;
+        internal bool IsOpen;
 
         internal WindowGeometry(Size size, Point location, bool open)
         {
             this.size = size;
             this.location = location;
-            bcs = open;
+            IsOpen = open;
         }
 
         internal WindowGeometry(WindowGeometry other)
@@ -29,7 +29,7 @@ namespace App.Configuration
             size = other.size;
             location = other.location;
             maximized = other.maximized;
-            bcs = other.bcs;
+            IsOpen = other.IsOpen;
         }
 
         internal WindowGeometry(string serialized)
@@ -38,13 +38,13 @@ namespace App.Configuration
             size = new Size(int.Parse(values[0]), int.Parse(values[1]));
             location = new Point(int.Parse(values[2]), int.Parse(values[3]));
             maximized = bool.Parse(values[4]);
-            bcs = bool.Parse(values[5]);
+            IsOpen = bool.Parse(values[5]);
         }
 
-        internal string bcx()
+        internal string Serialize()
         {
             return size.Width.ToString() + Separator + size.Height + Separator +
-                location.X + Separator + location.Y + Separator + maximized + Separator + bcs;
+                location.X + Separator + location.Y + Separator + maximized + Separator + IsOpen;
         }
 
         // The font dimensions the forms are designed at (their AutoScaleDimensions); once a form
@@ -92,7 +92,7 @@ namespace App.Configuration
             size = new Size((int)Math.Round(bounds.Width / scale.Width), (int)Math.Round(bounds.Height / scale.Height));
             location = bounds.Location;
             maximized = form.WindowState == FormWindowState.Maximized;
-            bcs = open;
+            IsOpen = open;
         }
     }
 }

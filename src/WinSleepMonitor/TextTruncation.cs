@@ -3,7 +3,7 @@ namespace WinSleepMonitor
     /// <summary>
     /// String shortening for length-limited texts such as tooltips.
     /// </summary>
-    internal static class TextFormatter2
+    internal static class TextTruncation
     {
         internal static string Truncate(string text, int maxLength)
         {
