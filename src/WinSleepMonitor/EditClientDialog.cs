@@ -14,7 +14,7 @@ namespace WinSleepMonitor
     internal class EditClientDialog : Form
     {
         private readonly TextBox nameBox = new TextBox();
-        private readonly TextBox textBox = new TextBox();
+        private readonly TextBox freeTextBox = new TextBox();
         private readonly TextBox idleBox = new TextBox();
         private readonly TimePicker intervalPicker = new TimePicker();
         private readonly CheckBox enabledBox = new CheckBox();
@@ -24,7 +24,7 @@ namespace WinSleepMonitor
         internal EditClientDialog()
         {
             AddRow(StringTable.cml(), nameBox, 12);
-            AddRow(StringTable.cmr(), textBox, 38);
+            AddRow(StringTable.cmr(), freeTextBox, 38);
             AddRow(StringTable.cmv(), idleBox, 64);
             AddRow(StringTable.cmp(), intervalPicker, 90);
             intervalPicker.Format = DateTimePickerFormat.Time;
@@ -51,7 +51,7 @@ namespace WinSleepMonitor
         {
             base.OnLoad(e);
             nameBox.Text = Monitor.GetDisplayName();
-            textBox.Text = Monitor.FreeText;
+            freeTextBox.Text = Monitor.FreeText;
             idleBox.Text = Monitor.IdleThreshold.ToString();
             intervalPicker.SetTime(Monitor.GetInterval());
             enabledBox.Checked = Monitor.IsEnabled();
@@ -71,7 +71,7 @@ namespace WinSleepMonitor
                 return;
             }
             Monitor.SetName(nameBox.Text);
-            Monitor.FreeText = textBox.Text;
+            Monitor.FreeText = freeTextBox.Text;
             Monitor.IdleThreshold = idle;
             Monitor.SetInterval(intervalPicker.GetTime());
             Monitor.SetEnabled(enabledBox.Checked);

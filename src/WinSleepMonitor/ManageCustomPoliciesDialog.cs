@@ -44,7 +44,7 @@ namespace WinSleepMonitor
                 policyList.Items.Clear();
                 foreach (string policy in policies.PolicySpans.Keys)
                 {
-                    if (!MonitorSession.IsDeviceAPolicy(policy))
+                    if (!MonitorSession.IsDeviceOrPowerRequest(policy))
                     {
                         policyList.Items.Add(policy, !excluded.Contains(StringTable.GraphSeriesKeySuffix() + policy));
                     }

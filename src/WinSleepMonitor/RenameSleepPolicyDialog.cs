@@ -42,12 +42,12 @@ namespace WinSleepMonitor
             return okButton;
         }
 
-        internal void SetPPname(string name)
+        internal void SetPolicyName(string name)
         {
             nameBox.Text = name;
         }
 
-        internal string GetPPName()
+        internal string GetPolicyName()
         {
             return nameBox.Text;
         }

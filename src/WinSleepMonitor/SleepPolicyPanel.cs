@@ -134,7 +134,7 @@ namespace WinSleepMonitor
             string spmName = (cbxSleepPolicy.SelectedItem as string);
             // A selection whose name is not found leaves _selectedSP null, and every edit handler
             // then does nothing.
-            _selectedSP = MonitorSession.FindSPM(spmName, sleepPolicyList);
+            _selectedSP = MonitorSession.FindSleepPolicy(spmName, sleepPolicyList);
             if(null != _selectedSP)
             {
                 // Reached with the flag on when the user picks a policy, so each spinner change
@@ -219,7 +219,7 @@ namespace WinSleepMonitor
 
         private void btnCreate_Click(object sender, EventArgs e)
         {
-            PowerPlan _sp = PolicyStore.NewSleepPolicyML(sleepPolicyList);
+            PowerPlan _sp = PolicyStore.NewSleepPolicy(sleepPolicyList);
             PopulateCombo();
             // The Added event follows ShowPolicy, so the host first sees the policy become the
             // selection and then receives the Added notice.
@@ -262,11 +262,11 @@ namespace WinSleepMonitor
                     return;
                 }
                 RenameSleepPolicyDialog _dlg = new RenameSleepPolicyDialog();
-                _dlg.SetPPname(_selectedSP.Name());
+                _dlg.SetPolicyName(_selectedSP.Name());
                 if (_dlg.ShowDialog() == DialogResult.OK)
                 {
                     PowerPlan _sp;
-                    if (MonitorSession.RenameSleepPolicy(_selectedSP, _dlg.GetPPName(), sleepPolicyList))
+                    if (MonitorSession.RenameSleepPolicy(_selectedSP, _dlg.GetPolicyName(), sleepPolicyList))
                     {
                         _sp = _selectedSP;
                         PopulateCombo();
@@ -277,7 +277,7 @@ namespace WinSleepMonitor
                     {
                         // A failed rename with a blank name gets its own message; any other
                         // failure is reported as a clash with an existing name.
-                        string msg = string.IsNullOrWhiteSpace(_dlg.GetPPName())? StringTable.EmptySPN() : StringTable.TargetSPM() + _selectedSP.Name() + StringTable.AlreadyExists() + _dlg.GetPPName() + StringTable.QuoteEnd();
+                        string msg = string.IsNullOrWhiteSpace(_dlg.GetPolicyName())? StringTable.EmptySPN() : StringTable.TargetSPM() + _selectedSP.Name() + StringTable.AlreadyExists() + _dlg.GetPolicyName() + StringTable.QuoteEnd();
                         msg = msg + StringTable.UseDifferentName();
                         DialogHelper.ShowWarning(this, msg, StringTable.WarningCaption());
                     }

@@ -523,7 +523,7 @@ namespace WinSleepMonitor
         {
             // The session's last update time is read before the lists are serialized and is sent
             // with them, so the monitor can tell which state these edits were made against.
-            DateTime lastUpdate = this.myClientManager.LastUpdate;
+            DateTime lastUpdate = this.myClientManager.SleepSchedulesStamp;
 
             List<string> serializedSchedules = new List<string>();
 
@@ -539,7 +539,7 @@ namespace WinSleepMonitor
                 serializedPowerPlans.Add(powerPlan.Serialize());
             }
 
-            if (this.myClientManager.Monitor.SendChanges(lastUpdate, serializedSchedules, serializedPowerPlans))
+            if (this.myClientManager.Monitor.SendSleepSchedules(lastUpdate, serializedSchedules, serializedPowerPlans))
             {
                 this.remoteEditStatusBar.ModificationState = ModificationState.Sent;
 
@@ -560,7 +560,7 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         private void AddSchedule(object sender, EventArgs e)
         {
-            SleepPolicySchedule newSchedule = MonitorSession.CreateSchedule(this.mySchedules, this.myPowerPlans);
+            SleepPolicySchedule newSchedule = MonitorSession.AddSleepSchedule(this.mySchedules, this.myPowerPlans);
 
             this.sleepSchedulesGridView.Populate(this.mySchedules, false);
             this.sleepSchedulesGridView.SelectSchedule(newSchedule);

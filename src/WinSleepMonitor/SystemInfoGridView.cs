@@ -9,8 +9,8 @@ namespace WinSleepMonitor
     /// </summary>
     internal class SystemInfoGridView : DataGridView
     {
-        private List<KeyValuePair<string, string>> firstPart = new List<KeyValuePair<string, string>>();
-        private List<KeyValuePair<string, string>> secondPart = new List<KeyValuePair<string, string>>();
+        private List<KeyValuePair<string, string>> computerInfo = new List<KeyValuePair<string, string>>();
+        private List<KeyValuePair<string, string>> agentInfo = new List<KeyValuePair<string, string>>();
 
         /// <summary>
         /// Sets up the name and value columns, with no rows.
@@ -26,13 +26,13 @@ namespace WinSleepMonitor
 
         internal void SetComputerInfo(List<KeyValuePair<string, string>> rows)
         {
-            firstPart = rows ?? new List<KeyValuePair<string, string>>();
+            computerInfo = rows ?? new List<KeyValuePair<string, string>>();
             Fill();
         }
 
         internal void SetAgentInfo(List<KeyValuePair<string, string>> rows)
         {
-            secondPart = rows ?? new List<KeyValuePair<string, string>>();
+            agentInfo = rows ?? new List<KeyValuePair<string, string>>();
             Fill();
         }
 
@@ -43,11 +43,11 @@ namespace WinSleepMonitor
                 SetupColumns();
             }
             Rows.Clear();
-            foreach (KeyValuePair<string, string> pair in firstPart)
+            foreach (KeyValuePair<string, string> pair in computerInfo)
             {
                 Rows.Add(pair.Key, pair.Value);
             }
-            foreach (KeyValuePair<string, string> pair in secondPart)
+            foreach (KeyValuePair<string, string> pair in agentInfo)
             {
                 Rows.Add(pair.Key, pair.Value);
             }

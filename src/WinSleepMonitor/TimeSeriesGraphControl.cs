@@ -124,7 +124,7 @@ namespace WinSleepMonitor
         {
             foreach (string device in machine.PolicySpans.Keys)
             {
-                if (!MonitorSession.IsDeviceAPolicy(device))
+                if (!MonitorSession.IsDeviceOrPowerRequest(device))
                 {
                     string seriesKey = GetDeviceSeriesKey(device);
                     SetSeriesVisibility(seriesKey, visible);
@@ -208,7 +208,7 @@ namespace WinSleepMonitor
 
             foreach (string deviceName in machine.PolicySpans.Keys)
             {
-                if (!MonitorSession.IsDeviceAPolicy(deviceName))
+                if (!MonitorSession.IsDeviceOrPowerRequest(deviceName))
                 {
                     
                     string seriesKey = GetDeviceSeriesKey(deviceName);
@@ -607,7 +607,7 @@ namespace WinSleepMonitor
             // Precedence: a program policy beats a device power request, which beats the count of
             // shown policies. One or zero shown policies gives SinglePolicy.
             bool hasAppOverrides = entry.Policies.Find(p => PolicyKeys.IsProgramPolicy(p)) != null;
-            bool hasSystemOverrides = entry.Policies.Find(p => MonitorSession.IsDevicePowerRequest(p)) != null;
+            bool hasSystemOverrides = entry.Policies.Find(p => MonitorSession.IsPowerRequest(p)) != null;
             int appCount = entry.Policies.FindAll(IsShownPolicy).Count;
 
             BarType policyType;
@@ -635,9 +635,9 @@ namespace WinSleepMonitor
 
             foreach (string policy in entry.Policies)
             {
-                if (MonitorSession.IsDevicePowerRequest(policy))
+                if (MonitorSession.IsPowerRequest(policy))
                     hasOverrideForGlobalTimeout = true;
-                else if (MonitorSession.IsDeviceAPolicy(policy))
+                else if (MonitorSession.IsDeviceOrPowerRequest(policy))
                     devices.Add(PolicyKeys.GetDisplayName(policy));
                 else if (!HiddenPolicies.Contains(GetDeviceSeriesKey(policy)))
                     namedProcesses.Add(policy);
@@ -1045,7 +1045,7 @@ namespace WinSleepMonitor
             checkedListBox.Items.Clear();
             foreach (string device in machine.PolicySpans.Keys)
             {
-                if (!MonitorSession.IsDeviceAPolicy(device) && device != StringTable.GlobalPolicyName() && !HiddenPolicies.Contains(GetDeviceSeriesKey(device)))
+                if (!MonitorSession.IsDeviceOrPowerRequest(device) && device != StringTable.GlobalPolicyName() && !HiddenPolicies.Contains(GetDeviceSeriesKey(device)))
                 {
                     // One day is added so the whole last day counts when checking whether a policy
                     // appears in the range.
@@ -1074,7 +1074,7 @@ namespace WinSleepMonitor
             bool showAllOption = false;
             foreach (string deviceName in machine.PolicySpans.Keys)
             {
-                if (!MonitorSession.IsDeviceAPolicy(deviceName) && deviceName != StringTable.GlobalPolicyName())
+                if (!MonitorSession.IsDeviceOrPowerRequest(deviceName) && deviceName != StringTable.GlobalPolicyName())
                 {
                     showAllOption = true;
                     break;
@@ -1746,7 +1746,7 @@ namespace WinSleepMonitor
 
             foreach (string device in machine.PolicySpans.Keys)
             {
-                if (!MonitorSession.IsDeviceAPolicy(device))
+                if (!MonitorSession.IsDeviceOrPowerRequest(device))
                 {
                     string seriesKey = GetDeviceSeriesKey(device);
                     if (IsDeviceVisible(seriesKey))
@@ -1783,7 +1783,7 @@ namespace WinSleepMonitor
         bool IsShownPolicy(string policy)
         {
             // A shown policy is a named policy that is not on the hidden list.
-            return !MonitorSession.IsDeviceAPolicy(policy) && !HiddenPolicies.Contains(GetDeviceSeriesKey(policy));
+            return !MonitorSession.IsDeviceOrPowerRequest(policy) && !HiddenPolicies.Contains(GetDeviceSeriesKey(policy));
         }
     }
 }

@@ -150,13 +150,13 @@ private void SetModWakeSchedules(){
 clientWakeSchedules.Clear();
 // Each record is copied through Serialize so edits here never touch the session's list until it is
 // sent.
-foreach(StayAwakeSchedule ws in clientManager.ModWakeSchedules) clientWakeSchedules.Add(new StayAwakeSchedule(ws.Serialize()));
+foreach(StayAwakeSchedule ws in clientManager.WakeSchedules) clientWakeSchedules.Add(new StayAwakeSchedule(ws.Serialize()));
 }
 /// <summary>
 /// Compares by hash, so order counts: a move alone marks the list as changed.
 /// </summary>
 private bool IsModWakeSchedulesModified(){
-return CollectionHelper.ComputeHash(clientWakeSchedules)!=CollectionHelper.ComputeHash(clientManager.ModWakeSchedules);
+return CollectionHelper.ComputeHash(clientWakeSchedules)!=CollectionHelper.ComputeHash(clientManager.WakeSchedules);
 }
 private void grdMain_ItemChanged(object sender,WakeRecordEventArgs e){
 UpdateGrdRowDisplayLists();
@@ -281,10 +281,10 @@ grdMain.SelectById(selWakeScheduleGuid);
 private void SendChangesToServer(){
 // The session's schedule timestamp goes with the list so the service can tell which list the edits
 // were based on.
-DateTime timestamp=clientManager.ScheduleTimestamp;
+DateTime timestamp=clientManager.WakeSchedulesStamp;
 List<string> serialized=new List<string>();
 foreach(StayAwakeSchedule ws in clientWakeSchedules) serialized.Add(ws.Serialize());
-if(clientManager.Monitor.PostSchedules(timestamp,serialized)){
+if(clientManager.Monitor.SendWakeSchedules(timestamp,serialized)){
 barResult.ModificationState=ModificationState.Sent;
 // A second send while the timer runs does not restart the countdown, so the window still ends one
 // minute after the first send.
@@ -298,7 +298,7 @@ barResult.ModificationState=ModificationState.Rejected;
 }
 }
 private void btnAdd_Click(object sender,EventArgs e){
-StayAwakeSchedule newWakeSchedule=MonitorSession.AddSchedule(clientWakeSchedules);
+StayAwakeSchedule newWakeSchedule=MonitorSession.AddWakeSchedule(clientWakeSchedules);
 grdMain.LoadRecords(clientWakeSchedules,false);
 grdMain.SelectRecord(newWakeSchedule);
 UpdateGrdRowDisplayLists();

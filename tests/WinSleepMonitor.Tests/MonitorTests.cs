@@ -99,20 +99,20 @@ namespace WinSleepMonitor.Tests
 
             List<PowerPlan> plans = new List<PowerPlan>(session.PowerPlans);
             List<SleepPolicySchedule> schedules = new List<SleepPolicySchedule>();
-            MonitorSession.CreateSchedule(schedules, plans);
-            session.NewSleepPolicyML(plans);
+            MonitorSession.AddSleepSchedule(schedules, plans);
+            session.NewSleepPolicy(plans);
             List<string> sentSchedules = schedules.Select(s => s.Serialize()).ToList();
             List<string> sentPlans = plans.Select(p => p.Serialize()).ToList();
-            DateTime basedOn = session.LastUpdate;
+            DateTime basedOn = session.SleepSchedulesStamp;
 
-            Assert.True(monitor.SendChanges(basedOn, sentSchedules, sentPlans));
+            Assert.True(monitor.SendSleepSchedules(basedOn, sentSchedules, sentPlans));
             session.RequestUpdate(true);
             Assert.True(WaitFor(e => e.GetChangeKind() == MonitorEventArgs.ChangeKind.SchedulesChanged).OperationContinues());
             Assert.Equal(sentSchedules, session.Schedules.Select(s => s.Serialize()));
             Assert.Equal(sentPlans, session.PowerPlans.Select(p => p.Serialize()));
-            Assert.NotEqual(basedOn, session.LastUpdate);
+            Assert.NotEqual(basedOn, session.SleepSchedulesStamp);
 
-            Assert.False(monitor.SendChanges(basedOn, sentSchedules, sentPlans));
+            Assert.False(monitor.SendSleepSchedules(basedOn, sentSchedules, sentPlans));
         }
 
         [Fact]
@@ -121,7 +121,7 @@ namespace WinSleepMonitor.Tests
             agent.Dispose();
 
             Assert.False(monitor.SendPowerCommand(MonitorCommand.Sleep));
-            Assert.False(monitor.PostSchedules(DateTime.MinValue, new List<string>()));
+            Assert.False(monitor.SendWakeSchedules(DateTime.MinValue, new List<string>()));
             session.ReadAll();
             monitor.SetEnabled(true);
             Assert.Equal(MonitorEventArgs.ChangeKind.Unchanged, WaitFor(e => true).GetChangeKind());

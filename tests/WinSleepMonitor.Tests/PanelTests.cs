@@ -57,7 +57,7 @@ namespace WinSleepMonitor.Tests
                         {
                             if (open is RenameSleepPolicyDialog)
                             {
-                                ((RenameSleepPolicyDialog)open).SetPPname(renameTo);
+                                ((RenameSleepPolicyDialog)open).SetPolicyName(renameTo);
                                 open.DialogResult = DialogResult.OK;
                             }
                             else

@@ -16,14 +16,14 @@ namespace WinSleepMonitor.Tests
     {
         private SleepSchedulesForm OpenSleepSchedules()
         {
-            PumpUntil(() => Session.LastUpdate != DateTime.MinValue);
+            PumpUntil(() => Session.SleepSchedulesStamp != DateTime.MinValue);
             Field<Button>(view, "sleepSchedulesButton").PerformClick();
             return Application.OpenForms.OfType<SleepSchedulesForm>().Single();
         }
 
         private WakeSchedulesForm OpenWakeSchedules()
         {
-            PumpUntil(() => Session.ScheduleTimestamp != DateTime.MinValue);
+            PumpUntil(() => Session.WakeSchedulesStamp != DateTime.MinValue);
             Field<Button>(view, "wakeSchedulesButton").PerformClick();
             return Application.OpenForms.OfType<WakeSchedulesForm>().Single();
         }
@@ -55,7 +55,7 @@ namespace WinSleepMonitor.Tests
         private void OtherClientSendsOneSleepSchedule()
         {
             SleepPolicySchedule theirs = new SleepPolicySchedule(new TimeSpan(1, 0, 0), new TimeSpan(2, 0, 0), MonitorSession.FindDefaultPolicy(Session.PowerPlans));
-            Assert.True(OtherClient().SendChanges(Session.LastUpdate, new List<string> { theirs.Serialize() }, Session.PowerPlans.Select(p => p.Serialize()).ToList()));
+            Assert.True(OtherClient().SendSleepSchedules(Session.SleepSchedulesStamp, new List<string> { theirs.Serialize() }, Session.PowerPlans.Select(p => p.Serialize()).ToList()));
         }
 
         // --- sleep schedules window ---
@@ -163,7 +163,7 @@ namespace WinSleepMonitor.Tests
                     RenameSleepPolicyDialog dialog = Application.OpenForms.OfType<RenameSleepPolicyDialog>().FirstOrDefault();
                     if (dialog != null)
                     {
-                        dialog.SetPPname("renamed");
+                        dialog.SetPolicyName("renamed");
                         dialog.DialogResult = DialogResult.OK;
                     }
                 };
@@ -240,13 +240,13 @@ namespace WinSleepMonitor.Tests
             RemoteEditStatusBar bar = Field<RemoteEditStatusBar>(form, "remoteEditStatusBar");
             Click(form, "newButton");
             monitor.SetEnabled(false);
-            DateTime sent = Session.LastUpdate;
+            DateTime sent = Session.SleepSchedulesStamp;
             Field<Button>(bar, "sendButton").PerformClick();
             Assert.Equal(ModificationState.Sent, bar.ModificationState);
 
             // A journal change: the view reads everything again, the lists included.
             monitor.Raise(new MonitorEventArgs(monitor.LastEvent, false, true, false, false));
-            PumpUntil(() => Session.LastUpdate != sent);
+            PumpUntil(() => Session.SleepSchedulesStamp != sent);
             monitor.SetEnabled(true);
 
             PumpUntil(() => bar.ModificationState == ModificationState.Accepted);
@@ -394,7 +394,7 @@ namespace WinSleepMonitor.Tests
             WakeSchedulesForm form = OpenWakeSchedules();
             monitor.SetEnabled(false);
             StayAwakeSchedule theirs = new StayAwakeSchedule(new TimeSpan(4, 0, 0));
-            Assert.True(OtherClient().PostSchedules(Session.ScheduleTimestamp, new List<string> { theirs.Serialize() }));
+            Assert.True(OtherClient().SendWakeSchedules(Session.WakeSchedulesStamp, new List<string> { theirs.Serialize() }));
 
             Click(form, "btnRefresh");
 
@@ -408,7 +408,7 @@ namespace WinSleepMonitor.Tests
             PollRarely();
             WakeSchedulesForm form = OpenWakeSchedules();
             RemoteEditStatusBar bar = Field<RemoteEditStatusBar>(form, "barResult");
-            Assert.True(OtherClient().PostSchedules(Session.ScheduleTimestamp, new List<string> { new StayAwakeSchedule(new TimeSpan(4, 0, 0)).Serialize() }));
+            Assert.True(OtherClient().SendWakeSchedules(Session.WakeSchedulesStamp, new List<string> { new StayAwakeSchedule(new TimeSpan(4, 0, 0)).Serialize() }));
             Click(form, "btnRefresh");
             PumpUntil(() => Field<WakeSchedulesGridView>(form, "grdMain").Rows.Count == 1);
             Click(form, "btnAdd");

@@ -74,7 +74,7 @@ namespace WinSleepMonitor.Tests
             Assert.Equal(ModificationState.Sent, bar.ModificationState);
 
             PumpUntil(() => bar.ModificationState == ModificationState.Accepted);
-            StayAwakeSchedule sent = Session.ModWakeSchedules.Single();
+            StayAwakeSchedule sent = Session.WakeSchedules.Single();
             Assert.Equal(new TimeSpan(6, 45, 0), sent.WakeTime);
             Assert.Equal(new TimeSpan(1, 30, 0), sent.Frequency);
         }

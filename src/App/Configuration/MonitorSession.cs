@@ -57,9 +57,9 @@ namespace App.Configuration
 
         internal List<PowerPlan> PowerPlans = new List<PowerPlan>();
         internal List<SleepPolicySchedule> Schedules = new List<SleepPolicySchedule>();
-        internal DateTime LastUpdate = DateTime.MinValue;
-        internal List<StayAwakeSchedule> ModWakeSchedules = new List<StayAwakeSchedule>();
-        internal DateTime ScheduleTimestamp = DateTime.MinValue;
+        internal DateTime SleepSchedulesStamp = DateTime.MinValue;
+        internal List<StayAwakeSchedule> WakeSchedules = new List<StayAwakeSchedule>();
+        internal DateTime WakeSchedulesStamp = DateTime.MinValue;
 
         // Stands in for the default plan while the agent's list has none; kept across reloads so
         // the list's hash stays the same.
@@ -151,13 +151,13 @@ namespace App.Configuration
         }
 
         // Devices and power requests get no series of their own.
-        internal static bool IsDeviceAPolicy(string key)
+        internal static bool IsDeviceOrPowerRequest(string key)
         {
             char kind = PolicyKeys.GetKind(key);
             return kind == PolicyKeys.Device || kind == PolicyKeys.PowerRequest;
         }
 
-        internal static bool IsDevicePowerRequest(string key)
+        internal static bool IsPowerRequest(string key)
         {
             return PolicyKeys.GetKind(key) == PolicyKeys.PowerRequest;
         }
@@ -171,8 +171,8 @@ namespace App.Configuration
         {
             ThreadPool.QueueUserWorkItem(state =>
             {
-                DateTime sleepStamp = LastUpdate, wakeStamp = ScheduleTimestamp;
-                if (ReadLists() && (userRequested || LastUpdate != sleepStamp || ScheduleTimestamp != wakeStamp))
+                DateTime sleepStamp = SleepSchedulesStamp, wakeStamp = WakeSchedulesStamp;
+                if (ReadLists() && (userRequested || SleepSchedulesStamp != sleepStamp || WakeSchedulesStamp != wakeStamp))
                     RaiseReload();
             });
         }
@@ -181,7 +181,7 @@ namespace App.Configuration
         // changed only for other stamps.
         private void RaiseReload()
         {
-            Monitor.SetLoadedStamps(LastUpdate, ScheduleTimestamp);
+            Monitor.SetLoadedStamps(SleepSchedulesStamp, WakeSchedulesStamp);
             Monitor.Raise(new MonitorEventArgs(Monitor.LastEvent, false, false, false, true));
         }
 
@@ -260,7 +260,7 @@ namespace App.Configuration
             {
                 cuts.Add(span.Value.Start);
                 cuts.Add(span.Value.End);
-                if (IsDevicePowerRequest(span.Key))
+                if (IsPowerRequest(span.Key))
                     stayAwake.Add(new PolicyUsage(span.Value.Start, span.Value.End, new List<string> { span.Key }));
             }
 
@@ -291,10 +291,10 @@ namespace App.Configuration
         {
             DateTime sleepStamp;
             List<string> sleep = Monitor.Query("SleepSchedules");
-            if (IsNewList(sleep, LastUpdate, out sleepStamp))
+            if (IsNewList(sleep, SleepSchedulesStamp, out sleepStamp))
             {
                 List<PowerPlan> plans = ParseItems(sleep, "P ", item => new PowerPlan(item));
-                if (FindSPM(StringTable.DefaultPowerPlanName(), plans) == null)
+                if (FindSleepPolicy(StringTable.DefaultPowerPlanName(), plans) == null)
                     plans.Insert(0, defaultPlan);
                 PowerPlan fallback = FindDefaultPolicy(plans);
                 List<SleepPolicySchedule> schedules = ParseItems(sleep, "S ", item => new SleepPolicySchedule(item, plans, fallback));
@@ -302,19 +302,19 @@ namespace App.Configuration
                 {
                     PowerPlans = plans;
                     Schedules = schedules;
-                    LastUpdate = sleepStamp;
+                    SleepSchedulesStamp = sleepStamp;
                 });
             }
 
             DateTime wakeStamp;
             List<string> wake = Monitor.Query("WakeSchedules");
-            if (IsNewList(wake, ScheduleTimestamp, out wakeStamp))
+            if (IsNewList(wake, WakeSchedulesStamp, out wakeStamp))
             {
                 List<StayAwakeSchedule> schedules = ParseItems(wake, "W ", item => new StayAwakeSchedule(item));
                 SessionLogger.RunLocked(Monitor.GetMonitorName(), () =>
                 {
-                    ModWakeSchedules = schedules;
-                    ScheduleTimestamp = wakeStamp;
+                    WakeSchedules = schedules;
+                    WakeSchedulesStamp = wakeStamp;
                 });
             }
             return sleep != null && wake != null;
@@ -349,10 +349,10 @@ namespace App.Configuration
         }
 
         // A new plan named after the default plan and the first free number.
-        internal PowerPlan NewSleepPolicyML(List<PowerPlan> plans)
+        internal PowerPlan NewSleepPolicy(List<PowerPlan> plans)
         {
             int number = 2;
-            while (FindSPM(StringTable.DefaultPowerPlanName() + number, plans) != null)
+            while (FindSleepPolicy(StringTable.DefaultPowerPlanName() + number, plans) != null)
                 number++;
             PowerPlan plan = new PowerPlan(StringTable.DefaultPowerPlanName() + number, PowerState.Suspend);
             plans.Add(plan);
@@ -361,16 +361,15 @@ namespace App.Configuration
 
         internal static PowerPlan FindDefaultPolicy(List<PowerPlan> plans)
         {
-            PowerPlan plan = FindSPM(StringTable.DefaultPowerPlanName(), plans);
-            return plan ?? (plans.Count > 0 ? plans[0] : null);
+            return FindSleepPolicy(StringTable.DefaultPowerPlanName(), plans) ?? (plans.Count > 0 ? plans[0] : null);
         }
 
-        internal static PowerPlan FindSPM(string name, List<PowerPlan> plans)
+        internal static PowerPlan FindSleepPolicy(string name, List<PowerPlan> plans)
         {
             return plans.Find(p => p.Name() == name);
         }
 
-        internal static SleepPolicySchedule CreateSchedule(List<SleepPolicySchedule> schedules, List<PowerPlan> plans)
+        internal static SleepPolicySchedule AddSleepSchedule(List<SleepPolicySchedule> schedules, List<PowerPlan> plans)
         {
             SleepPolicySchedule schedule = new SleepPolicySchedule(new TimeSpan(22, 0, 0), new TimeSpan(6, 0, 0), FindDefaultPolicy(plans));
             schedule.IsEnabled = true;
@@ -378,7 +377,7 @@ namespace App.Configuration
             return schedule;
         }
 
-        internal static StayAwakeSchedule AddSchedule(List<StayAwakeSchedule> schedules)
+        internal static StayAwakeSchedule AddWakeSchedule(List<StayAwakeSchedule> schedules)
         {
             StayAwakeSchedule schedule = new StayAwakeSchedule(new TimeSpan(7, 0, 0));
             schedule.IsEnabled = true;

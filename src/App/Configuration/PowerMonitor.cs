@@ -293,7 +293,7 @@ namespace App.Configuration
             return SendCommand("Sound", null);
         }
 
-        internal bool SendChanges(DateTime basedOn, List<string> schedules, List<string> plans)
+        internal bool SendSleepSchedules(DateTime basedOn, List<string> schedules, List<string> plans)
         {
             List<string> items = new List<string>();
             foreach (string item in schedules)
@@ -303,7 +303,7 @@ namespace App.Configuration
             return SendCommand(MonitorCommand.UpdateSleepSchedules + " " + FormatTime(basedOn), items);
         }
 
-        internal bool PostSchedules(DateTime basedOn, List<string> wakeSchedules)
+        internal bool SendWakeSchedules(DateTime basedOn, List<string> wakeSchedules)
         {
             List<string> items = new List<string>();
             foreach (string item in wakeSchedules)
