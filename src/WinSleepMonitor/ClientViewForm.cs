@@ -122,13 +122,13 @@ namespace WinSleepMonitor
         }
 
         // Set configuration.
-        internal void BindMonitor(PowerMonitor e)
+        internal void BindMonitor(PowerMonitor monitor)
         {
-            session = new MonitorSession(e);
+            session = new MonitorSession(monitor);
         }
 
         // Handle change to configuration.
-        private void OnSettingsChanged(Object e, EventArgs m)
+        private void OnSettingsChanged(Object sender, EventArgs e)
         {
             RefreshTitle();
         }
@@ -140,38 +140,38 @@ namespace WinSleepMonitor
         }
 
         // Handle change to state.
-        internal void OnMonitorEvent(Object e, MonitorEventArgs m)
+        internal void OnMonitorEvent(Object sender, MonitorEventArgs e)
         {
             // The dispatcher captures sender and arguments so the event can be handed to
             // DialogHelper.InvokeOnUiThread as a parameterless Action.
-            ClientViewForm.StateDispatcher dispatcher = new ClientViewForm.StateDispatcher();
+            StateDispatcher dispatcher = new StateDispatcher();
             dispatcher.owner = this;
-            dispatcher.sender = e;
-            dispatcher.eventArgs = m;
+            dispatcher.sender = sender;
+            dispatcher.eventArgs = e;
             // Events that arrive while SessionLogger reports shutdown are dropped rather than
             // dispatched to this form.
-            if ((!SessionLogger.IsShuttingDown))
-                DialogHelper.InvokeOnUiThread(this, new Action(dispatcher.InvokeMonitorEvent));
+            if (!SessionLogger.IsShuttingDown)
+                DialogHelper.InvokeOnUiThread(this, dispatcher.InvokeMonitorEvent);
         }
 
         // Handle change to state.
-        private void HandleMonitorEvent(PowerMonitor e, MonitorEventArgs m)
+        private void HandleMonitorEvent(PowerMonitor monitor, MonitorEventArgs e)
         {
             ClearStaleActivity();
-            scheduleGrid.UpdateItemStatus(e, m);
+            scheduleGrid.UpdateItemStatus(monitor, e);
         }
 
         // Handle change to state.
-        internal void UpdateFromMonitor(PowerMonitor e, MonitorEventArgs m)
+        internal void UpdateFromMonitor(PowerMonitor monitor, MonitorEventArgs e)
         {
-            // Only SuspendRequested changes refresh this view; every other kind of change is
+            // Only SchedulesChanged events refresh this view; every other kind of change is
             // ignored here.
-            if ((m.GetChangeKind() == MonitorEventArgs.ChangeKind.SchedulesChanged))
+            if (e.GetChangeKind() == MonitorEventArgs.ChangeKind.SchedulesChanged)
             {
                 RefreshTitle();
                 // session.ReadAll is called again only for these three flags; the other refreshes below
-                // happen for every SuspendRequested change.
-                if ((m.IsConfigChanged() || m.IsDailyListChanged() || m.IsFirstLoadComplete()))
+                // happen for every SchedulesChanged event.
+                if (e.IsConfigChanged() || e.IsDailyListChanged() || e.IsFirstLoadComplete())
                 {
                     session.ReadAll();
                 }
@@ -179,19 +179,19 @@ namespace WinSleepMonitor
                 ClearStaleActivity();
                 UpdateStatus();
                 graphControl.RefreshView();
-                if ((sleepJournalForm != null))
+                if (sleepJournalForm != null)
                 {
-                    sleepJournalForm.OnSleepStateEvent(e, m);
+                    sleepJournalForm.OnSleepStateEvent(monitor, e);
                 }
 
-                if ((sleepSchedulesForm != null))
+                if (sleepSchedulesForm != null)
                 {
-                    sleepSchedulesForm.HandleRemoteResponse(e, m);
+                    sleepSchedulesForm.HandleRemoteResponse(monitor, e);
                 }
 
-                if ((wakeSchedulesForm != null))
+                if (wakeSchedulesForm != null)
                 {
-                    wakeSchedulesForm.ProcessServiceResponse(e, m);
+                    wakeSchedulesForm.ProcessServiceResponse(monitor, e);
                 }
             }
         }
@@ -205,20 +205,20 @@ namespace WinSleepMonitor
             DateTime lastWake = session.LastWake;
             // Both times are shown only when the last wake is later than the last sleep; otherwise
             // both labels are cleared, so a pair where sleep follows wake is never displayed.
-            if ((lastWake > lastSleep))
+            if (lastWake > lastSleep)
             {
                 String wakeText = TextFormatter.FormatDateTime(lastWake);
                 wakeTip = TextFormatter.IsSet(lastWake) ? StringTable.csv() + TextFormatter.FormatFullDateTime(lastWake) + StringTable.chi() : string.Empty;
                 // Text is assigned only on change, so an unchanged value does not reassign the
                 // label on every update.
-                if ((lastWakeLabel.Text != wakeText))
+                if (lastWakeLabel.Text != wakeText)
                 {
                     lastWakeLabel.Text = wakeText;
                 }
 
                 String sleepText = TextFormatter.FormatDateTime(lastSleep);
                 sleepTip = TextFormatter.IsSet(lastSleep) ? StringTable.csw() + TextFormatter.FormatFullDateTime(lastSleep) + StringTable.chi() : string.Empty;
-                if ((lastSleepLabel.Text != sleepText))
+                if (lastSleepLabel.Text != sleepText)
                 {
                     lastSleepLabel.Text = sleepText;
                 }
@@ -227,7 +227,7 @@ namespace WinSleepMonitor
             {
                 // Labels are cleared only if either still has text, so repeated updates do not
                 // reassign the same empty values.
-                if ((!string.IsNullOrEmpty(lastWakeLabel.Text + lastSleepLabel.Text)))
+                if (!string.IsNullOrEmpty(lastWakeLabel.Text + lastSleepLabel.Text))
                 {
                     lastWakeLabel.Text = lastSleepLabel.Text = string.Empty;
                 }
@@ -251,13 +251,13 @@ namespace WinSleepMonitor
             UpdateSleepWakeTimes();
             // The local offset is taken for the current instant, so a daylight-saving change on
             // either machine can make the warning appear or disappear.
-            TimeSpan localOffset = System.TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
+            TimeSpan localOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
             TimeSpan clientOffset = session.UtcOffset;
             // Any difference in offset, even a half hour, shows the warning; equal offsets hide
             // it.
             Boolean offsetsDiffer = localOffset != clientOffset;
             timeZoneWarningTextBox.Visible = offsetsDiffer;
-            if ((offsetsDiffer))
+            if (offsetsDiffer)
             {
                 timeZoneWarningTextBox.Text = StringTable.cta() + DurationFormat.FormatTimeZoneRelativeApproximate(clientOffset) + Environment.NewLine + StringTable.ctb() + DurationFormat.FormatTimeZoneRelativeApproximate(localOffset) + StringTable.chi() + Environment.NewLine + StringTable.ctc();
             }
@@ -265,7 +265,7 @@ namespace WinSleepMonitor
             messageLabel.Text = string.Empty;
             String messageTip = string.Empty;
             String message = session.AgentMessage;
-            if ((!string.IsNullOrWhiteSpace(message)))
+            if (!string.IsNullOrWhiteSpace(message))
             {
                 messageLabel.Text = StringTable.ctd() + message;
                 messageTip = StringTable.cte() + message + StringTable.ctf();
@@ -286,7 +286,7 @@ namespace WinSleepMonitor
         }
 
         // Handle "Show Sleep Schedules" action.
-        private void OnShowSleepSchedulesClick(Object e, EventArgs m)
+        private void OnShowSleepSchedulesClick(Object sender, EventArgs e)
         {
             ShowSleepSchedules();
         }
@@ -296,7 +296,7 @@ namespace WinSleepMonitor
         {
             // At most one sleep schedules window exists per client view; a second request
             // reactivates the open one.
-            if ((sleepSchedulesForm == null))
+            if (sleepSchedulesForm == null)
             {
                 // The window is created hidden and attached to the session before Show, so it has
                 // its owner and session when it first appears.
@@ -316,11 +316,11 @@ namespace WinSleepMonitor
         }
 
         // Handle form closing.
-        private void OnSleepSchedulesFormClosing(Object e, FormClosingEventArgs m)
+        private void OnSleepSchedulesFormClosing(Object sender, FormClosingEventArgs e)
         {
             // Unhooking and clearing the field lets the next Show request build a fresh window,
             // and keeps a closed form from being reused.
-            if ((sleepSchedulesForm != null))
+            if (sleepSchedulesForm != null)
             {
                 sleepSchedulesForm.FormClosing -= OnSleepSchedulesFormClosing;
                 sleepSchedulesForm = null;
@@ -328,7 +328,7 @@ namespace WinSleepMonitor
         }
 
         // Handle "Show Wake Schedules" action.
-        private void OnShowWakeSchedulesClick(Object e, EventArgs m)
+        private void OnShowWakeSchedulesClick(Object sender, EventArgs e)
         {
             ShowWakeSchedules();
         }
@@ -336,7 +336,7 @@ namespace WinSleepMonitor
         // Show wake schedules form.
         internal void ShowWakeSchedules()
         {
-            if ((wakeSchedulesForm == null))
+            if (wakeSchedulesForm == null)
             {
                 wakeSchedulesForm = new WakeSchedulesForm() { Visible = false };
                 wakeSchedulesForm.FormClosing += OnWakeSchedulesFormClosing;
@@ -352,9 +352,9 @@ namespace WinSleepMonitor
         }
 
         // Handle form closing.
-        private void OnWakeSchedulesFormClosing(Object e, FormClosingEventArgs m)
+        private void OnWakeSchedulesFormClosing(Object sender, FormClosingEventArgs e)
         {
-            if ((wakeSchedulesForm != null))
+            if (wakeSchedulesForm != null)
             {
                 wakeSchedulesForm.FormClosing -= OnWakeSchedulesFormClosing;
                 wakeSchedulesForm = null;
@@ -362,7 +362,7 @@ namespace WinSleepMonitor
         }
 
         // Handle "Show Sleep Journal" action.
-        private void OnShowSleepJournalClick(Object e, EventArgs m)
+        private void OnShowSleepJournalClick(Object sender, EventArgs e)
         {
             ShowSleepJournal();
         }
@@ -370,7 +370,7 @@ namespace WinSleepMonitor
         // Show sleep journal form.
         internal void ShowSleepJournal()
         {
-            if ((sleepJournalForm == null))
+            if (sleepJournalForm == null)
             {
                 sleepJournalForm = new SleepJournalForm();
                 sleepJournalForm.FormClosing += OnSleepJournalFormClosing;
@@ -384,23 +384,23 @@ namespace WinSleepMonitor
         }
 
         // Show sleep journal form.
-        internal void ShowJournalAt(DateTime e)
+        internal void ShowJournalAt(DateTime date)
         {
             ShowSleepJournal();
-            sleepJournalForm.ScrollToDate(e);
+            sleepJournalForm.ScrollToDate(date);
         }
 
         // Show time series graph specified time.
-        internal void ShowGraphRange(DateTime e, DateTime m)
+        internal void ShowGraphRange(DateTime from, DateTime to)
         {
             Activate();
-            graphControl.HighlightRange(e, m);
+            graphControl.HighlightRange(from, to);
         }
 
         // Handle form closing.
-        private void OnSleepJournalFormClosing(Object e, FormClosingEventArgs m)
+        private void OnSleepJournalFormClosing(Object sender, FormClosingEventArgs e)
         {
-            if ((sleepJournalForm != null))
+            if (sleepJournalForm != null)
             {
                 sleepJournalForm.FormClosing -= OnSleepJournalFormClosing;
                 sleepJournalForm = null;
@@ -408,27 +408,27 @@ namespace WinSleepMonitor
         }
 
         // Respond if the system appears to be starting or stopping.
-        internal void SetAllFormsEnabled(Boolean e)
+        internal void SetAllFormsEnabled(Boolean enabled)
         {
-            FormEnabler.SetEnabled(this, e);
-            if ((sleepJournalForm != null))
+            FormEnabler.SetEnabled(this, enabled);
+            if (sleepJournalForm != null)
             {
-                FormEnabler.SetEnabled(sleepJournalForm, e);
+                FormEnabler.SetEnabled(sleepJournalForm, enabled);
             }
 
-            if ((sleepSchedulesForm != null))
+            if (sleepSchedulesForm != null)
             {
-                FormEnabler.SetEnabled(sleepSchedulesForm, e);
+                FormEnabler.SetEnabled(sleepSchedulesForm, enabled);
             }
 
-            if ((wakeSchedulesForm != null))
+            if (wakeSchedulesForm != null)
             {
-                FormEnabler.SetEnabled(wakeSchedulesForm, e);
+                FormEnabler.SetEnabled(wakeSchedulesForm, enabled);
             }
         }
 
         // Handle form closing.
-        private void OnFormClosing(Object e, FormClosingEventArgs m)
+        private void OnFormClosing(Object sender, FormClosingEventArgs e)
         {
             // Child windows are closed and monitor handlers removed before the placement is
             // stored, so no monitor event reaches this form while it closes.
@@ -447,15 +447,15 @@ namespace WinSleepMonitor
         }
 
         // Respond to system going to sleep or waking up.
-        internal void SetSuspended(Boolean e)
+        internal void SetSuspended(Boolean open)
         {
             // Window placement, graph settings and every open child window are saved together, so
             // a sleep or wake leaves them consistent.
-            StoreWindowPlacement(e);
+            StoreWindowPlacement(open);
             graphControl.SaveSettings();
-            sleepJournalForm?.SetWindowRemembering(e);
-            sleepSchedulesForm?.UpdateRegistration(e);
-            wakeSchedulesForm?.ShowSettingsDialog(e);
+            sleepJournalForm?.SetWindowRemembering(open);
+            sleepSchedulesForm?.UpdateRegistration(open);
+            wakeSchedulesForm?.ShowSettingsDialog(open);
         }
 
         // Apply saved window placement.
@@ -465,19 +465,19 @@ namespace WinSleepMonitor
         }
 
         // Store window placement.
-        private void StoreWindowPlacement(Boolean e)
+        private void StoreWindowPlacement(Boolean open)
         {
-            session.GetSettings().ClientViewWindow.Track(this, e);
+            session.GetSettings().ClientViewWindow.Track(this, open);
         }
 
         // Handle "Show Main Window" action.
-        private void OnShowMainWindowClick(Object e, EventArgs m)
+        private void OnShowMainWindowClick(Object sender, EventArgs e)
         {
             MainForm.Current.Activate();
         }
 
         // Handle form loading.
-        private void OnFormLoad(Object e, EventArgs m)
+        private void OnFormLoad(Object sender, EventArgs e)
         {
             session.ReadAll();
             systemInfoGrid.SetupColumns();
@@ -509,17 +509,17 @@ namespace WinSleepMonitor
             pauseDurationComboBox.SelectedIndex = 0;
             // Child windows reopen according to the saved settings, before the placement of this
             // window is restored.
-            if ((settings.SleepJournalWindow.IsOpen))
+            if (settings.SleepJournalWindow.IsOpen)
             {
                 ShowSleepJournal();
             }
 
-            if ((settings.SleepSchedulesWindow.IsOpen))
+            if (settings.SleepSchedulesWindow.IsOpen)
             {
                 ShowSleepSchedules();
             }
 
-            if ((settings.WakeSchedulesWindow.IsOpen))
+            if (settings.WakeSchedulesWindow.IsOpen)
             {
                 ShowWakeSchedules();
             }
@@ -544,7 +544,7 @@ namespace WinSleepMonitor
         }
 
         // Handle diagnostics action.
-        private void OnDiagnosticsClick(Object e, EventArgs m)
+        private void OnDiagnosticsClick(Object sender, EventArgs e)
         {
             try
             {
@@ -558,13 +558,13 @@ namespace WinSleepMonitor
         }
 
         // Handle "Reset" action.
-        private void OnResetClick(Object e, EventArgs m)
+        private void OnResetClick(Object sender, EventArgs e)
         {
             session.Reset(true);
         }
 
         // Handle "Pause Schedules" action.
-        private void OnPauseClick(Object e, EventArgs m)
+        private void OnPauseClick(Object sender, EventArgs e)
         {
             ApplyPause();
         }
@@ -576,31 +576,31 @@ namespace WinSleepMonitor
             // monitor if confirmed.
             TimeSpan duration = default(TimeSpan);
             String selected = pauseDurationComboBox.SelectedItem.ToString();
-            if ((selected == StringTable.ctg()))
+            if (selected == StringTable.ctg())
             {
                 duration = new TimeSpan(0, 10, 0);
             }
-            else if ((selected == StringTable.cth()))
+            else if (selected == StringTable.cth())
             {
                 duration = new TimeSpan(0, 30, 0);
             }
-            else if ((selected == StringTable.cti()))
+            else if (selected == StringTable.cti())
             {
                 duration = new TimeSpan(1, 0, 0);
             }
-            else if ((selected == StringTable.ctj()))
+            else if (selected == StringTable.ctj())
             {
                 duration = new TimeSpan(2, 0, 0);
             }
-            else if ((selected == StringTable.ctk()))
+            else if (selected == StringTable.ctk())
             {
                 duration = new TimeSpan(4, 0, 0);
             }
-            else if ((selected == StringTable.ctl()))
+            else if (selected == StringTable.ctl())
             {
                 duration = new TimeSpan(8, 0, 0);
             }
-            else if ((selected == StringTable.ctm()))
+            else if (selected == StringTable.ctm())
             {
                 // The longest choice is one second short of a full day.
                 duration = new TimeSpan(23, 59, 59);
@@ -608,7 +608,7 @@ namespace WinSleepMonitor
 
             // The license check runs before the confirmation dialog, so an unlicensed user is told
             // why and never asked to confirm.
-            if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctn() + GetClientName() + StringTable.cto())))
+            if (CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctn() + GetClientName() + StringTable.cto()))
             {
                 session.Monitor.PauseSchedules(duration);
                 // The paused look is set right away, before the monitor reports; the next
@@ -619,9 +619,9 @@ namespace WinSleepMonitor
         }
 
         // Handle "Resume Schedules" event.
-        private void OnResumeClick(Object e, EventArgs m)
+        private void OnResumeClick(Object sender, EventArgs e)
         {
-            if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctq() + GetClientName() + StringTable.cto())))
+            if (CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctq() + GetClientName() + StringTable.cto()))
             {
                 session.Monitor.SendPowerCommand(MonitorCommand.ResumeSchedules);
                 SetPausedState(false);
@@ -634,7 +634,7 @@ namespace WinSleepMonitor
         {
             // Unlicensed users see an explanation here, so callers need only test the result.
             Boolean allowed = session.Monitor.IsEnabled();
-            if ((!allowed))
+            if (!allowed)
             {
                 DialogHelper.ShowWarning(this, StringTable.cts(), StringTable.cbh());
             }
@@ -643,11 +643,11 @@ namespace WinSleepMonitor
         }
 
         // Change pause state.
-        private void SetPausedState(Boolean e)
+        private void SetPausedState(Boolean paused)
         {
-            pauseRemainingLabel.Visible = e;
-            RichTextHelper.Highlight(resumeButton, e, Color.Orange);
-            pauseButton.BackColor = e ? AppSettings.PausedColor : SystemColors.Control;
+            pauseRemainingLabel.Visible = paused;
+            RichTextHelper.Highlight(resumeButton, paused, AppSettings.PausedColor);
+            pauseButton.BackColor = paused ? AppSettings.PausedColor : SystemColors.Control;
         }
 
         // Display elapsed pause info.
@@ -656,7 +656,7 @@ namespace WinSleepMonitor
             // Remaining pause time is computed against the session-converted current time, the
             // same basis the paused test uses, so the label and the paused state agree.
             DateTime clientNow = session.ToSessionTime(DateTime.Now);
-            if ((TextFormatter.IsSet(session.PauseEnd)))
+            if (TextFormatter.IsSet(session.PauseEnd))
             {
                 // Remaining time may come out negative once the pause end has passed but is still
                 // within the 10-second grace used by the paused test.
@@ -670,9 +670,9 @@ namespace WinSleepMonitor
         }
 
         // Handle "Sleep" selection.
-        private void OnSleepClick(Object e, EventArgs m)
+        private void OnSleepClick(Object sender, EventArgs e)
         {
-            if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctu() + GetClientName() + StringTable.cto())))
+            if (CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctu() + GetClientName() + StringTable.cto()))
             {
                 session.Monitor.SendPowerCommand(MonitorCommand.Sleep);
                 ShowActivity(StringTable.ctv());
@@ -680,9 +680,9 @@ namespace WinSleepMonitor
         }
 
         // Handle "Hibernate" selection.
-        private void OnHibernateClick(Object e, EventArgs m)
+        private void OnHibernateClick(Object sender, EventArgs e)
         {
-            if ((CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctw() + GetClientName() + StringTable.cto())))
+            if (CanModifySettings() && DialogHelper.Confirm(this, StringTable.ctw() + GetClientName() + StringTable.cto()))
             {
                 session.Monitor.SendPowerCommand(MonitorCommand.Hibernate);
                 ShowActivity(StringTable.ctx());
@@ -690,16 +690,16 @@ namespace WinSleepMonitor
         }
 
         // Handle "Play Sound" selection.
-        private void OnPlaySoundClick(Object e, EventArgs m)
+        private void OnPlaySoundClick(Object sender, EventArgs e)
         {
-            if ((CanModifySettings()))
+            if (CanModifySettings())
             {
                 PowerMonitor monitor = session.Monitor;
                 // The license check comes before confirmation; a false result from PlaySound shows an
                 // error instead of the activity message.
                 if (DialogHelper.Confirm(this, StringTable.cty() + GetClientName() + StringTable.cto()))
                 {
-                    if ((!monitor.PlaySound()))
+                    if (!monitor.PlaySound())
                     {
                         DialogHelper.ShowWarning(this, StringTable.ctz(), StringTable.cbh());
                     }
@@ -712,16 +712,16 @@ namespace WinSleepMonitor
         }
 
         // Display activity.
-        private void ShowActivity(String e)
+        private void ShowActivity(String message)
         {
             // A non-empty message shows the user's own command stamped with the local time; an
             // empty one falls back to the monitor's last command time, and hides the label when
             // that time is not valid.
             String text = string.Empty;
-            if ((!string.IsNullOrEmpty(e)))
+            if (!string.IsNullOrEmpty(message))
             {
                 lastActivityTime = DateTime.Now;
-                text = e + StringTable.cub() + Environment.NewLine + StringTable.cuc() + TextFormatter.FormatDateTime(DateTime.Now) + StringTable.chi();
+                text = message + StringTable.cub() + Environment.NewLine + StringTable.cuc() + TextFormatter.FormatDateTime(DateTime.Now) + StringTable.chi();
                 activityLabel.Visible = true;
             }
             else
@@ -746,14 +746,14 @@ namespace WinSleepMonitor
         {
             // A user's activity message stays at least one minute before monitor events replace it
             // with the last command time.
-            if (lastActivityTime < (DateTime.Now.AddMinutes(-1)))
+            if (lastActivityTime < DateTime.Now.AddMinutes(-1))
             {
                 ShowActivity(string.Empty);
             }
         }
 
         // Handle "Apply Selected Pause Schedule" event.
-        private void OnPauseDurationChanged(Object e, EventArgs m)
+        private void OnPauseDurationChanged(Object sender, EventArgs e)
         {
             if (isLoaded)
             {
@@ -762,12 +762,12 @@ namespace WinSleepMonitor
         }
 
         // Handle "Edit Settings" event.
-        private void OnEditSettingsClick(Object e, EventArgs m)
+        private void OnEditSettingsClick(Object sender, EventArgs e)
         {
             EditClientDialog dialog = new EditClientDialog() { Monitor = GetMonitor() };
             // The grid selection is refreshed and settings are persisted only when the dialog is
             // confirmed.
-            if ((dialog.ShowDialog(this) == DialogResult.OK))
+            if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 scheduleGrid.SelectItem(GetMonitor());
                 SessionLogger.Persist();
@@ -777,7 +777,7 @@ namespace WinSleepMonitor
 
         protected override void Dispose(Boolean disposing)
         {
-            if ((disposing && (components != null)))
+            if (disposing && (components != null))
             {
                 components.Dispose();
             }
@@ -1043,7 +1043,7 @@ namespace WinSleepMonitor
             infoPanel.TabIndex = 3;
             timeZoneWarningTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             timeZoneWarningTextBox.BackColor = System.Drawing.SystemColors.Info;
-            timeZoneWarningTextBox.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+            timeZoneWarningTextBox.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             timeZoneWarningTextBox.Location = new System.Drawing.Point(494, 5);
             timeZoneWarningTextBox.Multiline = true;
             timeZoneWarningTextBox.Name = StringTable.cvy();
@@ -1132,7 +1132,7 @@ namespace WinSleepMonitor
             systemInfoGrid.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.None;
             infoHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             infoHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
-            infoHeaderStyle.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+            infoHeaderStyle.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             infoHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
             infoHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             infoHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -1141,7 +1141,7 @@ namespace WinSleepMonitor
             systemInfoGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             infoCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             infoCellStyle.BackColor = System.Drawing.SystemColors.Control;
-            infoCellStyle.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+            infoCellStyle.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             infoCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
             infoCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             infoCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -1174,7 +1174,7 @@ namespace WinSleepMonitor
             scheduleGrid.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.None;
             scheduleHeaderStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             scheduleHeaderStyle.BackColor = System.Drawing.SystemColors.Control;
-            scheduleHeaderStyle.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+            scheduleHeaderStyle.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             scheduleHeaderStyle.ForeColor = System.Drawing.SystemColors.WindowText;
             scheduleHeaderStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             scheduleHeaderStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -1183,7 +1183,7 @@ namespace WinSleepMonitor
             scheduleGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             scheduleCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             scheduleCellStyle.BackColor = System.Drawing.SystemColors.Control;
-            scheduleCellStyle.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, System.Convert.ToByte(0));
+            scheduleCellStyle.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             scheduleCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
             scheduleCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             scheduleCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
