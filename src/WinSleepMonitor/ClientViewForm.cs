@@ -454,7 +454,7 @@ namespace WinSleepMonitor
             StoreWindowPlacement(open);
             graphControl.SaveSettings();
             sleepJournalForm?.SetWindowRemembering(open);
-            sleepSchedulesForm?.UpdateRegistration(open);
+            sleepSchedulesForm?.StoreWindowPlacement(open);
             wakeSchedulesForm?.ShowSettingsDialog(open);
         }
 

@@ -26,11 +26,11 @@ namespace WinSleepMonitor
         // Variables
         //================================================================================================================================================
         private ClientViewForm                                myClientViewForm;
-        private MonitorSession                                myClientManager;
+        private MonitorSession                                mySession;
         private List<PowerPlan>                               myPowerPlans                  = new List<PowerPlan>();
         private List<SleepPolicySchedule>                     mySchedules                   = new List<SleepPolicySchedule>();
         private BusyFlag                                      myBusyFlag                    = new BusyFlag();
-        private int                                           myRemoteApplyRemainingSeconds = DefaultRemoteApplyAttempt;
+        private int                                           myRemoteApplyRemainingAttempts = DefaultRemoteApplyAttempt;
         //================================================================================================================================================
         private System.ComponentModel.IContainer components ;
         // form controls
@@ -46,7 +46,7 @@ namespace WinSleepMonitor
         private Splitter      sleepPolicyPanelSplitter;
 
         private Button        closeButton;
-        private Button        viewButton;
+        private Button        clientViewButton;
         private Button        moveDownButton;
 
         private Button        newButton;
@@ -55,7 +55,7 @@ namespace WinSleepMonitor
         private RemoteEditStatusBar remoteEditStatusBar;
         private Button        applyButton;
         private Timer         remoteApplyTimer;
-        private ScheduleGrid  sleepScheduleSummaryTableLayoutPanel;
+        private ScheduleGrid  scheduleGrid;
         private Panel         plainTextSleepPolicyPanel;
         private RichTextBox   plainTextSleepPolicyTextBox;
         private SleepSchedulesGridView sleepSchedulesGridView;
@@ -68,22 +68,22 @@ namespace WinSleepMonitor
             this.Icon = Icon.ExtractAssociatedIcon( Application.ExecutablePath);
         }
         //================================================================================================================================================
-        internal void Attach( ClientViewForm clientViewForm, MonitorSession clientManager)
+        internal void Attach( ClientViewForm clientViewForm, MonitorSession session)
         {
 
             this.myClientViewForm = clientViewForm ;
 
-            this.myClientManager = clientManager ;
+            this.mySession = session ;
             // The subscription made here is removed in FormClosing.
-            this.myClientManager.Monitor.Subscribe(this.Monitor_MonitorChanged);
+            this.mySession.Monitor.Subscribe(this.Monitor_MonitorChanged);
             
             this.UpdateConfigurationFromSource();
 
         }   
         //================================================================================================================================================
-        private void SetControlsVisibility( bool createControls)
+        private void UpdateLayout( bool rebuildDockOrder)
         {
-            if (createControls)
+            if (rebuildDockOrder)
             {
                 this.SuspendLayout();                
                 DialogHelper.SuspendDrawing( this);
@@ -111,13 +111,13 @@ namespace WinSleepMonitor
                 
                 this.Controls.Add( this.topPanel) ;
                 this.Controls.Add( this.remoteEditStatusBar);                
-                this.Controls.Add( this.sleepScheduleSummaryTableLayoutPanel);                
+                this.Controls.Add( this.scheduleGrid);                
 
                 DialogHelper.ResumeDrawing( this);
                 this.ResumeLayout( true);
             }
 
-            // On every resize, including the one with createControls false, the bottom panel
+            // On every resize, including the one with rebuildDockOrder false, the bottom panel
             // shrinks to its minimum height when the text panel no longer fits.
             if (this.Controls.Contains(this.plainTextSleepPolicyPanel) && !DialogHelper.CheckResizingOverflow( this, plainTextSleepPolicyPanel))
             {
@@ -125,48 +125,43 @@ namespace WinSleepMonitor
             }            
         }
         //================================================================================================================================================
-        private void SetSubscriptionStatus()
+        private void RestoreWindowPlacement()
         {
-            this.myClientManager.GetSettings().SleepSchedulesWindow.Track(this);
+            this.mySession.GetSettings().SleepSchedulesWindow.Track(this);
         }
         //================================================================================================================================================
-        internal void SetRegistered( bool afterLoad)
+        internal void StoreWindowPlacement( bool open)
         {
-            this.myClientManager.GetSettings().SleepSchedulesWindow.Track( this, afterLoad);
-        }
-        //================================================================================================================================================
-        internal void UpdateRegistration( bool afterLoad)
-        {
-            this.SetRegistered(afterLoad);
+            this.mySession.GetSettings().SleepSchedulesWindow.Track( this, open);
         }
         //================================================================================================================================================
         private void SleepSchedulesForm_Load( object sender, EventArgs e)
         {
-            this.SetSubscriptionStatus();
+            this.RestoreWindowPlacement();
             
             MainForm.PositionForm(this);
 
             this.UpdateTitle();
 
-            this.sleepScheduleSummaryTableLayoutPanel.BuildColumns();
+            this.scheduleGrid.BuildColumns();
 
-            this.sleepScheduleSummaryTableLayoutPanel.AddItem(
-                this.myClientManager.Monitor,
+            this.scheduleGrid.AddItem(
+                this.mySession.Monitor,
                 false);
 
-            this.sleepScheduleSummaryTableLayoutPanel.RefreshLayout();
-            this.sleepScheduleSummaryTableLayoutPanel.ApplyColumnWidths();
+            this.scheduleGrid.RefreshLayout();
+            this.scheduleGrid.ApplyColumnWidths();
 
             RichTextHelper.SetContent(
                 this.plainTextSleepPolicyTextBox,
                 StringTable.SleepScheduleXmlSample());
 
-            this.detailedViewCheckBox.Checked = myClientManager.GetSettings().ShowSleepSchedulesHelp ;
+            this.detailedViewCheckBox.Checked = mySession.GetSettings().ShowSleepSchedulesHelp ;
             this.ApplyDetailedView( this.detailedViewCheckBox.Checked);
 
             //================================================================================================================================================
 
-            this.sleepPolicyPanel.PolicyStore = this.sleepScheduleSelector.Options = this.myClientManager;
+            this.sleepPolicyPanel.PolicyStore = this.sleepScheduleSelector.Options = this.mySession;
 
             // The policy panel receives the same working lists that the grid edits, so both show
             // the same objects.
@@ -175,7 +170,7 @@ namespace WinSleepMonitor
 
             //================================================================================================================================================
 
-            this.sleepSchedulesGridView.Initialize( this.myClientManager);
+            this.sleepSchedulesGridView.Initialize( this.mySession);
             this.sleepSchedulesGridView.SelectedSleepScheduleChangedEvent += SleepSchedulesGridView_SelectedSleepScheduleChangedEvent;
             this.sleepSchedulesGridView.SleepScheduleModifiedEvent += SleepSchedulesGridView_SleepScheduleModifiedEvent;
 
@@ -194,12 +189,12 @@ namespace WinSleepMonitor
             sleepPolicyPanelSplitter.MinExtra = topPanel.Height + plainTextSleepPolicyPanel.MinimumSize.Height;
             sleepPolicyPanelSplitter.MinSize = bottomPanel.MinimumSize.Height;
 
-            this.detailedViewCheckBox.Checked = this.myClientManager.GetSettings().ShowSleepSchedulesHelp;
+            this.detailedViewCheckBox.Checked = this.mySession.GetSettings().ShowSleepSchedulesHelp;
             this.ApplyDetailedView( this.detailedViewCheckBox.Checked);
 
             this.RefreshAll();
 
-            this.SetControlsVisibility( true);
+            this.UpdateLayout( true);
 
             this.sleepSchedulesGridView.Select();
         }
@@ -208,7 +203,7 @@ namespace WinSleepMonitor
         {
             this.panelToolTip.Active = SessionLogger.CurrentSettings.ShowToolTips ;
 
-            this.sleepScheduleSummaryTableLayoutPanel.RefreshControls();
+            this.scheduleGrid.RefreshControls();
             this.sleepSchedulesGridView.UpdateDetails();
             this.sleepScheduleSelector.ApplyActiveState();
             this.sleepPolicyPanel.UpdateToolTipState();
@@ -216,14 +211,14 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         internal void UpdateTitle()
         {
-            this.Text = StringTable.SleepSchedulesTitlePrefix() + this.myClientManager.Monitor.GetDisplayName();
+            this.Text = StringTable.SleepSchedulesTitlePrefix() + this.mySession.Monitor.GetDisplayName();
         }
         //================================================================================================================================================
         private void SleepSchedulesForm_FormClosing( object sender, FormClosingEventArgs e)
         {
             // Handlers are detached on closing so the monitor and grids no longer call into a
             // closed form.
-            this.myClientManager.Monitor.Unsubscribe(this.Monitor_MonitorChanged);
+            this.mySession.Monitor.Unsubscribe(this.Monitor_MonitorChanged);
             this.sleepSchedulesGridView.SelectedSleepScheduleChangedEvent -= SleepSchedulesGridView_SelectedSleepScheduleChangedEvent;
             this.sleepSchedulesGridView.SleepScheduleModifiedEvent -= SleepSchedulesGridView_SleepScheduleModifiedEvent;
 
@@ -233,9 +228,9 @@ namespace WinSleepMonitor
 
             this.sleepPolicyPanel.PolicyChanged -= SleepPolicyPanel_PolicyChanged ;
 
-            this.sleepScheduleSummaryTableLayoutPanel.SubscribeItems();
+            this.scheduleGrid.SubscribeItems();
 
-            this.UpdateRegistration(false);
+            this.StoreWindowPlacement(false);
         }      
         //================================================================================================================================================
         private void UpdateConfigurationFromSource()
@@ -244,7 +239,7 @@ namespace WinSleepMonitor
 
             PowerPlan defaultPowerPlan = null;
 
-            foreach (PowerPlan sourcePowerPlan in this.myClientManager.PowerPlans)
+            foreach (PowerPlan sourcePowerPlan in this.mySession.PowerPlans)
             {
                 // Each plan is deep-copied through Serialize, so edits in this window never change
                 // the session's own lists until they are sent.
@@ -262,7 +257,7 @@ namespace WinSleepMonitor
 
             this.mySchedules.Clear();
 
-            foreach (SleepPolicySchedule sourceSchedule in this.myClientManager.Schedules)
+            foreach (SleepPolicySchedule sourceSchedule in this.mySession.Schedules)
             {
                 // Schedules are rebuilt against the copied plan list, so their policies refer to
                 // objects in myPowerPlans and not to the session's plans.
@@ -275,8 +270,8 @@ namespace WinSleepMonitor
             // Change detection compares collection hashes of the working copies and the session
             // lists. Moving, adding or editing an item marks the form modified only when the hash
             // differs.
-            bool powerPlansHaveChanged = CollectionHelper.ComputeHash<PowerPlan>(this.myPowerPlans) != CollectionHelper.ComputeHash<PowerPlan>(this.myClientManager.PowerPlans);
-            bool schedulesHaveChanged = CollectionHelper.ComputeHash<SleepPolicySchedule>(this.mySchedules) != CollectionHelper.ComputeHash<SleepPolicySchedule>(this.myClientManager.Schedules);
+            bool powerPlansHaveChanged = CollectionHelper.ComputeHash<PowerPlan>(this.myPowerPlans) != CollectionHelper.ComputeHash<PowerPlan>(this.mySession.PowerPlans);
+            bool schedulesHaveChanged = CollectionHelper.ComputeHash<SleepPolicySchedule>(this.mySchedules) != CollectionHelper.ComputeHash<SleepPolicySchedule>(this.mySession.Schedules);
 
             // The non-short-circuit | computes both hashes, and the result is true if either list
             // differs.
@@ -306,7 +301,7 @@ namespace WinSleepMonitor
 
             if (currentSchedule != null)
             {
-                // UseDefault swaps in the default policy, while Edited and Selected take the
+                // Removed swaps in the default policy, while Modified and Loaded take the
                 // event's policy. Any other kind leaves the policy as it was but still refreshes
                 // the row and the status.
                 if (e.GetChangeKind() == PolicyChangedEventArgs.PolicyChangeKind.Removed)
@@ -361,7 +356,7 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         internal void ForwardRemoteChange( PowerMonitor sender, MonitorEventArgs e)
         {
-            this.sleepScheduleSummaryTableLayoutPanel.UpdateItemStatus( sender, e);
+            this.scheduleGrid.UpdateItemStatus( sender, e);
         }
         //================================================================================================================================================
         internal void HandleRemoteResponse( PowerMonitor sender, MonitorEventArgs e)
@@ -398,7 +393,7 @@ namespace WinSleepMonitor
                     
                     this.sleepPolicyPanel.LoadPolicies(this.myPowerPlans, this.mySchedules);
 
-                    this.sleepScheduleSummaryTableLayoutPanel.Select();
+                    this.scheduleGrid.Select();
 
                     this.sleepSchedulesGridView.Populate(
                         this.mySchedules, 
@@ -417,7 +412,7 @@ namespace WinSleepMonitor
 
                 if (currentModificationState == ModificationState.Rejected)
                 {
-                    ReloadFilters();
+                    UndoChanges();
                 }
 
                 this.sleepSchedulesGridView.SelectBySchedule( null);
@@ -447,15 +442,15 @@ namespace WinSleepMonitor
         {
             base.OnSizeChanged( e);
 
-            this.SetControlsVisibility(false);
+            this.UpdateLayout(false);
         }
         //================================================================================================================================================
         private void DetailedViewCheckBox_CheckedChanged( object sender, EventArgs e)
         {
-            this.myClientManager.GetSettings().ShowSleepSchedulesHelp = this.detailedViewCheckBox.Checked;
+            this.mySession.GetSettings().ShowSleepSchedulesHelp = this.detailedViewCheckBox.Checked;
             this.ApplyDetailedView( this.detailedViewCheckBox.Checked);
 
-            this.SetControlsVisibility( true);
+            this.UpdateLayout( true);
 
             this.detailedViewCheckBox.Focus();
         }
@@ -496,12 +491,12 @@ namespace WinSleepMonitor
             this.Close();
         }
         //================================================================================================================================================
-        private void ViewXmlButton_Click( object sender, EventArgs e)
+        private void ClientViewButton_Click( object sender, EventArgs e)
         {
             this.myClientViewForm.Activate();
         }
         //================================================================================================================================================
-        private void ReloadFilters()
+        private void UndoChanges()
         {
             SleepPolicySchedule sleepSchedule = this.sleepSchedulesGridView.CurrentSleepSchedule;
             Guid currentSleepScheduleGuid = (sleepSchedule == null) ? Guid.Empty : sleepSchedule.ScheduleId;
@@ -523,7 +518,7 @@ namespace WinSleepMonitor
         {
             // The session's last update time is read before the lists are serialized and is sent
             // with them, so the monitor can tell which state these edits were made against.
-            DateTime lastUpdate = this.myClientManager.SleepSchedulesStamp;
+            DateTime lastUpdate = this.mySession.SleepSchedulesStamp;
 
             List<string> serializedSchedules = new List<string>();
 
@@ -539,7 +534,7 @@ namespace WinSleepMonitor
                 serializedPowerPlans.Add(powerPlan.Serialize());
             }
 
-            if (this.myClientManager.Monitor.SendSleepSchedules(lastUpdate, serializedSchedules, serializedPowerPlans))
+            if (this.mySession.Monitor.SendSleepSchedules(lastUpdate, serializedSchedules, serializedPowerPlans))
             {
                 this.remoteEditStatusBar.ModificationState = ModificationState.Sent;
 
@@ -548,7 +543,7 @@ namespace WinSleepMonitor
                     // The countdown is reset only when the timer is idle, so pressing send again
                     // while a send is pending does not lengthen the wait. The timer ticks every
                     // 10000 ms, so 6 attempts give about 60 seconds.
-                    this.myRemoteApplyRemainingSeconds = DefaultRemoteApplyAttempt;
+                    this.myRemoteApplyRemainingAttempts = DefaultRemoteApplyAttempt;
                     this.remoteApplyTimer.Start();
                 }
             }
@@ -631,7 +626,7 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         private void RejectButtonClick( object sender, EventArgs e)
         {
-            this.ReloadFilters() ;
+            this.UndoChanges() ;
         }
         //================================================================================================================================================
         private void SendButtonClick( object sender, EventArgs e)
@@ -641,7 +636,7 @@ namespace WinSleepMonitor
         //================================================================================================================================================
         private void AcceptButtonClick( object sender, EventArgs e)
         {            
-            this.myClientManager.RequestUpdate( true);            
+            this.mySession.RequestUpdate( true);            
         }
         //================================================================================================================================================
         void RemoteApplyTimer_Tick(object sender, EventArgs e)
@@ -649,9 +644,9 @@ namespace WinSleepMonitor
             // Each tick asks the session to take in changes the remote side has applied. A
             // subscription response then arrives through HandleRemoteResponse and can move the
             // status away from Sent.
-            this.myClientManager.RequestUpdate( false) ;
+            this.mySession.RequestUpdate( false) ;
 
-            int remainingAttempts = --this.myRemoteApplyRemainingSeconds;
+            int remainingAttempts = --this.myRemoteApplyRemainingAttempts;
 
             // The timer stops once the attempts run out or the status is no longer Sent, so a
             // resolved send stops polling at the next tick.
@@ -663,9 +658,9 @@ namespace WinSleepMonitor
             // When the last attempt passes with no resolution, the working copies are rebuilt from
             // the session and unsent edits are dropped. With 6 attempts at 10 s each, this happens
             // on the sixth tick.
-            if (this.myRemoteApplyRemainingSeconds <= 0)
+            if (this.myRemoteApplyRemainingAttempts <= 0)
             {
-                this.ReloadFilters();
+                this.UndoChanges();
             }
         }
         //================================================================================================================================================
@@ -698,7 +693,7 @@ namespace WinSleepMonitor
             this.moveUpButton = new System.Windows.Forms.Button();
             this.duplicateButton = new System.Windows.Forms.Button();
             this.closeButton = new System.Windows.Forms.Button();
-            this.viewButton = new System.Windows.Forms.Button();
+            this.clientViewButton = new System.Windows.Forms.Button();
             this.bottomPanel = new System.Windows.Forms.Panel();
             this.sleepSchedulesGridView = new WinSleepMonitor.SleepSchedulesGridView();
             this.sleepPolicyPanelSplitter = new System.Windows.Forms.Splitter();
@@ -706,14 +701,14 @@ namespace WinSleepMonitor
             this.plainTextSleepPolicyPanel = new System.Windows.Forms.Panel();
             this.plainTextSleepPolicyTextBox = new System.Windows.Forms.RichTextBox();
             this.remoteEditStatusBar = new WinSleepMonitor.RemoteEditStatusBar();
-            this.sleepScheduleSummaryTableLayoutPanel = new Data.ScheduleGrid();
+            this.scheduleGrid = new Data.ScheduleGrid();
             this.panelToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.editControlsPanel.SuspendLayout();
             this.topPanel.SuspendLayout();
             this.bottomPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.sleepSchedulesGridView)).BeginInit();
             this.plainTextSleepPolicyPanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.sleepScheduleSummaryTableLayoutPanel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.scheduleGrid)).BeginInit();
             this.SuspendLayout();
             // 
             // sleepScheduleSelectionLabel
@@ -774,7 +769,7 @@ namespace WinSleepMonitor
             this.topPanel.Controls.Add(this.moveUpButton);
             this.topPanel.Controls.Add(this.duplicateButton);
             this.topPanel.Controls.Add(this.closeButton);
-            this.topPanel.Controls.Add(this.viewButton);
+            this.topPanel.Controls.Add(this.clientViewButton);
             this.topPanel.Controls.Add(this.detailedViewCheckBox);
             this.topPanel.Controls.Add(this.sleepScheduleSelectionLabel);
             this.topPanel.Dock = System.Windows.Forms.DockStyle.Top;
@@ -850,17 +845,17 @@ namespace WinSleepMonitor
             this.closeButton.UseVisualStyleBackColor = true;
             this.closeButton.Click += new System.EventHandler(this.CloseButton_Click);
             // 
-            // viewButton
+            // clientViewButton
             // 
-            this.viewButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.viewButton.Location = new System.Drawing.Point(499, 6);
-            this.viewButton.Name = StringTable.ViewButtonName();
-            this.viewButton.Size = new System.Drawing.Size(88, 23);
-            this.viewButton.TabIndex = 7;
-            this.viewButton.Text = StringTable.ViewButtonText() ;
-            this.panelToolTip.SetToolTip(this.viewButton, StringTable.ViewToolTip());
-            this.viewButton.UseVisualStyleBackColor = true;
-            this.viewButton.Click += new System.EventHandler(this.ViewXmlButton_Click);
+            this.clientViewButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.clientViewButton.Location = new System.Drawing.Point(499, 6);
+            this.clientViewButton.Name = StringTable.ViewButtonName();
+            this.clientViewButton.Size = new System.Drawing.Size(88, 23);
+            this.clientViewButton.TabIndex = 7;
+            this.clientViewButton.Text = StringTable.ViewButtonText() ;
+            this.panelToolTip.SetToolTip(this.clientViewButton, StringTable.ViewToolTip());
+            this.clientViewButton.UseVisualStyleBackColor = true;
+            this.clientViewButton.Click += new System.EventHandler(this.ClientViewButton_Click);
             // 
             // bottomPanel
             // 
@@ -962,14 +957,14 @@ namespace WinSleepMonitor
             this.remoteEditStatusBar.TabIndex = 4;
             this.remoteEditStatusBar.TabStop = false;
             // 
-            // sleepScheduleSummaryTableLayoutPanel
+            // scheduleGrid
             // 
-            this.sleepScheduleSummaryTableLayoutPanel.AllowUserToAddRows = false;
-            this.sleepScheduleSummaryTableLayoutPanel.AllowUserToDeleteRows = false;
-            this.sleepScheduleSummaryTableLayoutPanel.AllowUserToResizeRows = false;
-            this.sleepScheduleSummaryTableLayoutPanel.BackgroundColor = System.Drawing.SystemColors.Control;
-            this.sleepScheduleSummaryTableLayoutPanel.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.sleepScheduleSummaryTableLayoutPanel.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.None;
+            this.scheduleGrid.AllowUserToAddRows = false;
+            this.scheduleGrid.AllowUserToDeleteRows = false;
+            this.scheduleGrid.AllowUserToResizeRows = false;
+            this.scheduleGrid.BackgroundColor = System.Drawing.SystemColors.Control;
+            this.scheduleGrid.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.scheduleGrid.CellBorderStyle = System.Windows.Forms.DataGridViewCellBorderStyle.None;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle3.Font = new System.Drawing.Font(StringTable.GridFontName(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -977,8 +972,8 @@ namespace WinSleepMonitor
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.sleepScheduleSummaryTableLayoutPanel.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle3;
-            this.sleepScheduleSummaryTableLayoutPanel.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.scheduleGrid.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.scheduleGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle4.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle4.Font = new System.Drawing.Font(StringTable.GridFontName(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -986,16 +981,16 @@ namespace WinSleepMonitor
             dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.sleepScheduleSummaryTableLayoutPanel.DefaultCellStyle = dataGridViewCellStyle4;
-            this.sleepScheduleSummaryTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Top;
-            this.sleepScheduleSummaryTableLayoutPanel.Location = new System.Drawing.Point(0, 0);
-            this.sleepScheduleSummaryTableLayoutPanel.MultiSelect = false;
-            this.sleepScheduleSummaryTableLayoutPanel.Name = StringTable.ScheduleSummaryGridName();
-            this.sleepScheduleSummaryTableLayoutPanel.RowHeadersVisible = false;
-            this.sleepScheduleSummaryTableLayoutPanel.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
-            this.sleepScheduleSummaryTableLayoutPanel.Size = new System.Drawing.Size(648, 43);
-            this.sleepScheduleSummaryTableLayoutPanel.StandardTab = true;
-            this.sleepScheduleSummaryTableLayoutPanel.TabIndex = 0;
+            this.scheduleGrid.DefaultCellStyle = dataGridViewCellStyle4;
+            this.scheduleGrid.Dock = System.Windows.Forms.DockStyle.Top;
+            this.scheduleGrid.Location = new System.Drawing.Point(0, 0);
+            this.scheduleGrid.MultiSelect = false;
+            this.scheduleGrid.Name = StringTable.ScheduleSummaryGridName();
+            this.scheduleGrid.RowHeadersVisible = false;
+            this.scheduleGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.scheduleGrid.Size = new System.Drawing.Size(648, 43);
+            this.scheduleGrid.StandardTab = true;
+            this.scheduleGrid.TabIndex = 0;
             // 
             // SleepSchedulesForm
             // 
@@ -1007,7 +1002,7 @@ namespace WinSleepMonitor
             this.Controls.Add(this.bottomPanel);
             this.Controls.Add(this.topPanel);
             this.Controls.Add(this.remoteEditStatusBar);
-            this.Controls.Add(this.sleepScheduleSummaryTableLayoutPanel);
+            this.Controls.Add(this.scheduleGrid);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(664, 500);
@@ -1021,7 +1016,7 @@ namespace WinSleepMonitor
             this.bottomPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.sleepSchedulesGridView)).EndInit();
             this.plainTextSleepPolicyPanel.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.sleepScheduleSummaryTableLayoutPanel)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.scheduleGrid)).EndInit();
             this.ResumeLayout(false);
         }
     }
