@@ -17,11 +17,11 @@ namespace Data {
         int enabledColumn;    // apply
         int nameColumn;    // name
         int policyColumn;    // policy
-        int conditionColumn;    // CF
-        int frequencyColumn;   // frequeneyc
+        int portColumn;
+        int intervalColumn;
 
-        int summaryColumn;    // summary
-        int actionColumn;    // action
+        int stateColumn;
+        int timeInStateColumn;
         int wakeColumn;    // tooltip - wake time    
         int stayAwakeColumn;    // tooltip - stay wake time
 
@@ -58,12 +58,12 @@ namespace Data {
             nameColumn = AddColumn(StringTable.eei(), 130, StringTable.cmj() + Environment.NewLine + StringTable.eej());
 
             policyColumn = AddColumn(StringTable.eek(), 90, StringTable.eel());
-            conditionColumn = AddColumn(StringTable.eem(), 90, StringTable.cmf(), DataGridViewContentAlignment.MiddleCenter);
+            portColumn = AddColumn(StringTable.eem(), 90, StringTable.cmf(), DataGridViewContentAlignment.MiddleCenter);
 
-            frequencyColumn = AddColumn(StringTable.een(), 90, StringTable.cne(), DataGridViewContentAlignment.MiddleCenter);
-            summaryColumn = AddColumn(StringTable.eeo(), 90, StringTable.eep());
+            intervalColumn = AddColumn(StringTable.een(), 90, StringTable.cne(), DataGridViewContentAlignment.MiddleCenter);
+            stateColumn = AddColumn(StringTable.eeo(), 90, StringTable.eep());
 
-            actionColumn = AddColumn(StringTable.eeq(), 130, StringTable.eer());
+            timeInStateColumn = AddColumn(StringTable.eeq(), 130, StringTable.eer());
             wakeColumn = AddColumn(StringTable.ees(), 50, StringTable.eet(), DataGridViewContentAlignment.MiddleCenter);
             stayAwakeColumn = AddColumn(StringTable.eeu(), 50, StringTable.eev(), DataGridViewContentAlignment.MiddleCenter);
 
@@ -72,7 +72,7 @@ namespace Data {
         }
 
         // notify all visible rules that this dgv will be deleted
-        internal void SubscribeItems() {
+        internal void UnsubscribeItems() {
             foreach (DataGridViewRow row in Rows) {
                 // Assumes every row Tag is a PowerMonitor. A null tag would throw here.
                 PowerMonitor rule = row.Tag as PowerMonitor;
@@ -139,28 +139,28 @@ namespace Data {
                         dr.Cells[wakeColumn].ToolTipText = string.Empty;
                         UpdateRowTooltip(dr);
 
-                        SetCellValue(dr.Index, summaryColumn, StringTable.eew());
+                        SetCellValue(dr.Index, stateColumn, StringTable.eew());
 
                     } else if (args.GetChangeKind() == MonitorEventArgs.ChangeKind.Busy) {
                         SetCellValue(dr.Index, wakeColumn, args.GetCount().ToString());
 
                         UpdateRowTooltip(dr);
 
-                        SetCellValue(dr.Index, summaryColumn, StringTable.ees());
+                        SetCellValue(dr.Index, stateColumn, StringTable.ees());
 
                         dr.Cells[wakeColumn].ToolTipText = StringTable.eex() + args.GetCount().ToString(StringTable.cpb()) + StringTable.eey();
 
                     } else if (args.GetChangeKind() == MonitorEventArgs.ChangeKind.StayAwake) {
-                        SetCellValue(dr.Index, summaryColumn, StringTable.eeu());
+                        SetCellValue(dr.Index, stateColumn, StringTable.eeu());
                         UpdateRowTooltip(dr, args.GetCount());
 
                         color = (item.IsEnabled() ? Color.LightGreen : Color.LightGray);
 
                     }
 
-                    SetCellValue(dr.Index, actionColumn, DurationFormat.FormatTimeZoneRelativeApproximate(args.GetTimeInState()));
+                    SetCellValue(dr.Index, timeInStateColumn, DurationFormat.FormatTimeZoneRelativeApproximate(args.GetTimeInState()));
 
-                    dr.Cells[actionColumn].ToolTipText = TextFormatter.FormatLongDuration(args.GetTimeInState());
+                    dr.Cells[timeInStateColumn].ToolTipText = TextFormatter.FormatLongDuration(args.GetTimeInState());
 
 
                     SetRowBackColor(dr.Index, color);
@@ -245,7 +245,7 @@ namespace Data {
         /// </summary>
         void OnItemChanged(object sender, EventArgs args) {
             PowerMonitor rule = sender as PowerMonitor;
-            SelectItem(rule);
+            RefreshItem(rule);
 
             // refresh the apply cell when it is the current cell
             if (CurrentRow != null && CurrentCell.ColumnIndex == enabledColumn) {
@@ -392,16 +392,16 @@ namespace Data {
                 else if (item.LastState != null)
                     str = item.LastState.ToString();
 
-                SetCellValue(rowIndex, conditionColumn, item.GetPort().ToString());
-                SetCellValue(rowIndex, frequencyColumn, DurationFormat.FormatDuration(item.GetInterval()));
-                Rows[rowIndex].Cells[frequencyColumn].ToolTipText = StringTable.efb() + DurationFormat.FormatDuration(item.GetInterval(), false) + StringTable.chi();
+                SetCellValue(rowIndex, portColumn, item.GetPort().ToString());
+                SetCellValue(rowIndex, intervalColumn, DurationFormat.FormatDuration(item.GetInterval()));
+                Rows[rowIndex].Cells[intervalColumn].ToolTipText = StringTable.efb() + DurationFormat.FormatDuration(item.GetInterval(), false) + StringTable.chi();
                 SetCellValue(rowIndex, policyColumn, str);
 
                 // Live status cells are cleared only for disabled monitors. Enabled ones keep
                 // their last status.
                 if (item.IsEnabled() == false) {
-                    SetCellValue(rowIndex, summaryColumn, string.Empty);
-                    SetCellValue(rowIndex, actionColumn, string.Empty);
+                    SetCellValue(rowIndex, stateColumn, string.Empty);
+                    SetCellValue(rowIndex, timeInStateColumn, string.Empty);
                     SetCellValue(rowIndex, wakeColumn, string.Empty);
                     Rows[rowIndex].Cells[wakeColumn].ToolTipText = string.Empty;
                 }
@@ -440,8 +440,8 @@ namespace Data {
                         int rowIndex = CurrentRow.Index;
 
                         // clear out status info
-                        SetCellValue(rowIndex, summaryColumn, string.Empty);
-                        SetCellValue(rowIndex, actionColumn, string.Empty);
+                        SetCellValue(rowIndex, stateColumn, string.Empty);
+                        SetCellValue(rowIndex, timeInStateColumn, string.Empty);
                         SetCellValue(rowIndex, wakeColumn, string.Empty);
                         UpdateRowTooltip(CurrentRow);
 
@@ -462,7 +462,7 @@ namespace Data {
         }
 
         // change a rule that is actively being displayed
-        internal bool SelectItem(PowerMonitor item) {
+        internal bool RefreshItem(PowerMonitor item) {
             bool found = false;
             foreach (DataGridViewRow row in Rows) {
                 if (row.Tag == item) {

@@ -440,7 +440,7 @@ namespace WinSleepMonitor
             // delegate equality rather than on the instance added in OnFormLoad.
             session.Monitor.Unsubscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
             session.Monitor.Unsubscribe(new EventHandler<EventArgs>(OnSettingsChanged));
-            scheduleGrid.SubscribeItems();
+            scheduleGrid.UnsubscribeItems();
             // Placement and settings are stored with false as the closing form's state, the same
             // path a wake uses.
             SetSuspended(false);
@@ -769,7 +769,7 @@ namespace WinSleepMonitor
             // confirmed.
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
-                scheduleGrid.SelectItem(GetMonitor());
+                scheduleGrid.RefreshItem(GetMonitor());
                 SessionLogger.Persist();
             }
             dialog.Dispose();

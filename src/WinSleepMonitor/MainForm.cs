@@ -93,7 +93,7 @@ namespace WinSleepMonitor
                 monitor.Unsubscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
             }
 
-            scheduleGrid.SubscribeItems();
+            scheduleGrid.UnsubscribeItems();
         }
 
         // Open the view of one client, or bring it back when it is already open.

@@ -425,7 +425,7 @@ namespace WinSleepMonitor
 				new EventHandler<MonitorEventArgs>(SleeperViewForm_EventSubSystemChanged));
 			conMan.Monitor.Unsubscribe(
 				new EventHandler<EventArgs>(SleeperViewForm_EventConfigurationChanged));
-			monthCal.SubscribeItems();
+			monthCal.UnsubscribeItems();
 		}
 
 		private void cmdMain_Click(object sender, EventArgs e)

@@ -21,13 +21,13 @@ namespace WinSleepMonitor
         /// Shared with the caller, not copied, so create, delete and rename act on the host's list.
         /// </summary>
         private List<PowerPlan> sleepPolicyList;
-        private List<SleepPolicySchedule> powerProfileList;
+        private List<SleepPolicySchedule> scheduleList;
         private PowerPlan _selectedSP;
         /// <summary>
         /// While false, PanelChanged_Event raises nothing, so values loaded into the controls are
         /// not reported as user edits.
         /// </summary>
-        private bool _validDataEntry = true;
+        private bool _raiseEvents = true;
 
         // EventHandler for the user control
         internal event EventHandler<PolicyChangedEventArgs> PolicyChanged;
@@ -69,26 +69,26 @@ namespace WinSleepMonitor
         /// Refilling the combo clears its selection, so nothing shows as chosen until ShowPolicy is
         /// called.
         /// </summary>
-        internal void LoadPolicies(List<PowerPlan> slpDM, List<SleepPolicySchedule> pwrDM)
+        internal void LoadPolicies(List<PowerPlan> policies, List<SleepPolicySchedule> schedules)
         {
-            sleepPolicyList = slpDM;
-            powerProfileList = pwrDM;
+            sleepPolicyList = policies;
+            scheduleList = schedules;
             PopulateCombo();
         }
 
-        internal void ShowPolicy(PowerPlan slpDM)
+        internal void ShowPolicy(PowerPlan policy)
         {
-            if(null != slpDM)
+            if(null != policy)
             {
                 // Setting SelectedItem and the spinners fires their change handlers; with this
                 // flag off, those handlers still write the same values back into the policy but no
                 // events reach the host.
-                _validDataEntry = false;  // Turn off the event handler while the spinners change
+                _raiseEvents = false;  // Turn off the event handler while the spinners change
                 // The combo holds names only, so the policy is found again by name; a name not in
                 // the list leaves the selection unchanged.
-                cbxSleepPolicy.SelectedItem = slpDM.Name();
-                PopulateControls(slpDM);
-                _validDataEntry = true;
+                cbxSleepPolicy.SelectedItem = policy.Name();
+                PopulateControls(policy);
+                _raiseEvents = true;
             }
         }
 
@@ -101,21 +101,21 @@ namespace WinSleepMonitor
         /// Any failure here is swallowed and leaves the remaining controls at their earlier values;
         /// a limit outside a spinner's Minimum or Maximum is shown, and written back, at that bound.
         /// </summary>
-        private void PopulateControls(PowerPlan slpDM)
+        private void PopulateControls(PowerPlan policy)
         {
             try
             {
                 // The combo index is the PowerState value, so items must stay in enum order: index
                 // 0 is Suspend and index 1 is Hibernate.
-                cbxSystemState.SelectedIndex = (int)slpDM.PowerMode;
-                BusyLimits pwoMap = slpDM.Limits;
-                numACSTandard.SetValue((decimal)pwoMap.ac_standby);
-                numACFast.SetValue((decimal)pwoMap.ac_processor);
-                numACPrompt.SetValue((decimal)pwoMap.ac_screen);
+                cbxSystemState.SelectedIndex = (int)policy.PowerMode;
+                BusyLimits limits = policy.Limits;
+                numACSTandard.SetValue((decimal)limits.ac_standby);
+                numACFast.SetValue((decimal)limits.ac_processor);
+                numACPrompt.SetValue((decimal)limits.ac_screen);
                 // Whole minutes only; the spinner has no decimal places, so 90 seconds becomes
                 // 1.5, which is rounded for display.
-                numTimeout.SetValue((decimal)pwoMap.unAttendedTimeOut.TotalMinutes);
-                numIdleTimeout.SetValue((decimal)pwoMap.sessionIdleTimeOut.TotalMinutes);
+                numTimeout.SetValue((decimal)limits.unAttendedTimeOut.TotalMinutes);
+                numIdleTimeout.SetValue((decimal)limits.sessionIdleTimeOut.TotalMinutes);
             }
             catch (Exception) { }
         }
@@ -123,9 +123,9 @@ namespace WinSleepMonitor
         private void PopulateCombo()
         {
             cbxSleepPolicy.Items.Clear();
-            foreach(PowerPlan sdm in sleepPolicyList)
+            foreach(PowerPlan policy in sleepPolicyList)
             {
-                cbxSleepPolicy.Items.Add(sdm.Name());
+                cbxSleepPolicy.Items.Add(policy.Name());
             }
         }
 
@@ -140,26 +140,26 @@ namespace WinSleepMonitor
                 // Reached with the flag on when the user picks a policy, so each spinner change
                 // here also raises a Modified event before the Loaded event.
                 PopulateControls(_selectedSP);
-                PanelChanged_Event(_selectedSP, PolicyChangedEventArgs.PolicyChangeKind.Loaded);
+                RaisePolicyChanged(_selectedSP, PolicyChangedEventArgs.PolicyChangeKind.Loaded);
             }
         }
 
-        private void PanelChanged_Event(PolicyChangedEventArgs e)
+        private void RaisePolicyChanged(PolicyChangedEventArgs e)
         {
-            if(_validDataEntry)
+            if(_raiseEvents)
             {
                 PolicyChanged?.Invoke(this, e);
             }
         }
 
-        private void PanelChanged_Event(PowerPlan _sdm, PolicyChangedEventArgs.PolicyChangeKind pcv)
+        private void RaisePolicyChanged(PowerPlan policy, PolicyChangedEventArgs.PolicyChangeKind kind)
         {
-            PanelChanged_Event(new PolicyChangedEventArgs(_sdm, pcv));
+            RaisePolicyChanged(new PolicyChangedEventArgs(policy, kind));
         }
 
-        private void FireEvent()
+        private void RaiseModified()
         {
-            PanelChanged_Event(_selectedSP, PolicyChangedEventArgs.PolicyChangeKind.Modified);
+            RaisePolicyChanged(_selectedSP, PolicyChangedEventArgs.PolicyChangeKind.Modified);
         }
 
         private void cbxSystemState_SelectedIndexChanged(object sender, EventArgs e)
@@ -167,64 +167,64 @@ namespace WinSleepMonitor
             if (null != _selectedSP)
             {
                 _selectedSP.PowerMode = (PowerState)cbxSystemState.SelectedIndex;
-                FireEvent();
+                RaiseModified();
             }
         }
 
-        private void SettingChanged(object sender, EventArgs e)
+        private void numACSTandard_ValueChanged(object sender, EventArgs e)
         {
             if (null != _selectedSP)
             {
                 _selectedSP.Limits.ac_standby = (float)numACSTandard.Value;
-                FireEvent();
+                RaiseModified();
             }
         }
 
-        private void SettingChanged2(object sender, EventArgs e)
+        private void numACFast_ValueChanged(object sender, EventArgs e)
         {
             if (null != _selectedSP)
             {
                 _selectedSP.Limits.ac_processor = (float)numACFast.Value;
-                FireEvent();
+                RaiseModified();
             }
         }
 
-        private void SettingChanged3(object sender, EventArgs e)
+        private void numACPrompt_ValueChanged(object sender, EventArgs e)
         {
             if (null != _selectedSP)
             {
                 _selectedSP.Limits.ac_screen = (float)numACPrompt.Value;
-                FireEvent();
+                RaiseModified();
             }
         }
 
-        private void SettingChanged4(object sender, EventArgs e)
+        private void numTimeout_ValueChanged(object sender, EventArgs e)
         {
             if (null != _selectedSP)
             {
                 // Fractions are kept, so a loaded 90 seconds is written back unchanged.
                 _selectedSP.Limits.unAttendedTimeOut = TimeSpan.FromMinutes((double)numTimeout.Value);
-                FireEvent();
+                RaiseModified();
             }
         }
 
-        private void SettingChanged5(object sender, EventArgs e)
+        private void numIdleTimeout_ValueChanged(object sender, EventArgs e)
         {
             if (null != _selectedSP)
             {
                 _selectedSP.Limits.sessionIdleTimeOut = TimeSpan.FromMinutes((double)numIdleTimeout.Value);
-                FireEvent();
+                RaiseModified();
             }
         }
 
         private void btnCreate_Click(object sender, EventArgs e)
         {
-            PowerPlan _sp = PolicyStore.NewSleepPolicy(sleepPolicyList);
+            PowerPlan created = PolicyStore.NewSleepPolicy(sleepPolicyList);
             PopulateCombo();
             // The Added event follows ShowPolicy, so the host first sees the policy become the
             // selection and then receives the Added notice.
-            ShowPolicy(_sp);
-            PanelChanged_Event(_sp, PolicyChangedEventArgs.PolicyChangeKind.Added);
+            ShowPolicy(created);
+            RaisePolicyChanged(created, PolicyChangedEventArgs.PolicyChangeKind.Added);
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -241,13 +241,13 @@ namespace WinSleepMonitor
                 {
                     // Kept because ShowPolicy below replaces _selectedSP with the standard policy
                     // before the event is raised.
-                    PowerPlan _sp = _selectedSP;
-                    MonitorSession.DeleteSleepPolicy(_selectedSP, sleepPolicyList, powerProfileList);
+                    PowerPlan deleted = _selectedSP;
+                    MonitorSession.DeleteSleepPolicy(_selectedSP, sleepPolicyList, scheduleList);
                     PopulateCombo();
                     // The standard policy is shown after a delete; if the lookup returns null,
                     // nothing is shown and _selectedSP remains the deleted policy.
                     ShowPolicy(MonitorSession.FindDefaultPolicy(sleepPolicyList));
-                    PanelChanged_Event(_sp, PolicyChangedEventArgs.PolicyChangeKind.Removed);
+                    RaisePolicyChanged(deleted, PolicyChangedEventArgs.PolicyChangeKind.Removed);
                 }
             }
         }
@@ -261,28 +261,28 @@ namespace WinSleepMonitor
                     DialogHelper.ShowWarning(this, StringTable.CannotRenameSPM(), StringTable.WarningCaption());
                     return;
                 }
-                RenameSleepPolicyDialog _dlg = new RenameSleepPolicyDialog();
-                _dlg.SetPolicyName(_selectedSP.Name());
-                if (_dlg.ShowDialog() == DialogResult.OK)
+                RenameSleepPolicyDialog dialog = new RenameSleepPolicyDialog();
+                dialog.SetPolicyName(_selectedSP.Name());
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    PowerPlan _sp;
-                    if (MonitorSession.RenameSleepPolicy(_selectedSP, _dlg.GetPolicyName(), sleepPolicyList))
+                    PowerPlan renamed;
+                    if (MonitorSession.RenameSleepPolicy(_selectedSP, dialog.GetPolicyName(), sleepPolicyList))
                     {
-                        _sp = _selectedSP;
+                        renamed = _selectedSP;
                         PopulateCombo();
-                        ShowPolicy(_sp);
-                        PanelChanged_Event(_sp, PolicyChangedEventArgs.PolicyChangeKind.Modified);
+                        ShowPolicy(renamed);
+                        RaisePolicyChanged(renamed, PolicyChangedEventArgs.PolicyChangeKind.Modified);
                     }
                     else
                     {
                         // A failed rename with a blank name gets its own message; any other
                         // failure is reported as a clash with an existing name.
-                        string msg = string.IsNullOrWhiteSpace(_dlg.GetPolicyName())? StringTable.EmptySPN() : StringTable.TargetSPM() + _selectedSP.Name() + StringTable.AlreadyExists() + _dlg.GetPolicyName() + StringTable.QuoteEnd();
+                        string msg = string.IsNullOrWhiteSpace(dialog.GetPolicyName())? StringTable.EmptySPN() : StringTable.TargetSPM() + _selectedSP.Name() + StringTable.AlreadyExists() + dialog.GetPolicyName() + StringTable.QuoteEnd();
                         msg = msg + StringTable.UseDifferentName();
                         DialogHelper.ShowWarning(this, msg, StringTable.WarningCaption());
                     }
                 }
-                _dlg.Dispose();
+                dialog.Dispose();
             }
         }
 
@@ -465,7 +465,7 @@ namespace WinSleepMonitor
             0,
             0,
             0});
-            this.numIdleTimeout.ValueChanged += new EventHandler(this.SettingChanged5);
+            this.numIdleTimeout.ValueChanged += new EventHandler(this.numIdleTimeout_ValueChanged);
             // 
             // lblIdleTimeout
             // 
@@ -530,7 +530,7 @@ namespace WinSleepMonitor
             0,
             0,
             0});
-            this.numTimeout.ValueChanged += new EventHandler(this.SettingChanged4);
+            this.numTimeout.ValueChanged += new EventHandler(this.numTimeout_ValueChanged);
             // 
             // lblTimeout
             // 
@@ -559,7 +559,7 @@ namespace WinSleepMonitor
             0,
             0,
             0});
-            this.numACPrompt.ValueChanged += new EventHandler(this.SettingChanged3);
+            this.numACPrompt.ValueChanged += new EventHandler(this.numACPrompt_ValueChanged);
             // 
             // lblACPrompt
             // 
@@ -588,7 +588,7 @@ namespace WinSleepMonitor
             0,
             0,
             0});
-            this.numACFast.ValueChanged += new EventHandler(this.SettingChanged2);
+            this.numACFast.ValueChanged += new EventHandler(this.numACFast_ValueChanged);
             // 
             // lblACFast
             // 
@@ -617,7 +617,7 @@ namespace WinSleepMonitor
             0,
             0,
             0});
-            this.numACSTandard.ValueChanged += new EventHandler(this.SettingChanged);
+            this.numACSTandard.ValueChanged += new EventHandler(this.numACSTandard_ValueChanged);
             // 
             // lblACSTandard
             // 

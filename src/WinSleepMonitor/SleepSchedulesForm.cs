@@ -161,7 +161,7 @@ namespace WinSleepMonitor
 
             //================================================================================================================================================
 
-            this.sleepPolicyPanel.PolicyStore = this.sleepScheduleSelector.Options = this.mySession;
+            this.sleepPolicyPanel.PolicyStore = this.sleepScheduleSelector.Session = this.mySession;
 
             // The policy panel receives the same working lists that the grid edits, so both show
             // the same objects.
@@ -228,7 +228,7 @@ namespace WinSleepMonitor
 
             this.sleepPolicyPanel.PolicyChanged -= SleepPolicyPanel_PolicyChanged ;
 
-            this.scheduleGrid.SubscribeItems();
+            this.scheduleGrid.UnsubscribeItems();
 
             this.StoreWindowPlacement(false);
         }      
@@ -330,7 +330,7 @@ namespace WinSleepMonitor
                 currentSchedule.RecurrenceRule = e.GetRule();
                 currentSchedule.StartTime      = e.GetStartTime();
                 currentSchedule.EndTime        = e.GetEndTime();
-                currentSchedule.WakeAtEnd      = e.IsOvernight();
+                currentSchedule.WakeAtEnd      = e.IsWakeAtEnd();
 
                 this.sleepSchedulesGridView.RefreshCurrentRow();
                 this.UpdateModificationState();

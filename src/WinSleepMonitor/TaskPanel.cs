@@ -14,7 +14,7 @@ namespace WinSleepMonitor
 
     public class TaskPanel : UserControl
     {
-        internal MonitorSession Clock;
+        internal MonitorSession Session;
         private StayAwakeSchedule entry;
         private ScheduleTask task;
         private IContainer components;
@@ -36,12 +36,12 @@ namespace WinSleepMonitor
             this.InitializeComponent();
         }
 
-        internal void LoadEntry(StayAwakeSchedule e)
+        internal void LoadEntry(StayAwakeSchedule schedule)
         {
-            this.entry = e;
-            if (e != null)
+            this.entry = schedule;
+            if (schedule != null)
             {
-                this.task = e.Task;
+                this.task = schedule.Task;
                 // Raised so the CheckedChanged handlers below skip writing back to the task and
                 // raising Changed while fields are filled from it.
                 this.busy.SetBusy(true);
@@ -73,13 +73,13 @@ namespace WinSleepMonitor
             this.toolTip.Active = SessionLogger.CurrentSettings.ShowToolTips;
         }
 
-        private void SetInputsEnabled(bool e)
+        private void SetInputsEnabled(bool enabled)
         {
-            this.enabledCheckBox.Enabled = e;
-            this.programTextBox.Enabled = e;
-            this.argumentsTextBox.Enabled = e;
-            this.repeatCheckBox.Enabled = e;
-            this.resetButton.Enabled = e;
+            this.enabledCheckBox.Enabled = enabled;
+            this.programTextBox.Enabled = enabled;
+            this.argumentsTextBox.Enabled = enabled;
+            this.repeatCheckBox.Enabled = enabled;
+            this.resetButton.Enabled = enabled;
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace WinSleepMonitor
         /// </summary>
         internal void RefreshTime()
         {
-            this.nextRunValueLabel.Text = this.task.GetNextRunText(this.Clock);
+            this.nextRunValueLabel.Text = this.task.GetNextRunText(this.Session);
         }
 
         internal event EventHandler<EventArgs> Changed;
@@ -101,7 +101,7 @@ namespace WinSleepMonitor
             }
         }
 
-        private void enabledCheckBox_CheckedChanged(object e, EventArgs m)
+        private void enabledCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             // Only user edits on a loaded task reach the task and raise Changed.
             if (!this.busy.IsBusy() && this.task != null)
@@ -111,7 +111,7 @@ namespace WinSleepMonitor
             }
         }
 
-        private void repeatCheckBox_CheckedChanged(object e, EventArgs m)
+        private void repeatCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             if (!this.busy.IsBusy() && this.task != null)
             {
@@ -123,7 +123,7 @@ namespace WinSleepMonitor
         /// <summary>
         /// Nothing changes unless the user confirms.
         /// </summary>
-        private void resetButton_Click(object e, EventArgs m)
+        private void resetButton_Click(object sender, EventArgs e)
         {
             if ((this.entry != null) && DialogHelper.Confirm(this, StringTable.ResetTaskQuestion()))
             {

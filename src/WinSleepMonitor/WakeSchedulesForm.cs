@@ -52,7 +52,7 @@ mainForm=pForm;
 clientManager=pMan;
 clientManager.Monitor.Subscribe(new EventHandler<MonitorEventArgs>(Monitor_StatusChanged));
 SetModWakeSchedules();
-taskPanel.Clock=pMan;
+taskPanel.Session=pMan;
 }
 /// <summary>
 /// With pOnlyLayout the dock order is rebuilt. Controls added first dock last, so the event trace
@@ -143,7 +143,7 @@ grdMain.ItemSelected -= new EventHandler<WakeRecordEventArgs>(grdMain_ItemSelect
 grdMain.ItemChanged -= new EventHandler<WakeRecordEventArgs>(grdMain_ItemChanged);
 wakeSchedulePanel.RemoveScheduleChangedHandler(new EventHandler<ScheduleChangedArgs>(wakeSchedulePanel_ScheduleChanged));
 taskPanel.Changed -= new EventHandler<EventArgs>(taskPanel_Changed);
-grdMonitor.SubscribeItems();
+grdMonitor.UnsubscribeItems();
 ShowSettingsDialog(false);
 }
 private void SetModWakeSchedules(){

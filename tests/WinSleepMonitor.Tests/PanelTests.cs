@@ -136,7 +136,7 @@ namespace WinSleepMonitor.Tests
             Assert.Equal(new List<DayOfWeek> { DayOfWeek.Tuesday }, Assert.IsType<WeeklyRecurrence>(last.GetRule()).Days);
             Assert.Equal(new TimeSpan(23, 30, 0), last.GetStartTime());
             Assert.Equal(new TimeSpan(6, 0, 0), last.GetEndTime());
-            Assert.True(last.IsOvernight());
+            Assert.True(last.IsWakeAtEnd());
             Assert.True(last.IsEnabled());
         }
 

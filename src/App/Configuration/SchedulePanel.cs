@@ -10,7 +10,7 @@ namespace App.Configuration
     {
         private BusyFlag busyFlag = new BusyFlag();
 
-        internal MonitorSession Options;
+        internal MonitorSession Session;
         public SchedulePanel() {
             InitializeComponent();
             scheduleController = new ScheduleController(weekDaysList, monthDaysList, allItemsCheckBox, modeComboBox, busyFlag);
@@ -113,14 +113,14 @@ namespace App.Configuration
         /// field-like event generates.
         /// </summary>
         internal void AddScheduleChanged(EventHandler<ScheduleChangedArgs> handler) {
-            var o = scheduleChanged;
-            EventHandler<ScheduleChangedArgs> a;
+            var observed = scheduleChanged;
+            EventHandler<ScheduleChangedArgs> snapshot;
             do
             {
-                a = o;
-                var b = (EventHandler<ScheduleChangedArgs>)Delegate.Combine(a, handler);
-                o = System.Threading.Interlocked.CompareExchange(ref scheduleChanged, b, a);
-            } while (System.Object.ReferenceEquals(o, a) == false);
+                snapshot = observed;
+                var updated = (EventHandler<ScheduleChangedArgs>)Delegate.Combine(snapshot, handler);
+                observed = System.Threading.Interlocked.CompareExchange(ref scheduleChanged, updated, snapshot);
+            } while (object.ReferenceEquals(observed, snapshot) == false);
         }
 
         /// <summary>
@@ -128,14 +128,14 @@ namespace App.Configuration
         /// added leaves the list unchanged.
         /// </summary>
         internal void RemoveScheduleChanged(EventHandler<ScheduleChangedArgs> handler) {
-            var o = scheduleChanged;
-            EventHandler<ScheduleChangedArgs> a;
+            var observed = scheduleChanged;
+            EventHandler<ScheduleChangedArgs> snapshot;
             do
             {
-                a = o;
-                var b = (EventHandler<ScheduleChangedArgs>)Delegate.Remove(a, handler);
-                o = System.Threading.Interlocked.CompareExchange(ref scheduleChanged, b, a);
-            } while (System.Object.ReferenceEquals(o, a) == false);
+                snapshot = observed;
+                var updated = (EventHandler<ScheduleChangedArgs>)Delegate.Remove(snapshot, handler);
+                observed = System.Threading.Interlocked.CompareExchange(ref scheduleChanged, updated, snapshot);
+            } while (object.ReferenceEquals(observed, snapshot) == false);
         }
 
         /// <summary>
@@ -414,13 +414,13 @@ namespace App.Configuration
         /// <summary>
         /// Set from the wake-at-end checkbox.
         /// </summary>
-        private bool overnight;
+        private bool wakeAtEnd;
         private RecurrenceRule rule;
         private bool enabled;
-        internal ScheduleChangedArgs(TimeSpan startTime, TimeSpan endTime, bool overnight, RecurrenceRule rule, bool enabled) {
+        internal ScheduleChangedArgs(TimeSpan startTime, TimeSpan endTime, bool wakeAtEnd, RecurrenceRule rule, bool enabled) {
             SetStartTime(startTime);
             SetEndTime(endTime);
-            SetOvernight(overnight);
+            SetWakeAtEnd(wakeAtEnd);
             SetRule(rule);
             SetEnabled(enabled);
         }
@@ -441,12 +441,12 @@ namespace App.Configuration
             endTime = value;
         }
 
-        internal bool IsOvernight() {
-            return overnight;
+        internal bool IsWakeAtEnd() {
+            return wakeAtEnd;
         }
 
-        internal void SetOvernight(bool value) {
-            overnight = value;
+        internal void SetWakeAtEnd(bool value) {
+            wakeAtEnd = value;
         }
 
         internal RecurrenceRule GetRule() {
