@@ -1,11 +1,11 @@
 using System;
 
-using B = App.Configuration;
+using App.Configuration;
 namespace Data {
     /// <summary>
     /// Occurs on every day, so the next occurrence is always the given date itself.
     /// </summary>
-    class DailyRecurrence : B.RecurrenceRule {
+    class DailyRecurrence : RecurrenceRule {
         internal override bool Occurs(DateTime date) { return true; }
 
         internal override DateTime NextOccurrence(DateTime date) { return date.Date; }

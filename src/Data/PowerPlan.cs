@@ -64,12 +64,10 @@ namespace Data {
         /// read back.
         /// </summary>
         internal override string Serialize(bool full) {
-            String rtn = base.Serialize(full) + 
+            return base.Serialize(full) + 
                 StringTable.eef() + Name() + 
                 StringTable.eeg() + PowerMode + 
                 StringTable.eeh() + Limits.Serialize();
-
-            return rtn;
         }
 
         // serialize this policy to a string

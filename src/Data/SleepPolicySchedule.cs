@@ -42,7 +42,7 @@ namespace Data {
         }
 
         // does the underlying policy exist
-        internal string SleepPolicyName()
+        internal string MissingPolicyName()
         {
             // An empty result means the plan was found. Otherwise it is the stored name that did
             // not match, so callers can report it.
@@ -94,7 +94,7 @@ namespace Data {
                         WakeAtEnd = bool.Parse(value);
                     }
                     else if (key == StringTable.edn()) {
-                        RecurrenceRule = App.Configuration.RecurrenceRule.Parse(value);
+                        RecurrenceRule = RecurrenceRule.Parse(value);
                     }
                 }
             }
@@ -111,15 +111,13 @@ namespace Data {
         /// falls back to the default plan.
         /// </summary>
         internal override string Serialize(bool full) {
-            string rtn = base.Serialize(full) +
+            return base.Serialize(full) +
                 StringTable.edp() + IsEnabled.ToString() +
                 StringTable.edy() + SleepPolicy.Name() +
                 StringTable.edz() + TextCodec.FormatTimeSpan(StartTime) +
                 StringTable.eea() + TextCodec.FormatTimeSpan(EndTime) +
                 StringTable.eeb() + WakeAtEnd.ToString() +
                 StringTable.edr() + RecurrenceRule.Serialize();
-
-            return rtn;
         }
 
         /// <summary>
@@ -142,12 +140,12 @@ namespace Data {
         internal bool IsInSleepWindow(DateTime time)        {
             TimeSpan timeOfDay = time.TimeOfDay;
             //1st case:  start < e < end and sleep at that termIme per policy
-            var withinDay = (StartTime < timeOfDay && timeOfDay < EndTime && RecurrenceRule.Occurs(time));
+            var withinDay = StartTime < timeOfDay && timeOfDay < EndTime && RecurrenceRule.Occurs(time);
 
             //2nd case:  was sleep since midnight and sleeping per policy
-            var overMidnight = (StartTime > EndTime && ((timeOfDay < EndTime && RecurrenceRule.Occurs(time.AddDays(-1))) || (StartTime < timeOfDay && RecurrenceRule.Occurs(time))));
+            var overMidnight = StartTime > EndTime && ((timeOfDay < EndTime && RecurrenceRule.Occurs(time.AddDays(-1))) || (StartTime < timeOfDay && RecurrenceRule.Occurs(time)));
 
-            return (IsEnabled && (withinDay || overMidnight));
+            return IsEnabled && (withinDay || overMidnight);
         }
     }
 }

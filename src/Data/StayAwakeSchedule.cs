@@ -6,7 +6,7 @@ using App.Configuration;
 namespace Data {
     /// <summary>
     /// One stay-awake schedule: from WakeTime on days the recurrence rule allows, the machine is
-    /// kept awake for Frequency, and Task is the job tied to it.
+    /// kept awake for StayAwakeDuration, and Task is the job tied to it.
     /// </summary>
     class StayAwakeSchedule : CollectionHelper {
         // index for the wake policy
@@ -20,7 +20,7 @@ namespace Data {
 
         internal bool IsEnabled = false;                               // is enabled
         internal TimeSpan WakeTime;                                // time to wake
-        internal TimeSpan Frequency = new TimeSpan(0, 0, 0);   // amount of time to stay awake for
+        internal TimeSpan StayAwakeDuration = new TimeSpan(0, 0, 0);   // amount of time to stay awake for
         internal DateTime LastStayAwake = DateTime.MinValue;       // last time stay awake activiated
         private ScheduleTask task;
         internal ScheduleTask Task { get { return task; } set { task = value; task.Schedule = this; } }               // task to run
@@ -49,13 +49,13 @@ namespace Data {
                     else if (key == StringTable.edm())
                         WakeTime = TextCodec.ParseTimeSpan(value);
                     else if (key == StringTable.edn())
-                        RecurrenceRule = App.Configuration.RecurrenceRule.Parse(value);
+                        RecurrenceRule = RecurrenceRule.Parse(value);
 
                     else if (key == StringTable.dwd())
                         Task = new ScheduleTask(value);
 
                     else if (key == StringTable.cpn())
-                        Frequency = TextCodec.ParseTimeSpan(value);
+                        StayAwakeDuration = TextCodec.ParseTimeSpan(value);
 
                     else if (key == StringTable.edo()) {
                         // A last stay-awake time that cannot be read falls back to MinValue, which
@@ -78,15 +78,13 @@ namespace Data {
         /// StringTable has to match a key that the parsing constructor checks.
         /// </summary>
         internal override string Serialize(bool full) {
-            string rtn = base.Serialize(full) +
+            return base.Serialize(full) +
                 StringTable.edp() + IsEnabled.ToString() +
                 StringTable.edq() + TextCodec.FormatTimeSpan(WakeTime) +
                 StringTable.edr() + RecurrenceRule.Serialize() +
                 StringTable.eds() + Task.Serialize() +
-                StringTable.edt() + TextCodec.FormatTimeSpan(Frequency) +
+                StringTable.edt() + TextCodec.FormatTimeSpan(StayAwakeDuration) +
                 StringTable.edu() + TextCodec.FormatDateTime(LastStayAwake);
-
-            return rtn;
         }
 
         /// <summary>

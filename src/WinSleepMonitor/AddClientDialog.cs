@@ -27,10 +27,10 @@ namespace WinSleepMonitor
             TxtIdleTime.Text = 9.ToString();
             TimFrom.SetTime(PowerMonitor.DefaultInterval);
             GridAvailable.SetupColumns();
-            GridAvailable.Subscribe(new EventHandler<HostSelectedEventArgs>(Grid_HostSelected));
+            GridAvailable.Subscribe(Grid_HostSelected);
             GridAvailable.StartScan();
             // Wires StopScan into DialogHelper so the running grid scan can be stopped through it.
-            DialogHelper.WhenClosed(this, new Action(StopScan));
+            DialogHelper.WhenClosed(this, StopScan);
             TTip.Active = SessionLogger.CurrentSettings.ShowToolTips;
             UpdateControls();
         }

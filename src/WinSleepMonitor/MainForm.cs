@@ -58,7 +58,7 @@ namespace WinSleepMonitor
             scheduleGrid.ReloadRows();
             scheduleGrid.ApplyColumnWidths();
             scheduleGrid.RefreshControls();
-            scheduleGrid.AddItemDoubleClicked(new EventHandler<ItemEventArgs>(OnItemDoubleClicked));
+            scheduleGrid.AddItemDoubleClicked(OnItemDoubleClicked);
             enabledCheckBox.Checked = SessionLogger.Entries.TrueForAll(m => m.IsEnabled());
             enabledCheckBox.CheckedChanged += OnEnabledCheckedChanged;
             SystemEvents.PowerModeChanged += OnPowerModeChanged;
@@ -67,7 +67,7 @@ namespace WinSleepMonitor
             // reopens its own child windows.
             foreach (PowerMonitor monitor in SessionLogger.Entries)
             {
-                monitor.Subscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
+                monitor.Subscribe(OnMonitorEvent);
                 scheduleGrid.UpdateItemStatus(monitor, monitor.LastEvent);
                 if (monitor.Settings.ClientViewWindow.IsOpen)
                 {
@@ -90,7 +90,7 @@ namespace WinSleepMonitor
 
             foreach (PowerMonitor monitor in SessionLogger.Entries)
             {
-                monitor.Unsubscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
+                monitor.Unsubscribe(OnMonitorEvent);
             }
 
             scheduleGrid.UnsubscribeItems();
@@ -136,7 +136,7 @@ namespace WinSleepMonitor
             if (!SessionLogger.IsShuttingDown)
             {
                 PowerMonitor monitor = sender as PowerMonitor;
-                DialogHelper.InvokeOnUiThread(this, new Action(() => HandleMonitorEvent(monitor, e)));
+                DialogHelper.InvokeOnUiThread(this, () => HandleMonitorEvent(monitor, e));
             }
         }
 
@@ -158,7 +158,7 @@ namespace WinSleepMonitor
                 {
                     scheduleGrid.AddItem(dialog.Monitor, true);
                     scheduleGrid.ApplyColumnWidths();
-                    dialog.Monitor.Subscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
+                    dialog.Monitor.Subscribe(OnMonitorEvent);
                     scheduleGrid.UpdateItemStatus(dialog.Monitor, dialog.Monitor.LastEvent);
                     SessionLogger.Persist();
                 }
@@ -180,7 +180,7 @@ namespace WinSleepMonitor
                 view.Close();
             }
 
-            monitor.Unsubscribe(new EventHandler<MonitorEventArgs>(OnMonitorEvent));
+            monitor.Unsubscribe(OnMonitorEvent);
             scheduleGrid.RemoveItem(monitor);
             SessionLogger.Entries.Remove(monitor);
             // A removed client stops polling its agent.
@@ -214,17 +214,17 @@ namespace WinSleepMonitor
         {
             if (e.Mode == PowerModes.Suspend)
             {
-                DialogHelper.InvokeOnUiThread(this, new Action(() => SetViewsSuspended(true)));
+                DialogHelper.InvokeOnUiThread(this, () => SetViewsSuspended(true));
             }
             else if (e.Mode == PowerModes.Resume)
             {
-                DialogHelper.InvokeOnUiThread(this, new Action(() => SetViewsSuspended(false)));
+                DialogHelper.InvokeOnUiThread(this, () => SetViewsSuspended(false));
             }
         }
 
         private void OnSessionEnding(object sender, SessionEndingEventArgs e)
         {
-            DialogHelper.InvokeOnUiThread(this, new Action(() => SetViewsSuspended(true)));
+            DialogHelper.InvokeOnUiThread(this, () => SetViewsSuspended(true));
         }
 
         // Going down, the open views are remembered as open and saved; coming back, they are

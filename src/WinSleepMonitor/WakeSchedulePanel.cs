@@ -66,7 +66,7 @@ namespace WinSleepMonitor
                 this.endTimePicker.Enabled = true;
                 // The end picker is loaded from the schedule's Frequency, not from a separate end
                 // time.
-                this.endTimePicker.SetTime(schedule.Frequency);
+                this.endTimePicker.SetTime(schedule.StayAwakeDuration);
                 this.scheduleController.LoadRule(schedule.RecurrenceRule);
             }
             else

@@ -181,7 +181,7 @@ if(ws!=null){
 ws.IsEnabled=e.IsEnabled();
 ws.RecurrenceRule=e.GetRule();
 ws.WakeTime=e.GetStartTime();
-ws.Frequency=e.GetEndTime();
+ws.StayAwakeDuration=e.GetEndTime();
 grdMain.RefreshCurrentRow();
 UpdateGrdRowDisplayLists();
 }

@@ -59,7 +59,7 @@ namespace WinSleepMonitor.Tests
             Assert.Equal(CollectionHelper.ComputeHash(new List<SleepPolicySchedule> { schedule }),
                 CollectionHelper.ComputeHash(new List<SleepPolicySchedule> { parsed }));
             Assert.Same(night, parsed.SleepPolicy);
-            Assert.Equal(string.Empty, parsed.SleepPolicyName());
+            Assert.Equal(string.Empty, parsed.MissingPolicyName());
             Assert.Equal(new List<DayOfWeek> { DayOfWeek.Monday, DayOfWeek.Friday }, ((WeeklyRecurrence)parsed.RecurrenceRule).Days);
             Assert.True(parsed.WakeAtEnd);
             Assert.Equal(new TimeSpan(22, 30, 0), parsed.StartTime);
@@ -74,7 +74,7 @@ namespace WinSleepMonitor.Tests
             StayAwakeSchedule schedule = new StayAwakeSchedule(new TimeSpan(7, 15, 0));
             schedule.IsEnabled = true;
             schedule.RecurrenceRule = rule;
-            schedule.Frequency = new TimeSpan(1, 30, 0);
+            schedule.StayAwakeDuration = new TimeSpan(1, 30, 0);
             schedule.LastStayAwake = new DateTime(2024, 3, 5, 6, 7, 8, DateTimeKind.Local).AddTicks(12345);
             schedule.Task.Enabled = true;
             schedule.Task.Repeat = true;
@@ -146,7 +146,7 @@ namespace WinSleepMonitor.Tests
             SleepPolicySchedule parsed = new SleepPolicySchedule(schedule.Serialize(), new List<PowerPlan> { fallback }, fallback);
 
             Assert.Same(fallback, parsed.SleepPolicy);
-            Assert.Equal("Gone", parsed.SleepPolicyName());
+            Assert.Equal("Gone", parsed.MissingPolicyName());
         }
 
         [Fact]

@@ -76,7 +76,7 @@ namespace WinSleepMonitor.Tests
             PumpUntil(() => bar.ModificationState == ModificationState.Accepted);
             StayAwakeSchedule sent = Session.WakeSchedules.Single();
             Assert.Equal(new TimeSpan(6, 45, 0), sent.WakeTime);
-            Assert.Equal(new TimeSpan(1, 30, 0), sent.Frequency);
+            Assert.Equal(new TimeSpan(1, 30, 0), sent.StayAwakeDuration);
         }
 
         [Fact]

@@ -403,7 +403,7 @@ namespace App.Configuration
             {
                 StayAwakeSchedule schedule = new StayAwakeSchedule(wake.WakeTime);
                 schedule.IsEnabled = wake.IsEnabled;
-                schedule.Frequency = wake.Frequency;
+                schedule.StayAwakeDuration = wake.StayAwakeDuration;
                 schedule.RecurrenceRule = RecurrenceRule.Parse(wake.RecurrenceRule.Serialize());
                 schedule.Task = new ScheduleTask(wake.Task.Serialize());
                 copy = schedule;

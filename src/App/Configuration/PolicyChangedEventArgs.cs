@@ -20,33 +20,33 @@ namespace App.Configuration
         /// This is the same policy object the panel edits, not a snapshot, so a handler sees later
         /// edits as well.
         /// </summary>
-        private PowerPlan _SPDM;
-        private PolicyChangeKind _PCV;
+        private PowerPlan policy;
+        private PolicyChangeKind changeKind;
 
-        internal PolicyChangedEventArgs(PowerPlan _sldm, PolicyChangeKind pcv)
+        internal PolicyChangedEventArgs(PowerPlan policy, PolicyChangeKind changeKind)
         {
-            SetPolicy(_sldm);
-            SetChangeKind(pcv);
+            SetPolicy(policy);
+            SetChangeKind(changeKind);
         }
 
         internal PowerPlan GetPolicy()
         {
-            return _SPDM;
+            return policy;
         }
 
-        internal void SetPolicy(PowerPlan spdm)
+        internal void SetPolicy(PowerPlan value)
         {
-            _SPDM = spdm;
+            policy = value;
         }
 
         internal PolicyChangeKind GetChangeKind()
         {
-            return _PCV;
+            return changeKind;
         }
 
-        internal void SetChangeKind(PolicyChangeKind pcv)
+        internal void SetChangeKind(PolicyChangeKind value)
         {
-            _PCV = pcv;
+            changeKind = value;
         }
     }
 }

@@ -45,7 +45,7 @@ namespace App.Configuration {
         /// Defaults are copied from the presets so that changing one window never alters the shared
         /// preset.
         /// </summary>
-        internal WindowGeometry ClientViewWindow = new WindowGeometry(WindowPresets.CascadePresetThree);
+        internal WindowGeometry ClientViewWindow = new WindowGeometry(WindowPresets.ClientViewPreset);
         internal WindowGeometry SleepJournalWindow = new WindowGeometry(WindowPresets.SleepJournalPreset);
         internal WindowGeometry SleepSchedulesWindow = new WindowGeometry(WindowPresets.SleepSchedulesPreset);
         internal WindowGeometry WakeSchedulesWindow = new WindowGeometry(WindowPresets.WakeSchedulesPreset);
@@ -89,7 +89,7 @@ namespace App.Configuration {
         internal ProgramSettings(string serialized) {
             // Unknown keys are skipped and missing keys keep their defaults. A bad number or
             // boolean throws and stops the load.
-            string[] parts = serialized.Split(';');
+            string[] parts = serialized.Split(Separator);
 
             foreach (string part in parts) {
                 string key;

@@ -45,12 +45,9 @@ namespace App.Configuration {
             } else {
                 // on or after next day
                 day = NextOccurrence(from.Date.AddDays(1d));
-                DateTime candidate = day;
-                DateTime max = DateTime.MaxValue;
-
                 // Stops day.Add(timeOfDay) from going past DateTime.MaxValue when NextOccurrence
                 // returned MaxValue.
-                if (candidate < max.Date) {
+                if (day < DateTime.MaxValue.Date) {
                     next = day.Add(timeOfDay);
                 }
             }
