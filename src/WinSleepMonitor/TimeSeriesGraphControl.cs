@@ -23,12 +23,12 @@ namespace WinSleepMonitor
 		private IContainer components;
 		private Chart Chart;
 		private DateTimePicker dateTimePickerRangeStart;
-		private CheckBox checkBoxUseExplicitDaterange;
+		private CheckBox zoomCheckBox;
 		private Label labelRangeStart;
 		private Label labelDaysBack;
 		private BetterNumericUpDown UpDownDaysBack;
 		private CheckBox checkBoxUseOnToday;
-		private Timer updateDurationTimer;
+		private Timer blinkTimer;
 		private Panel rangePanel;
 		private Panel chartPanel;
 		private Splitter splitInside;
@@ -36,14 +36,14 @@ namespace WinSleepMonitor
 		private CheckBox showHideSettingsCheckBox;
 		private CheckBox showLegendCheckBox;
 		private CheckBox defaultsCheckBox;
-		private CheckBox defaultHibernateSleepCheckBox;
-		private CheckBox removalCheckBox;
-		private CheckBox defaultCustomCheckbox;
-		private CheckBox defaultIssuesCheckBox;
+		private CheckBox powerStateCheckBox;
+		private CheckBox combinedCheckBox;
+		private CheckBox globalPolicyCheckBox;
+		private CheckBox stayAwakeCheckBox;
 		private Label checkedListBoxLabel;
 		private CheckedListBox policiesCheckedListBox;
 		private Button addPoliciesButton;
-		private Label maySuggestMultiDaySummaryLabel;
+		private Label zoomWarningLabel;
 		private Label utcOffsetLabel;
 		private Label utcOffsetTimeZoneText;
 		private ToolTip graphToolTip;
@@ -179,7 +179,7 @@ namespace WinSleepMonitor
         internal void RebuildChart()
         {
             //
-            // 1: Create ChartArea (This Will Initialize Axes Customizations)
+            // Create the chart area, which sets up the axes.
             //
             foreach (ChartArea area in Chart.ChartAreas)
             {
@@ -192,7 +192,7 @@ namespace WinSleepMonitor
             ResetLegend();
 
             //
-            // 3: Populate Series To Match Settings And Datasets
+            // Add the series that the settings and the data call for.
             //
             Chart.Series.Clear();
             InitializeAxes();
@@ -203,7 +203,7 @@ namespace WinSleepMonitor
 
 
             //
-            // 4: Populate Control.
+            // Fill the controls.
             //
 
             foreach (string deviceName in machine.PolicySpans.Keys)
@@ -468,9 +468,9 @@ namespace WinSleepMonitor
         /// <summary>
         /// Updates Grid when user clicks the checkbox.
         /// </summary>
-        void ChooseExplicitDateRange(object sender, EventArgs e)
+        void OnZoomChanged(object sender, EventArgs e)
         {
-            bool useExplicitRange = checkBoxUseExplicitDaterange.Checked;
+            bool useExplicitRange = zoomCheckBox.Checked;
             SetZoomMode(useExplicitRange);
             SetAdditionalInfoLabelToWarningVisibility(false);
         }
@@ -591,7 +591,7 @@ namespace WinSleepMonitor
             {
                 // In zoom mode the data is frozen, so rebuilding the chart does not throw away the
                 // user's zoom.
-                if (checkBoxUseExplicitDaterange.Checked) return;
+                if (zoomCheckBox.Checked) return;
 
                 // The chart is filled while holding the data source lock, so the lists it reads
                 // are not changed during the pass.
@@ -691,7 +691,7 @@ namespace WinSleepMonitor
             ChartArea area = Chart.ChartAreas[0];
             // The background marks the mode: the original colour when anchored on today, khaki in
             // zoom, and ControlLight for a manual start date.
-            area.BackColor = (checkBoxUseOnToday.Checked) ? originalChartColor : checkBoxUseExplicitDaterange.Checked ? Color.Khaki : SystemColors.ControlLight;
+            area.BackColor = (checkBoxUseOnToday.Checked) ? originalChartColor : zoomCheckBox.Checked ? Color.Khaki : SystemColors.ControlLight;
         }
 
         private void OnRangeStartChanged(object sender, EventArgs e)
@@ -704,7 +704,7 @@ namespace WinSleepMonitor
             }
         }
 
-        private void DaysSummaryUpdate(object sender, EventArgs e)
+        private void OnDaysChanged(object sender, EventArgs e)
         {
             UpdateDatePickerLimits();
             SynchronizeModelDataToUIControls();
@@ -756,7 +756,7 @@ namespace WinSleepMonitor
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Space)
             {
                 e.SuppressKeyPress = true;
-                DaysSummaryUpdate(sender, e);
+                OnDaysChanged(sender, e);
             }
         }
 
@@ -766,7 +766,7 @@ namespace WinSleepMonitor
             bool useOnToday = checkBoxUseOnToday.Checked;
             if (useOnToday)
             {
-                checkBoxUseExplicitDaterange.Checked = false;
+                zoomCheckBox.Checked = false;
             }
             dateTimePickerRangeStart.Enabled = !useOnToday;
 
@@ -815,7 +815,7 @@ namespace WinSleepMonitor
             }
         }
 
-        private void OnGraphSettingsDoubleClick(object sender, EventArgs e)
+        private void OnChartDoubleClick(object sender, EventArgs e)
         {
             Point clientCursorPosition = System.Windows.Forms.Cursor.Position;
             Point chartCoordinates = Chart.PointToClient(clientCursorPosition);
@@ -867,9 +867,9 @@ namespace WinSleepMonitor
         internal void HighlightRange(DateTime excludeDateFrom, DateTime excludeDateTo)
         {
             // What if they had an older chart and started this process?
-            if(checkBoxUseExplicitDaterange.Checked)
+            if(zoomCheckBox.Checked)
             {
-                checkBoxUseExplicitDaterange.Checked = false;
+                zoomCheckBox.Checked = false;
             }
 
             RefreshView();
@@ -926,8 +926,8 @@ namespace WinSleepMonitor
             // Every blinking point is restored to the first point's colour.
             tickingPoints.OriginalColor = points[0].Color;
 
-            updateDurationTimer.Enabled = true;
-            updateDurationTimer.Start();
+            blinkTimer.Enabled = true;
+            blinkTimer.Start();
         }
 
         void StopAnimationIfNeeded()
@@ -943,14 +943,14 @@ namespace WinSleepMonitor
                 }
             }
             // This also runs when nothing is blinking. It clears all annotations and redraws.
-            updateDurationTimer.Stop();
+            blinkTimer.Stop();
             tickingPoints = null;
             Chart.Annotations.Clear();
             Chart.Invalidate();
             Chart.Update();
         }
 
-        private void UpdateDurationRecognitionFlashInChart(object sender, EventArgs e)
+        private void OnBlinkTimerTick(object sender, EventArgs e)
         {
             if (tickingPoints == null) return;
 
@@ -1024,10 +1024,10 @@ namespace WinSleepMonitor
             // from writing back and refreshing once per box.
             checkBoxGuard.SetBusy(true);
             showLegendCheckBox.Checked = showLegend;
-            defaultHibernateSleepCheckBox.Checked = ShownPolicies.Contains(StringTable.PowerState());
-            removalCheckBox.Checked = ShownPolicies.Contains(StringTable.SeriesStayAwakePolicyProgram());
-            defaultIssuesCheckBox.Checked = ShownPolicies.Contains(StringTable.SeriesStayAwakePolicy());
-            defaultCustomCheckbox.Checked = ShownPolicies.Contains(GetDeviceSeriesKey(StringTable.GlobalPolicyName()));
+            powerStateCheckBox.Checked = ShownPolicies.Contains(StringTable.PowerState());
+            combinedCheckBox.Checked = ShownPolicies.Contains(StringTable.SeriesStayAwakePolicyProgram());
+            stayAwakeCheckBox.Checked = ShownPolicies.Contains(StringTable.SeriesStayAwakePolicy());
+            globalPolicyCheckBox.Checked = ShownPolicies.Contains(GetDeviceSeriesKey(StringTable.GlobalPolicyName()));
 
             PopulateDevicesCollection();
             checkBoxGuard.SetBusy(false);
@@ -1103,15 +1103,15 @@ namespace WinSleepMonitor
                 RefreshView();
 
                 showLegendCheckBox.Checked = true;
-                defaultHibernateSleepCheckBox.Checked = true;
-                removalCheckBox.Checked = true;
-                defaultIssuesCheckBox.Checked = false;
-                defaultCustomCheckbox.Checked = false;
+                powerStateCheckBox.Checked = true;
+                combinedCheckBox.Checked = true;
+                stayAwakeCheckBox.Checked = false;
+                globalPolicyCheckBox.Checked = false;
 
                 foreach (int index in new System.Collections.ArrayList(policiesCheckedListBox.CheckedIndices)) // remove any checks
                     policiesCheckedListBox.SetItemChecked(index, false);
 
-                defaultCustomCheckbox.Checked = false;
+                globalPolicyCheckBox.Checked = false;
                 checkBoxGuard.SetBusy(false);
                 UpdateAllSeriesOptionState();
                 SetAdditionalInfoLabelToWarningVisibility(true);
@@ -1124,24 +1124,24 @@ namespace WinSleepMonitor
         /// </summary>
         void SetAdditionalInfoLabelToWarningVisibility(bool showWarning)
         {
-            if (showWarning && checkBoxUseExplicitDaterange.Checked)
+            if (showWarning && zoomCheckBox.Checked)
             {
-                maySuggestMultiDaySummaryLabel.Visible = true;
+                zoomWarningLabel.Visible = true;
             }
             else if (!showWarning)
             {
-                maySuggestMultiDaySummaryLabel.Visible = false;
+                zoomWarningLabel.Visible = false;
             }
         }
 
         /// <summary>
         /// Updates Grid when user clicks the checkbox.
         /// </summary>
-        void ShowHibernateEvents(object sender, EventArgs e)
+        void OnPowerStateChanged(object sender, EventArgs e)
         {
             if (!checkBoxGuard.IsBusy())
             {
-                SetSeriesVisibility(StringTable.PowerState(), defaultHibernateSleepCheckBox.Checked);
+                SetSeriesVisibility(StringTable.PowerState(), powerStateCheckBox.Checked);
                 RefreshView();
                 UpdateAllSeriesOptionState();
                 SetAdditionalInfoLabelToWarningVisibility(true);
@@ -1151,11 +1151,11 @@ namespace WinSleepMonitor
         /// <summary>
         /// Updates Grid when user clicks the checkbox.
         /// </summary>
-        void ShowGeneralEvents(object sender, EventArgs e)
+        void OnCombinedChanged(object sender, EventArgs e)
         {
             if (!checkBoxGuard.IsBusy())
             {
-                bool useGeneralEvents = removalCheckBox.Checked;
+                bool useGeneralEvents = combinedCheckBox.Checked;
                 SetSeriesVisibility(StringTable.SeriesStayAwakePolicyProgram(), useGeneralEvents);
                 RefreshView();
                 UpdateAllSeriesOptionState();
@@ -1163,12 +1163,12 @@ namespace WinSleepMonitor
             }
         }
 
-        void OnShowDeviceInstanceEvents(object sender, EventArgs e)
+        void OnGlobalPolicyChanged(object sender, EventArgs e)
         {
 
             if (!checkBoxGuard.IsBusy())
             {
-                SetSeriesVisibility(GetDeviceSeriesKey(StringTable.GlobalPolicyName()), defaultCustomCheckbox.Checked);
+                SetSeriesVisibility(GetDeviceSeriesKey(StringTable.GlobalPolicyName()), globalPolicyCheckBox.Checked);
                 RefreshView();
                 UpdateAllSeriesOptionState();
                 SetAdditionalInfoLabelToWarningVisibility(true);
@@ -1178,11 +1178,11 @@ namespace WinSleepMonitor
         /// <summary>
         /// Updates Grid when user clicks the checkbox.
         /// </summary>
-        void ShowWindowsPolicies(object sender, EventArgs e)
+        void OnStayAwakeChanged(object sender, EventArgs e)
         {
             if (!checkBoxGuard.IsBusy())
             {
-                bool showSystemPolicies = defaultIssuesCheckBox.Checked;
+                bool showSystemPolicies = stayAwakeCheckBox.Checked;
                 SetSeriesVisibility(StringTable.SeriesStayAwakePolicy(), showSystemPolicies);
                 RefreshView();
                 UpdateAllSeriesOptionState();
@@ -1190,7 +1190,7 @@ namespace WinSleepMonitor
             }
         }
 
-        void OnShowNamedDevicesParticularEvent(object sender, ItemCheckEventArgs e)
+        void OnPolicyItemCheck(object sender, ItemCheckEventArgs e)
         {
             // SetItemCheckState below raises ItemCheck again. itemCheckGuard stops that second
             // call, and checkBoxGuard ignores changes made by code.
@@ -1231,14 +1231,14 @@ namespace WinSleepMonitor
         bool IsSpecialCaseDefaultState()
         {
             return showLegendCheckBox.Checked &&
-                   defaultHibernateSleepCheckBox.Checked &&
-                   removalCheckBox.Checked &&
-                   !defaultIssuesCheckBox.Checked &&
-                   !defaultCustomCheckbox.Checked &&
+                   powerStateCheckBox.Checked &&
+                   combinedCheckBox.Checked &&
+                   !stayAwakeCheckBox.Checked &&
+                   !globalPolicyCheckBox.Checked &&
                    policiesCheckedListBox.CheckedItems.Count == 0;
         }
 
-        void EditDevices(object sender, EventArgs e)
+        void OnAddPoliciesClick(object sender, EventArgs e)
         {
             // The current lists are stored first so the dialog edits what the user sees. They are
             // read back only on OK.
@@ -1284,12 +1284,12 @@ namespace WinSleepMonitor
             components = new Container();
             Chart = new Chart();
             dateTimePickerRangeStart = new DateTimePicker();
-            checkBoxUseExplicitDaterange = new CheckBox();
+            zoomCheckBox = new CheckBox();
             labelRangeStart = new Label();
             labelDaysBack = new Label();
             UpDownDaysBack = new BetterNumericUpDown();
             checkBoxUseOnToday = new CheckBox();
-            updateDurationTimer = new Timer(components);
+            blinkTimer = new Timer(components);
             rangePanel = new Panel();
             utcOffsetLabel = new Label();
             utcOffsetTimeZoneText = new Label();
@@ -1297,14 +1297,14 @@ namespace WinSleepMonitor
             chartPanel = new Panel();
             splitInside = new Splitter();
             settingsPanelContainer = new Panel();
-            maySuggestMultiDaySummaryLabel = new Label();
+            zoomWarningLabel = new Label();
             addPoliciesButton = new Button();
             checkedListBoxLabel = new Label();
             policiesCheckedListBox = new CheckedListBox();
-            defaultCustomCheckbox = new CheckBox();
-            defaultIssuesCheckBox = new CheckBox();
-            removalCheckBox = new CheckBox();
-            defaultHibernateSleepCheckBox = new CheckBox();
+            globalPolicyCheckBox = new CheckBox();
+            stayAwakeCheckBox = new CheckBox();
+            combinedCheckBox = new CheckBox();
+            powerStateCheckBox = new CheckBox();
             defaultsCheckBox = new CheckBox();
             showLegendCheckBox = new CheckBox();
             graphToolTip = new ToolTip(components);
@@ -1331,7 +1331,7 @@ namespace WinSleepMonitor
             Chart.TabStop = false;
             Chart.Text = StringTable.ChartControlName();
             Chart.SizeChanged += new EventHandler(ChartIsResized);
-            Chart.DoubleClick += new EventHandler(OnGraphSettingsDoubleClick);
+            Chart.DoubleClick += new EventHandler(OnChartDoubleClick);
             //
             // dateTimePickerRangeStart
             //
@@ -1345,17 +1345,17 @@ namespace WinSleepMonitor
             graphToolTip.SetToolTip(dateTimePickerRangeStart, StringTable.RangeStartPickerToolTip());
             dateTimePickerRangeStart.ValueChanged += new EventHandler(OnRangeStartChanged);
             //
-            // checkBoxUseExplicitDaterange
+            // zoomCheckBox
             //
-            checkBoxUseExplicitDaterange.AutoSize = true;
-            checkBoxUseExplicitDaterange.Location = new Point(263, 10);
-            checkBoxUseExplicitDaterange.Name = StringTable.ZoomCheckBoxName();
-            checkBoxUseExplicitDaterange.Size = new Size(53, 17);
-            checkBoxUseExplicitDaterange.TabIndex = 5;
-            checkBoxUseExplicitDaterange.Text = StringTable.ZoomCheckBoxText();
-            graphToolTip.SetToolTip(checkBoxUseExplicitDaterange, StringTable.ZoomCheckBoxToolTip());
-            checkBoxUseExplicitDaterange.UseVisualStyleBackColor = true;
-            checkBoxUseExplicitDaterange.CheckedChanged += new EventHandler(ChooseExplicitDateRange);
+            zoomCheckBox.AutoSize = true;
+            zoomCheckBox.Location = new Point(263, 10);
+            zoomCheckBox.Name = StringTable.ZoomCheckBoxName();
+            zoomCheckBox.Size = new Size(53, 17);
+            zoomCheckBox.TabIndex = 5;
+            zoomCheckBox.Text = StringTable.ZoomCheckBoxText();
+            graphToolTip.SetToolTip(zoomCheckBox, StringTable.ZoomCheckBoxToolTip());
+            zoomCheckBox.UseVisualStyleBackColor = true;
+            zoomCheckBox.CheckedChanged += new EventHandler(OnZoomChanged);
             //
             // labelRangeStart
             //
@@ -1387,7 +1387,7 @@ namespace WinSleepMonitor
             UpDownDaysBack.TextAlign = HorizontalAlignment.Right;
             graphToolTip.SetToolTip(UpDownDaysBack, StringTable.DaysUpDownToolTip());
             UpDownDaysBack.Value = new decimal(new int[] { 5, 0, 0, 0 });
-            UpDownDaysBack.ValueChanged += new EventHandler(DaysSummaryUpdate);
+            UpDownDaysBack.ValueChanged += new EventHandler(OnDaysChanged);
             UpDownDaysBack.KeyDown += new KeyEventHandler(OnDaysKeyDown);
             //
             // checkBoxUseOnToday
@@ -1404,10 +1404,10 @@ namespace WinSleepMonitor
             checkBoxUseOnToday.UseVisualStyleBackColor = true;
             checkBoxUseOnToday.CheckedChanged += new EventHandler(OnUseTodayChanged);
             //
-            // updateDurationTimer
+            // blinkTimer
             //
-            updateDurationTimer.Interval = 300;
-            updateDurationTimer.Tick += new EventHandler(UpdateDurationRecognitionFlashInChart);
+            blinkTimer.Interval = 300;
+            blinkTimer.Tick += new EventHandler(OnBlinkTimerTick);
             //
             // rangePanel
             //
@@ -1415,7 +1415,7 @@ namespace WinSleepMonitor
             rangePanel.Controls.Add(utcOffsetTimeZoneText);
             rangePanel.Controls.Add(showHideSettingsCheckBox);
             rangePanel.Controls.Add(dateTimePickerRangeStart);
-            rangePanel.Controls.Add(checkBoxUseExplicitDaterange);
+            rangePanel.Controls.Add(zoomCheckBox);
             rangePanel.Controls.Add(labelRangeStart);
             rangePanel.Controls.Add(labelDaysBack);
             rangePanel.Controls.Add(checkBoxUseOnToday);
@@ -1484,14 +1484,14 @@ namespace WinSleepMonitor
             //
             // settingsPanelContainer
             //
-            settingsPanelContainer.Controls.Add(maySuggestMultiDaySummaryLabel);
+            settingsPanelContainer.Controls.Add(zoomWarningLabel);
             settingsPanelContainer.Controls.Add(addPoliciesButton);
             settingsPanelContainer.Controls.Add(checkedListBoxLabel);
             settingsPanelContainer.Controls.Add(policiesCheckedListBox);
-            settingsPanelContainer.Controls.Add(defaultCustomCheckbox);
-            settingsPanelContainer.Controls.Add(defaultIssuesCheckBox);
-            settingsPanelContainer.Controls.Add(removalCheckBox);
-            settingsPanelContainer.Controls.Add(defaultHibernateSleepCheckBox);
+            settingsPanelContainer.Controls.Add(globalPolicyCheckBox);
+            settingsPanelContainer.Controls.Add(stayAwakeCheckBox);
+            settingsPanelContainer.Controls.Add(combinedCheckBox);
+            settingsPanelContainer.Controls.Add(powerStateCheckBox);
             settingsPanelContainer.Controls.Add(defaultsCheckBox);
             settingsPanelContainer.Controls.Add(showLegendCheckBox);
             settingsPanelContainer.Dock = DockStyle.Right;
@@ -1502,18 +1502,18 @@ namespace WinSleepMonitor
             settingsPanelContainer.TabIndex = 2;
             settingsPanelContainer.Visible = false;
             //
-            // maySuggestMultiDaySummaryLabel
+            // zoomWarningLabel
             //
-            maySuggestMultiDaySummaryLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            maySuggestMultiDaySummaryLabel.BackColor = SystemColors.Info;
-            maySuggestMultiDaySummaryLabel.BorderStyle = BorderStyle.FixedSingle;
-            maySuggestMultiDaySummaryLabel.Location = new Point(8, 281);
-            maySuggestMultiDaySummaryLabel.Name = StringTable.WarningLabelName();
-            maySuggestMultiDaySummaryLabel.Size = new Size(147, 34);
-            maySuggestMultiDaySummaryLabel.TabIndex = 8;
-            maySuggestMultiDaySummaryLabel.Text = StringTable.WarningLabelText();
-            maySuggestMultiDaySummaryLabel.TextAlign = ContentAlignment.MiddleCenter;
-            maySuggestMultiDaySummaryLabel.Visible = false;
+            zoomWarningLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            zoomWarningLabel.BackColor = SystemColors.Info;
+            zoomWarningLabel.BorderStyle = BorderStyle.FixedSingle;
+            zoomWarningLabel.Location = new Point(8, 281);
+            zoomWarningLabel.Name = StringTable.WarningLabelName();
+            zoomWarningLabel.Size = new Size(147, 34);
+            zoomWarningLabel.TabIndex = 8;
+            zoomWarningLabel.Text = StringTable.WarningLabelText();
+            zoomWarningLabel.TextAlign = ContentAlignment.MiddleCenter;
+            zoomWarningLabel.Visible = false;
             //
             // addPoliciesButton
             //
@@ -1525,7 +1525,7 @@ namespace WinSleepMonitor
             addPoliciesButton.Text = StringTable.AddPoliciesButtonText();
             graphToolTip.SetToolTip(addPoliciesButton, StringTable.AddPoliciesButtonToolTip());
             addPoliciesButton.UseVisualStyleBackColor = true;
-            addPoliciesButton.Click += new EventHandler(EditDevices);
+            addPoliciesButton.Click += new EventHandler(OnAddPoliciesClick);
             //
             // checkedListBoxLabel
             //
@@ -1547,55 +1547,55 @@ namespace WinSleepMonitor
             policiesCheckedListBox.Sorted = true;
             policiesCheckedListBox.TabIndex = 7;
             graphToolTip.SetToolTip(policiesCheckedListBox, StringTable.PolicyListToolTip());
-            policiesCheckedListBox.ItemCheck += new ItemCheckEventHandler(OnShowNamedDevicesParticularEvent);
+            policiesCheckedListBox.ItemCheck += new ItemCheckEventHandler(OnPolicyItemCheck);
             //
-            // defaultCustomCheckbox
+            // globalPolicyCheckBox
             //
-            defaultCustomCheckbox.AutoSize = true;
-            defaultCustomCheckbox.Location = new Point(21, 107);
-            defaultCustomCheckbox.Name = StringTable.GlobalPolicyCheckBoxName();
-            defaultCustomCheckbox.Size = new Size(136, 17);
-            defaultCustomCheckbox.TabIndex = 5;
-            defaultCustomCheckbox.Text = StringTable.GlobalPolicyCheckBoxText();
-            graphToolTip.SetToolTip(defaultCustomCheckbox, StringTable.GlobalPolicyCheckBoxToolTip());
-            defaultCustomCheckbox.UseVisualStyleBackColor = true;
-            defaultCustomCheckbox.CheckedChanged += new EventHandler(OnShowDeviceInstanceEvents);
+            globalPolicyCheckBox.AutoSize = true;
+            globalPolicyCheckBox.Location = new Point(21, 107);
+            globalPolicyCheckBox.Name = StringTable.GlobalPolicyCheckBoxName();
+            globalPolicyCheckBox.Size = new Size(136, 17);
+            globalPolicyCheckBox.TabIndex = 5;
+            globalPolicyCheckBox.Text = StringTable.GlobalPolicyCheckBoxText();
+            graphToolTip.SetToolTip(globalPolicyCheckBox, StringTable.GlobalPolicyCheckBoxToolTip());
+            globalPolicyCheckBox.UseVisualStyleBackColor = true;
+            globalPolicyCheckBox.CheckedChanged += new EventHandler(OnGlobalPolicyChanged);
             //
-            // defaultIssuesCheckBox
+            // stayAwakeCheckBox
             //
-            defaultIssuesCheckBox.AutoSize = true;
-            defaultIssuesCheckBox.Location = new Point(21, 87);
-            defaultIssuesCheckBox.Name = StringTable.StayAwakeCheckBoxName();
-            defaultIssuesCheckBox.Size = new Size(101, 17);
-            defaultIssuesCheckBox.TabIndex = 4;
-            defaultIssuesCheckBox.Text = StringTable.StayAwakeCheckBoxText();
-            graphToolTip.SetToolTip(defaultIssuesCheckBox, StringTable.StayAwakeCheckBoxToolTip());
-            defaultIssuesCheckBox.UseVisualStyleBackColor = true;
-            defaultIssuesCheckBox.CheckedChanged += new EventHandler(ShowWindowsPolicies);
+            stayAwakeCheckBox.AutoSize = true;
+            stayAwakeCheckBox.Location = new Point(21, 87);
+            stayAwakeCheckBox.Name = StringTable.StayAwakeCheckBoxName();
+            stayAwakeCheckBox.Size = new Size(101, 17);
+            stayAwakeCheckBox.TabIndex = 4;
+            stayAwakeCheckBox.Text = StringTable.StayAwakeCheckBoxText();
+            graphToolTip.SetToolTip(stayAwakeCheckBox, StringTable.StayAwakeCheckBoxToolTip());
+            stayAwakeCheckBox.UseVisualStyleBackColor = true;
+            stayAwakeCheckBox.CheckedChanged += new EventHandler(OnStayAwakeChanged);
             //
-            // removalCheckBox
+            // combinedCheckBox
             //
-            removalCheckBox.AutoSize = true;
-            removalCheckBox.Location = new Point(21, 67);
-            removalCheckBox.Name = StringTable.CombinedCheckBoxName();
-            removalCheckBox.Size = new Size(129, 17);
-            removalCheckBox.TabIndex = 3;
-            removalCheckBox.Text = StringTable.CombinedCheckBoxText();
-            graphToolTip.SetToolTip(removalCheckBox, StringTable.CombinedCheckBoxToolTip());
-            removalCheckBox.UseVisualStyleBackColor = true;
-            removalCheckBox.CheckedChanged += new EventHandler(ShowGeneralEvents);
+            combinedCheckBox.AutoSize = true;
+            combinedCheckBox.Location = new Point(21, 67);
+            combinedCheckBox.Name = StringTable.CombinedCheckBoxName();
+            combinedCheckBox.Size = new Size(129, 17);
+            combinedCheckBox.TabIndex = 3;
+            combinedCheckBox.Text = StringTable.CombinedCheckBoxText();
+            graphToolTip.SetToolTip(combinedCheckBox, StringTable.CombinedCheckBoxToolTip());
+            combinedCheckBox.UseVisualStyleBackColor = true;
+            combinedCheckBox.CheckedChanged += new EventHandler(OnCombinedChanged);
             //
-            // defaultHibernateSleepCheckBox
+            // powerStateCheckBox
             //
-            defaultHibernateSleepCheckBox.AutoSize = true;
-            defaultHibernateSleepCheckBox.Location = new Point(21, 47);
-            defaultHibernateSleepCheckBox.Name = StringTable.PowerStateCheckBoxName();
-            defaultHibernateSleepCheckBox.Size = new Size(100, 17);
-            defaultHibernateSleepCheckBox.TabIndex = 2;
-            defaultHibernateSleepCheckBox.Text = StringTable.PowerStateCheckBoxText();
-            graphToolTip.SetToolTip(defaultHibernateSleepCheckBox, StringTable.PowerStateCheckBoxToolTip());
-            defaultHibernateSleepCheckBox.UseVisualStyleBackColor = true;
-            defaultHibernateSleepCheckBox.CheckedChanged += new EventHandler(ShowHibernateEvents);
+            powerStateCheckBox.AutoSize = true;
+            powerStateCheckBox.Location = new Point(21, 47);
+            powerStateCheckBox.Name = StringTable.PowerStateCheckBoxName();
+            powerStateCheckBox.Size = new Size(100, 17);
+            powerStateCheckBox.TabIndex = 2;
+            powerStateCheckBox.Text = StringTable.PowerStateCheckBoxText();
+            graphToolTip.SetToolTip(powerStateCheckBox, StringTable.PowerStateCheckBoxToolTip());
+            powerStateCheckBox.UseVisualStyleBackColor = true;
+            powerStateCheckBox.CheckedChanged += new EventHandler(OnPowerStateChanged);
             //
             // defaultsCheckBox
             //

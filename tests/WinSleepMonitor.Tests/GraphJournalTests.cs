@@ -91,7 +91,7 @@ namespace WinSleepMonitor.Tests
         [Fact]
         public void ZoomModeFreezesTheGraphAndLocksTheRangeUntilLeft()
         {
-            CheckBox zoom = GraphControl<CheckBox>("checkBoxUseExplicitDaterange");
+            CheckBox zoom = GraphControl<CheckBox>("zoomCheckBox");
             CheckBox today = GraphControl<CheckBox>("checkBoxUseOnToday");
             ChartArea area = Chart.ChartAreas[0];
             int bars = PowerStates.Points.Count;
@@ -132,8 +132,8 @@ namespace WinSleepMonitor.Tests
         {
             AnswerYes(() => Field<Button>(view, "pauseButton").PerformClick());
             PumpUntil(() => Session.Usage.StayAwakePolicies.Any());
-            CheckBox stayAwake = GraphControl<CheckBox>("defaultIssuesCheckBox");
-            CheckBox powerState = GraphControl<CheckBox>("defaultHibernateSleepCheckBox");
+            CheckBox stayAwake = GraphControl<CheckBox>("stayAwakeCheckBox");
+            CheckBox powerState = GraphControl<CheckBox>("powerStateCheckBox");
             Assert.Null(Chart.Series.FindByName(StringTable.SeriesStayAwakePolicy()));
 
             stayAwake.Checked = true;
@@ -150,8 +150,8 @@ namespace WinSleepMonitor.Tests
         public void TheDefaultsBoxShowsTheDefaultSeriesAgain()
         {
             CheckBox defaults = GraphControl<CheckBox>("defaultsCheckBox");
-            GraphControl<CheckBox>("defaultIssuesCheckBox").Checked = true;
-            GraphControl<CheckBox>("defaultHibernateSleepCheckBox").Checked = false;
+            GraphControl<CheckBox>("stayAwakeCheckBox").Checked = true;
+            GraphControl<CheckBox>("powerStateCheckBox").Checked = false;
             GraphControl<CheckBox>("showLegendCheckBox").Checked = false;
             Assert.True(defaults.Enabled && !defaults.Checked);
 
@@ -160,7 +160,7 @@ namespace WinSleepMonitor.Tests
             Assert.Equal(new[] { StringTable.PowerState(), StringTable.SeriesStayAwakePolicyProgram() }.OrderBy(k => k), Graph.ShownPolicies.OrderBy(k => k));
             Assert.Equal(new[] { StringTable.PowerState(), StringTable.SeriesStayAwakePolicyProgram() }, Chart.Series.Select(s => s.Name));
             Assert.Single(Chart.Legends);
-            Assert.True(GraphControl<CheckBox>("defaultHibernateSleepCheckBox").Checked && !GraphControl<CheckBox>("defaultIssuesCheckBox").Checked);
+            Assert.True(GraphControl<CheckBox>("powerStateCheckBox").Checked && !GraphControl<CheckBox>("stayAwakeCheckBox").Checked);
             Assert.False(defaults.Enabled);
         }
 
@@ -328,8 +328,8 @@ namespace WinSleepMonitor.Tests
         {
             SleepJournalForm journal = OpenJournal();
             SleepJournalGridView grid = Field<SleepJournalGridView>(journal, "grdEvents");
-            CheckBox zoom = GraphControl<CheckBox>("checkBoxUseExplicitDaterange");
-            GraphControl<CheckBox>("defaultHibernateSleepCheckBox").Checked = false;
+            CheckBox zoom = GraphControl<CheckBox>("zoomCheckBox");
+            GraphControl<CheckBox>("powerStateCheckBox").Checked = false;
             zoom.Checked = true;
 
             Invoke(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(0, 0));
