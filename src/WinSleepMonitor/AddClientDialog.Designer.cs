@@ -14,25 +14,25 @@ namespace WinSleepMonitor
         private IContainer components = null;
         private Button BtnCancel;
         private Button BtnOK;
-        private CheckBox ChkCSample;
+        private CheckBox ChkEnabled;
         private Button BtnScan;
         private TextBox TxtDomain;
         private Label LblStatus;
         private Label LblDesc;
         private GroupBox GrpClients;
         private RadioButton RbtnDomain;
-        private MaskedTextBox TxtSubnetMask;
+        private MaskedTextBox TxtPort;
         private NetworkNeighborhoodGridView GridAvailable;
         private RadioButton RbtnIPAdd;
-        private TextBox TxtPort;
+        private TextBox TxtName;
         private Label LblPort;
         private IPAddressTextBox TxtIp;
         private Label LblIPAdd;
         private Label LblRefStr;
         private Label Lblto;
-        private TimePicker TimFrom;
+        private TimePicker TimInterval;
         private Label LblIdleTime;
-        private TextBox TxtStr;
+        private TextBox TxtFreeText;
         private Label LblString;
         private MaskedTextBox TxtIdleTime;
         private TextBox TxtInfo;
@@ -65,7 +65,7 @@ namespace WinSleepMonitor
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AddClientDialog));
             this.BtnCancel = new System.Windows.Forms.Button();
             this.BtnOK = new System.Windows.Forms.Button();
-            this.ChkCSample = new System.Windows.Forms.CheckBox();
+            this.ChkEnabled = new System.Windows.Forms.CheckBox();
             this.BtnScan = new System.Windows.Forms.Button();
             this.TxtDomain = new System.Windows.Forms.TextBox();
             this.LblStatus = new System.Windows.Forms.Label();
@@ -73,17 +73,17 @@ namespace WinSleepMonitor
             this.GrpClients = new System.Windows.Forms.GroupBox();
             this.GridAvailable = new NetworkNeighborhoodGridView();
             this.RbtnDomain = new System.Windows.Forms.RadioButton();
-            this.TxtSubnetMask = new System.Windows.Forms.MaskedTextBox();
+            this.TxtPort = new System.Windows.Forms.MaskedTextBox();
             this.LblIPAdd = new System.Windows.Forms.Label();
             this.RbtnIPAdd = new System.Windows.Forms.RadioButton();
-            this.TxtPort = new System.Windows.Forms.TextBox();
+            this.TxtName = new System.Windows.Forms.TextBox();
             this.LblPort = new System.Windows.Forms.Label();
             this.TxtIp = new IPAddressTextBox();
             this.LblRefStr = new System.Windows.Forms.Label();
             this.Lblto = new System.Windows.Forms.Label();
-            this.TimFrom = new WinSleepMonitor.TimePicker();
+            this.TimInterval = new WinSleepMonitor.TimePicker();
             this.LblIdleTime = new System.Windows.Forms.Label();
-            this.TxtStr = new System.Windows.Forms.TextBox();
+            this.TxtFreeText = new System.Windows.Forms.TextBox();
             this.LblString = new System.Windows.Forms.Label();
             this.TxtIdleTime = new System.Windows.Forms.MaskedTextBox();
             this.TxtInfo = new System.Windows.Forms.TextBox();
@@ -114,16 +114,16 @@ namespace WinSleepMonitor
             this.BtnOK.UseVisualStyleBackColor = true;
             this.BtnOK.Click += new System.EventHandler(this.Form_Ok);
             // 
-            // ChkCSample
+            // ChkEnabled
             // 
-            this.ChkCSample.AutoSize = true;
-            this.ChkCSample.Location = new System.Drawing.Point(23, 46);
-            this.ChkCSample.Name = StringTable.clm();
-            this.ChkCSample.Size = new System.Drawing.Size(65, 17);
-            this.ChkCSample.TabIndex = 4;
-            this.ChkCSample.Text = StringTable.cln();
-            this.TTip.SetToolTip(this.ChkCSample, StringTable.clo());
-            this.ChkCSample.UseVisualStyleBackColor = true;
+            this.ChkEnabled.AutoSize = true;
+            this.ChkEnabled.Location = new System.Drawing.Point(23, 46);
+            this.ChkEnabled.Name = StringTable.clm();
+            this.ChkEnabled.Size = new System.Drawing.Size(65, 17);
+            this.ChkEnabled.TabIndex = 4;
+            this.ChkEnabled.Text = StringTable.cln();
+            this.TTip.SetToolTip(this.ChkEnabled, StringTable.clo());
+            this.ChkEnabled.UseVisualStyleBackColor = true;
             // 
             // BtnScan
             // 
@@ -229,18 +229,18 @@ namespace WinSleepMonitor
             this.RbtnDomain.UseVisualStyleBackColor = true;
             this.RbtnDomain.CheckedChanged += new System.EventHandler(this.RbtnDomain_Click);
             // 
-            // TxtSubnetMask
+            // TxtPort
             // 
-            this.TxtSubnetMask.AllowPromptAsInput = false;
-            this.TxtSubnetMask.BeepOnError = true;
-            this.TxtSubnetMask.HidePromptOnLeave = true;
-            this.TxtSubnetMask.Location = new System.Drawing.Point(201, 44);
-            this.TxtSubnetMask.Name = StringTable.cme();
-            this.TxtSubnetMask.PromptChar = ' ';
-            this.TxtSubnetMask.Size = new System.Drawing.Size(42, 20);
-            this.TxtSubnetMask.TabIndex = 6;
-            this.TTip.SetToolTip(this.TxtSubnetMask, StringTable.cmf());
-            this.TxtSubnetMask.ValidatingType = typeof(int);
+            this.TxtPort.AllowPromptAsInput = false;
+            this.TxtPort.BeepOnError = true;
+            this.TxtPort.HidePromptOnLeave = true;
+            this.TxtPort.Location = new System.Drawing.Point(201, 44);
+            this.TxtPort.Name = StringTable.cme();
+            this.TxtPort.PromptChar = ' ';
+            this.TxtPort.Size = new System.Drawing.Size(42, 20);
+            this.TxtPort.TabIndex = 6;
+            this.TTip.SetToolTip(this.TxtPort, StringTable.cmf());
+            this.TxtPort.ValidatingType = typeof(int);
             // 
             // LblIPAdd
             // 
@@ -264,15 +264,15 @@ namespace WinSleepMonitor
             this.RbtnIPAdd.UseVisualStyleBackColor = true;
             this.RbtnIPAdd.CheckedChanged += new System.EventHandler(this.RbtnIPAdd_Click);
             // 
-            // TxtPort
+            // TxtName
             // 
-            this.TxtPort.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.TxtName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.TxtPort.Location = new System.Drawing.Point(99, 15);
-            this.TxtPort.Name = StringTable.cmi();
-            this.TxtPort.Size = new System.Drawing.Size(174, 20);
-            this.TxtPort.TabIndex = 1;
-            this.TTip.SetToolTip(this.TxtPort, StringTable.cmj());
+            this.TxtName.Location = new System.Drawing.Point(99, 15);
+            this.TxtName.Name = StringTable.cmi();
+            this.TxtName.Size = new System.Drawing.Size(174, 20);
+            this.TxtName.TabIndex = 1;
+            this.TTip.SetToolTip(this.TxtName, StringTable.cmj());
             // 
             // LblPort
             // 
@@ -311,14 +311,14 @@ namespace WinSleepMonitor
             this.LblIdleTime.TabIndex = 2;
             this.LblIdleTime.Text = StringTable.cmr();
             // 
-            // TxtStr
+            // TxtFreeText
             // 
-            this.TxtStr.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.TxtStr.Location = new System.Drawing.Point(344, 15);
-            this.TxtStr.Name = StringTable.cms();
-            this.TxtStr.Size = new System.Drawing.Size(80, 20);
-            this.TxtStr.TabIndex = 3;
-            this.TTip.SetToolTip(this.TxtStr, StringTable.cmt());
+            this.TxtFreeText.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.TxtFreeText.Location = new System.Drawing.Point(344, 15);
+            this.TxtFreeText.Name = StringTable.cms();
+            this.TxtFreeText.Size = new System.Drawing.Size(80, 20);
+            this.TxtFreeText.TabIndex = 3;
+            this.TTip.SetToolTip(this.TxtFreeText, StringTable.cmt());
             // 
             // LblString
             // 
@@ -356,18 +356,18 @@ namespace WinSleepMonitor
             this.TxtInfo.TabStop = false;
             this.TxtInfo.Text = StringTable.cmz();
             // 
-            // TimFrom
+            // TimInterval
             // 
-            this.TimFrom.CustomFormat = StringTable.cna();
-            this.TimFrom.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.TimFrom.Format = System.Windows.Forms.DateTimePickerFormat.Time;
-            this.TimFrom.Location = new System.Drawing.Point(100, 71);
-            this.TimFrom.Name = StringTable.cnd();
-            this.TimFrom.ShowUpDown = true;
-            this.TimFrom.Size = new System.Drawing.Size(68, 20);
-            this.TimFrom.TabIndex = 10;
-            this.TTip.SetToolTip(this.TimFrom, StringTable.cne());
-            this.TimFrom.Value = new System.DateTime(2023, 5, 23, 0, 0, 10, 0);
+            this.TimInterval.CustomFormat = StringTable.cna();
+            this.TimInterval.Font = new System.Drawing.Font(StringTable.cjh(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.TimInterval.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.TimInterval.Location = new System.Drawing.Point(100, 71);
+            this.TimInterval.Name = StringTable.cnd();
+            this.TimInterval.ShowUpDown = true;
+            this.TimInterval.Size = new System.Drawing.Size(68, 20);
+            this.TimInterval.TabIndex = 10;
+            this.TTip.SetToolTip(this.TimInterval, StringTable.cne());
+            this.TimInterval.Value = new System.DateTime(2023, 5, 23, 0, 0, 10, 0);
             // 
             // TxtIp
             // 
@@ -386,17 +386,17 @@ namespace WinSleepMonitor
             this.Controls.Add(this.TxtInfo);
             this.Controls.Add(this.LblString);
             this.Controls.Add(this.TxtIdleTime);
-            this.Controls.Add(this.TxtStr);
+            this.Controls.Add(this.TxtFreeText);
             this.Controls.Add(this.LblIdleTime);
             this.Controls.Add(this.LblRefStr);
             this.Controls.Add(this.Lblto);
-            this.Controls.Add(this.TimFrom);
-            this.Controls.Add(this.TxtPort);
+            this.Controls.Add(this.TimInterval);
+            this.Controls.Add(this.TxtName);
             this.Controls.Add(this.LblPort);
             this.Controls.Add(this.TxtIp);
-            this.Controls.Add(this.ChkCSample);
+            this.Controls.Add(this.ChkEnabled);
             this.Controls.Add(this.LblIPAdd);
-            this.Controls.Add(this.TxtSubnetMask);
+            this.Controls.Add(this.TxtPort);
             this.Controls.Add(this.RbtnIPAdd);
             this.Controls.Add(this.GrpClients);
             this.Controls.Add(this.BtnCancel);

@@ -23,9 +23,9 @@ namespace WinSleepMonitor
         {
             // The port field seeds with 57170 and the idle threshold with 9; Form_Ok parses both
             // back and rejects them if PowerMonitor refuses them.
-            TxtSubnetMask.Text = 57170.ToString();
+            TxtPort.Text = 57170.ToString();
             TxtIdleTime.Text = 9.ToString();
-            TimFrom.SetTime(PowerMonitor.DefaultInterval);
+            TimInterval.SetTime(PowerMonitor.DefaultInterval);
             GridAvailable.SetupColumns();
             GridAvailable.Subscribe(Grid_HostSelected);
             GridAvailable.StartScan();
@@ -68,7 +68,7 @@ namespace WinSleepMonitor
             string ip = !useDomain ? TxtIp.Text : string.Empty;
             int port = -1;
             int idleTime = -1;
-            bool sample = ChkCSample.Checked;
+            bool enabled = ChkEnabled.Checked;
 
             if (useDomain && string.IsNullOrWhiteSpace(domain))
             {
@@ -92,9 +92,8 @@ namespace WinSleepMonitor
                 ShowError(StringTable.cld());
                 return;
             }
-            // Despite its name, TxtSubnetMask holds the port; the port also takes part in the
-            // duplicate check below.
-            if (!int.TryParse(TxtSubnetMask.Text, out port) || !PowerMonitor.IsValidPort(port))
+            // The port also takes part in the duplicate check below.
+            if (!int.TryParse(TxtPort.Text, out port) || !PowerMonitor.IsValidPort(port))
             {
                 ShowError(StringTable.cle());
                 return;
@@ -104,7 +103,7 @@ namespace WinSleepMonitor
                 ShowError(StringTable.clf());
                 return;
             }
-            if (!PowerMonitor.IsValidInterval(TimFrom.GetTime()))
+            if (!PowerMonitor.IsValidInterval(TimInterval.GetTime()))
             {
                 ShowError(StringTable.clg());
                 return;
@@ -120,10 +119,10 @@ namespace WinSleepMonitor
             // The entry is added before the remaining values are set on it, so nothing may fail
             // between here and DialogResult.OK.
             Monitor = SessionLogger.AddEntry(useDomain ? domain : ip, useDomain, port, false);
-            Monitor.SetName(TxtPort.Text);
-            Monitor.FreeText = TxtStr.Text;
-            Monitor.SetEnabled(sample);
-            Monitor.SetInterval(TimFrom.GetTime());
+            Monitor.SetName(TxtName.Text);
+            Monitor.FreeText = TxtFreeText.Text;
+            Monitor.SetEnabled(enabled);
+            Monitor.SetInterval(TimInterval.GetTime());
             Monitor.IdleThreshold = idleTime;
             SessionLogger.WriteLog(StringTable.cli() + Monitor.GetLogName() + StringTable.chi());
             DialogResult = DialogResult.OK;

@@ -237,8 +237,8 @@ namespace WinSleepMonitor.Tests
                 int row = scan.Rows.Cast<DataGridViewRow>().First(r => "localhost".Equals(r.Cells[0].Value)).Index;
                 scan.GetType().GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(scan, new object[] { new DataGridViewCellEventArgs(0, row) });
-                Field<Control>(dialog, "TxtSubnetMask").Text = monitor.GetPort().ToString();
-                Field<CheckBox>(dialog, "ChkCSample").Checked = true;
+                Field<Control>(dialog, "TxtPort").Text = monitor.GetPort().ToString();
+                Field<CheckBox>(dialog, "ChkEnabled").Checked = true;
                 Field<Button>(dialog, "BtnOK").PerformClick();
             });
 
@@ -259,8 +259,8 @@ namespace WinSleepMonitor.Tests
             DialogResult afterRefusal = DialogResult.OK;
             int warnings = ClientViewTests.Drive<AddClientDialog>(() => Field<Button>(mainForm, "addButton").PerformClick(), dialog =>
             {
-                Field<Control>(dialog, "TxtSubnetMask").Text = AgentFixture.FreePort().ToString();
-                TimePicker interval = Field<TimePicker>(dialog, "TimFrom");
+                Field<Control>(dialog, "TxtPort").Text = AgentFixture.FreePort().ToString();
+                TimePicker interval = Field<TimePicker>(dialog, "TimInterval");
                 PressKey(interval, Keys.Right, 3);
                 PressKey(interval, Keys.Up, 20);
                 Field<Button>(dialog, "BtnOK").PerformClick();

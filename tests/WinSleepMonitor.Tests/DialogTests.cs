@@ -57,7 +57,7 @@ namespace WinSleepMonitor.Tests
             AddClientDialog dialog = new AddClientDialog();
             dialog.Show();
             Field<Control>(dialog, "TxtIp").Text = ip;
-            Field<Control>(dialog, "TxtSubnetMask").Text = port;
+            Field<Control>(dialog, "TxtPort").Text = port;
             return dialog;
         }
 
