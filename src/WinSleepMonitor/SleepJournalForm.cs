@@ -17,9 +17,9 @@ namespace WinSleepMonitor
 		/// This field is set only by Attach, which must run before the form loads because Load
 		/// reads settings from it.
 		/// </summary>
-		private MonitorSession conMan;
+		private MonitorSession _session;
 		private ClientViewForm      _clientView;
-		private bool                _selfChangingValueDtp;
+		private bool                _selfChangingValueChkGrid;
 		private BusyFlag            _selfChangingValueDateTimePicker = new BusyFlag();
 		private BusyFlag            _selfChangingValueGrid = new BusyFlag();
 		private BusyFlag            _selfChangingValueFollow = new BusyFlag();
@@ -39,20 +39,20 @@ namespace WinSleepMonitor
 			Icon = Icon.ExtractAssociatedIcon(Application.ExecutablePath);
 		}
 
-		internal void Attach(ClientViewForm clientView, MonitorSession conMan)
+		internal void Attach(ClientViewForm clientView, MonitorSession session)
 		{
 			this._clientView = clientView;
-			this.conMan       = conMan;
+			this._session       = session;
 
-			this.conMan.Monitor.Subscribe(
-				                    new EventHandler<MonitorEventArgs>(SleeperViewForm_EventSubSystemChanged));
-			this.conMan.Monitor.Subscribe(
-				                    new EventHandler<EventArgs>(SleeperViewForm_EventConfigurationChanged));
+			this._session.Monitor.Subscribe(
+				                    new EventHandler<MonitorEventArgs>(Monitor_StatusChanged));
+			this._session.Monitor.Subscribe(
+				                    new EventHandler<EventArgs>(Monitor_SettingsChanged));
 		}
 
-		void SleprMonWinFrm_VisibleChanged(bool showForcibly)
+		void UpdateLayout(bool rebuildDockOrder)
 		{
-			if (showForcibly)
+			if (rebuildDockOrder)
 			{
 				this.SuspendLayout();
 				DialogHelper.SuspendDrawing(this);
@@ -90,17 +90,17 @@ namespace WinSleepMonitor
 
 		private void SetFormText()
 		{
-			this.Text = StringTable.AppNameFull() + this.conMan.Monitor.GetDisplayName();
+			this.Text = StringTable.AppNameFull() + this._session.Monitor.GetDisplayName();
 		}
 
 		private void RestoreWindowPlacement()
 		{
-			conMan.GetSettings().SleepJournalWindow.Track(this);
+			_session.GetSettings().SleepJournalWindow.Track(this);
 		}
 
 		private void RememberWindowPlacement(bool remember)
 		{
-			conMan.GetSettings().SleepJournalWindow.Track(this, remember);
+			_session.GetSettings().SleepJournalWindow.Track(this, remember);
 		}
 
 		internal void SetWindowRemembering(bool remember)
@@ -108,7 +108,7 @@ namespace WinSleepMonitor
 			RememberWindowPlacement(remember);
 		}
 
-		private void SleeperViewForm_EventSubSystemChanged(object sender, MonitorEventArgs args)
+		private void Monitor_StatusChanged(object sender, MonitorEventArgs args)
 		{
 			if (!SessionLogger.IsShuttingDown)
 			{
@@ -123,14 +123,14 @@ namespace WinSleepMonitor
 			monthCal.UpdateItemStatus(monitor, args);
 		}
 
-		private void SleeperViewForm_EventConfigurationChanged(object sender, EventArgs args)
+		private void Monitor_SettingsChanged(object sender, EventArgs args)
 		{
 			SetFormText();
 		}
 
 		private string MonitorName
 		{
-			get { return conMan.Monitor.GetMonitorName(); }
+			get { return _session.Monitor.GetMonitorName(); }
 		}
 
 		internal void ShowJournal()
@@ -145,9 +145,9 @@ namespace WinSleepMonitor
 		{
 			RestoreWindowPlacement();
 			MainForm.PositionForm(this);
-			ProgramSettings settings = conMan.GetSettings();
+			ProgramSettings settings = _session.GetSettings();
 			TimeSpan             currentOffset = TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
-			TimeSpan             originalOffset = this.conMan.UtcOffset;
+			TimeSpan             originalOffset = this._session.UtcOffset;
 			// The offsets compare the current zone's UTC offset with the one stored for the
 			// session. Any difference, including a daylight saving shift, shows the notice.
 			Boolean              offsetDiffers = (currentOffset != originalOffset);
@@ -159,26 +159,26 @@ namespace WinSleepMonitor
 			}
 			SetFormText();
 			monthCal.BuildColumns();
-			monthCal.AddItem(conMan.Monitor, false);
+			monthCal.AddItem(_session.Monitor, false);
 			monthCal.RefreshLayout();
 			monthCal.ApplyColumnWidths();
 			// The flag keeps the initial assignment from being written back into the settings and
 			// invalidating the grid.
-			_selfChangingValueDtp = true;
+			_selfChangingValueChkGrid = true;
 			this.chkGrid.Checked = settings.ShowGraphHelp;
-			_selfChangingValueDtp = false;
+			_selfChangingValueChkGrid = false;
 			RichTextHelper.SetContent(txtEvent, StringTable.HelpDetailsSpecialEvents());
 			chkTextDetails.Checked = settings.ShowLegend;
 			UpdatePaneTextAreaVisibility(chkTextDetails.Checked);
-			this.grdEvents.SetResult(conMan, this._clientView);
-			grdEvents.RowEnter += new DataGridViewCellEventHandler(grdSleeps_CellClick);
+			this.grdEvents.SetResult(_session, this._clientView);
+			grdEvents.RowEnter += new DataGridViewCellEventHandler(grdEvents_RowEnter);
 			grdEvents.Sorted += new EventHandler(grdEvents_Sorted);
 			grdEvents.ResetGrid();
 			grdEvents.Select();
 			RefreshViews();
 			// Layout is rebuilt last, after the details pane visibility and the footer dock are
 			// known.
-			SleprMonWinFrm_VisibleChanged(true);
+			UpdateLayout(true);
 		}
 
 		internal void RefreshViews()
@@ -232,7 +232,7 @@ namespace WinSleepMonitor
 			// one consistent list.
 			SessionLogger.RunLocked(MonitorName, () =>
 			{
-				List<ActivityEntry> entries = conMan.Activities;
+				List<ActivityEntry> entries = _session.Activities;
 				// The range is only touched in follow mode with a non-empty journal, so an empty
 				// list never reaches entries[0].
 				if (!isEmpty && grdDate.Enabled && entries.Count > 0)
@@ -250,9 +250,9 @@ namespace WinSleepMonitor
 
 		private void chkGrid_CheckedChanged(object sender, EventArgs e)
 		{
-			if (!_selfChangingValueDtp)
+			if (!_selfChangingValueChkGrid)
 			{
-				conMan.GetSettings().ShowGraphHelp = chkGrid.Checked;
+				_session.GetSettings().ShowGraphHelp = chkGrid.Checked;
 				grdEvents.Invalidate();
 			}
 		}
@@ -313,22 +313,22 @@ namespace WinSleepMonitor
 			}
 		}
 
-		private void grdSleeps_CellClick(object sender, DataGridViewCellEventArgs e)
+		private void grdEvents_RowEnter(object sender, DataGridViewCellEventArgs e)
 		{
 			if (!_selfChangingValueGrid.IsBusy())
 			{
 				if (e.RowIndex >= 0)
 				{
-					DateTime value_ = grdEvents.GetRowDate(e.RowIndex);
+					DateTime rowDate = grdEvents.GetRowDate(e.RowIndex);
 					// Assigning a DateTimePicker value outside MinDate..MaxDate throws, so rows
 					// outside the range leave the picker unchanged.
-					if (value_ <= grdDate.MaxDate &&
-							value_ >= grdDate.MinDate)
+					if (rowDate <= grdDate.MaxDate &&
+							rowDate >= grdDate.MinDate)
 					{
 						// The picker flag stops this assignment from re-selecting the grid row
 						// through dtpDate_ValueChanged.
 						_selfChangingValueDateTimePicker.SetBusy(true);
-						grdDate.Value = value_;
+						grdDate.Value = rowDate;
 						_selfChangingValueDateTimePicker.SetBusy(false);
 					}
 				}
@@ -339,13 +339,13 @@ namespace WinSleepMonitor
 		{
 			if (!_selfChangingValueFollow.IsBusy())
 			{
-				ActivityEntry shouldUpdate = grdEvents.GetLatest();
-				if (chkDetails.Checked && shouldUpdate != null)
+				ActivityEntry latest = grdEvents.GetLatest();
+				if (chkDetails.Checked && latest != null)
 				{
 					ReloadEvents();
-					if (shouldUpdate != null)
+					if (latest != null)
 					{
-						grdEvents.ScrollTo(shouldUpdate.Time());
+						grdEvents.ScrollTo(latest.Time());
 					}
 					chkDetails.Enabled = false;
 				}
@@ -366,10 +366,10 @@ namespace WinSleepMonitor
 
 		private void chkTextDetails_CheckedChanged(object sender, EventArgs e)
 		{
-			conMan.GetSettings().ShowLegend = chkTextDetails.Checked;
+			_session.GetSettings().ShowLegend = chkTextDetails.Checked;
 			UpdatePaneTextAreaVisibility(chkTextDetails.Checked);
 			DataGridViewCell currentCell = grdEvents.CurrentCell; // re-adding the grid makes its first row current under Mono
-			SleprMonWinFrm_VisibleChanged(true);
+			UpdateLayout(true);
 			grdEvents.CurrentCell = currentCell;
 			chkTextDetails.Focus();
 			// The details text for the current row is shown again only when the pane has just been
@@ -383,7 +383,7 @@ namespace WinSleepMonitor
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			base.OnSizeChanged(e);
-			SleprMonWinFrm_VisibleChanged(false);
+			UpdateLayout(false);
 		}
 
 		private void UpdatePaneTextAreaVisibility(Boolean visible)
@@ -414,17 +414,17 @@ namespace WinSleepMonitor
 			txtEvent.Invalidate();
 		}
 
-		private void SleprMonWinFrm_FormClosing(object sender, FormClosingEventArgs e)
+		private void SleepJournalForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Delegates with the same target and method compare equal, so a new delegate instance
 			// removes the one added in Form_Load.
-			grdEvents.RowEnter -= new DataGridViewCellEventHandler(grdSleeps_CellClick);
+			grdEvents.RowEnter -= new DataGridViewCellEventHandler(grdEvents_RowEnter);
 			grdEvents.Sorted -= new EventHandler(grdEvents_Sorted);
 			SetWindowRemembering(false);
-			conMan.Monitor.Unsubscribe(
-				new EventHandler<MonitorEventArgs>(SleeperViewForm_EventSubSystemChanged));
-			conMan.Monitor.Unsubscribe(
-				new EventHandler<EventArgs>(SleeperViewForm_EventConfigurationChanged));
+			_session.Monitor.Unsubscribe(
+				new EventHandler<MonitorEventArgs>(Monitor_StatusChanged));
+			_session.Monitor.Unsubscribe(
+				new EventHandler<EventArgs>(Monitor_SettingsChanged));
 			monthCal.UnsubscribeItems();
 		}
 
@@ -433,7 +433,7 @@ namespace WinSleepMonitor
 			MainForm.Current.Activate();
 		}
 
-		private void cmdOsvc_Click(object sender, EventArgs e)
+		private void cmdClientView_Click(object sender, EventArgs e)
 		{
 			_clientView.Activate();
 		}
@@ -463,7 +463,7 @@ namespace WinSleepMonitor
 			panelTop = new Panel();
 			txtClockChangeTimeZoneMessage = new TextBox();
 			cmdMain = new Button();
-			cmdOsvc = new Button();
+			cmdClientView = new Button();
 			sptDetails = new Splitter();
 			PnlDetails = new Panel();
 			txtEvent = new RichTextBox();
@@ -544,7 +544,7 @@ namespace WinSleepMonitor
 			//
 			panelTop.Controls.Add(txtClockChangeTimeZoneMessage);
 			panelTop.Controls.Add(cmdMain);
-			panelTop.Controls.Add(cmdOsvc);
+			panelTop.Controls.Add(cmdClientView);
 			panelTop.Controls.Add(chkDetails);
 			panelTop.Controls.Add(chkTextDetails);
 			panelTop.Controls.Add(chkGrid);
@@ -581,17 +581,17 @@ namespace WinSleepMonitor
 			cmdMain.UseVisualStyleBackColor = true;
 			cmdMain.Click += new EventHandler(cmdMain_Click);
 			//
-			// cmdOsvc
+			// cmdClientView
 			//
-			cmdOsvc.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			cmdOsvc.Location = new Point(527, 6);
-			cmdOsvc.Name = StringTable.cmdLogs();
-			cmdOsvc.Size = new Size(92, 23);
-			cmdOsvc.TabIndex = 6;
-			cmdOsvc.Text = StringTable.HelpClientView();
-			tooltip1.SetToolTip(cmdOsvc, StringTable.HelpClientStatus());
-			cmdOsvc.UseVisualStyleBackColor = true;
-			cmdOsvc.Click += new EventHandler(cmdOsvc_Click);
+			cmdClientView.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+			cmdClientView.Location = new Point(527, 6);
+			cmdClientView.Name = StringTable.cmdLogs();
+			cmdClientView.Size = new Size(92, 23);
+			cmdClientView.TabIndex = 6;
+			cmdClientView.Text = StringTable.HelpClientView();
+			tooltip1.SetToolTip(cmdClientView, StringTable.HelpClientStatus());
+			cmdClientView.UseVisualStyleBackColor = true;
+			cmdClientView.Click += new EventHandler(cmdClientView_Click);
 			//
 			// sptDetails
 			//
@@ -723,7 +723,7 @@ namespace WinSleepMonitor
 			MinimumSize = new Size(700, 500);
 			Name = StringTable.NameForm();
 			Text = StringTable.TitleForm();
-			FormClosing += new FormClosingEventHandler(SleprMonWinFrm_FormClosing);
+			FormClosing += new FormClosingEventHandler(SleepJournalForm_FormClosing);
 			Load += new EventHandler(Form_Load);
 			panelTop.ResumeLayout(false);
 			panelTop.PerformLayout();
@@ -745,7 +745,7 @@ namespace WinSleepMonitor
 		private Panel panelTop;
 		private Panel PnlDetails;
 		private Splitter sptDetails;
-		private Button cmdOsvc;
+		private Button cmdClientView;
 		private Button cmdMain;
 		private TextBox txtClockChangeTimeZoneMessage;
 		private RichTextBox txtEvent;
