@@ -455,7 +455,7 @@ namespace WinSleepMonitor
             graphControl.SaveSettings();
             sleepJournalForm?.SetWindowRemembering(open);
             sleepSchedulesForm?.StoreWindowPlacement(open);
-            wakeSchedulesForm?.ShowSettingsDialog(open);
+            wakeSchedulesForm?.StoreWindowPlacement(open);
         }
 
         // Apply saved window placement.

@@ -9,15 +9,15 @@ using Data;
 
 namespace WinSleepMonitor{
 public class WakeSchedulesForm:Form{
-private ClientViewForm mainForm;
+private ClientViewForm clientView;
 private List<StayAwakeSchedule>clientWakeSchedules=new List<StayAwakeSchedule>();
-private BusyFlag actMan=new BusyFlag();
+private BusyFlag movingRows=new BusyFlag();
 private MonitorSession clientManager;
 private const int pnlHeightM=300;
 private const int minFormHeight=475;
-private const int maxFormHeight=495;
-private const int stdSent=6;
-private int sentCounter=stdSent;
+private const int minFormHeightWithTrace=495;
+private const int sentPollTicks=6;
+private int sentCounter=sentPollTicks;
 private IContainer components;
 private Label lblWakeList;
 private WakeSchedulePanel wakeSchedulePanel;
@@ -48,18 +48,18 @@ InitializeComponent();
 Icon=Icon.ExtractAssociatedIcon(Application.ExecutablePath);
 }
 internal void BindSession(ClientViewForm pForm,MonitorSession pMan){
-mainForm=pForm;
+clientView=pForm;
 clientManager=pMan;
 clientManager.Monitor.Subscribe(new EventHandler<MonitorEventArgs>(Monitor_StatusChanged));
 SetModWakeSchedules();
 taskPanel.Session=pMan;
 }
 /// <summary>
-/// With pOnlyLayout the dock order is rebuilt. Controls added first dock last, so the event trace
+/// With pRebuild the dock order is rebuilt. Controls added first dock last, so the event trace
 /// is added first and fills the space the others leave; otherwise only the trace height is checked.
 /// </summary>
-private void UpdateLayout(bool pOnlyLayout){
-if(pOnlyLayout){
+private void UpdateLayout(bool pRebuild){
+if(pRebuild){
 SuspendLayout();
 DialogHelper.SuspendDrawing(this);
 Controls.Clear();
@@ -86,17 +86,14 @@ if(!DialogHelper.CheckResizingOverflow(this,pnlEventTrace)){
 }
 }
 }
-private void SyncWindowState(){
+private void RestoreWindowPlacement(){
 clientManager.GetSettings().WakeSchedulesWindow.Track(this);
 }
-private void SyncWindowState(bool pUpdate){
-clientManager.GetSettings().WakeSchedulesWindow.Track(this,pUpdate);
-}
-internal void ShowSettingsDialog(bool pUpdate){
-SyncWindowState(pUpdate);
+internal void StoreWindowPlacement(bool pOpen){
+clientManager.GetSettings().WakeSchedulesWindow.Track(this,pOpen);
 }
 private void WakeSchedulesForm_Load(object sender,EventArgs e){
-SyncWindowState();
+RestoreWindowPlacement();
 MainForm.PositionForm(this);
 UpdateTitle();
 grdMonitor.BuildColumns();
@@ -105,7 +102,7 @@ grdMonitor.RefreshLayout();
 grdMonitor.ApplyColumnWidths();
 RichTextHelper.SetContent(rtbEventTrace,StringTable.EventTraceText());
 btnShowWindowsTask.Checked=clientManager.GetSettings().ShowWakeSchedulesHelp;
-UpdateGUIEnabled(btnShowWindowsTask.Checked);
+UpdateEventTraceVisibility(btnShowWindowsTask.Checked);
 taskPanel.Changed += new EventHandler<EventArgs>(taskPanel_Changed);
 wakeSchedulePanel.AddScheduleChangedHandler(new EventHandler<ScheduleChangedArgs>(wakeSchedulePanel_ScheduleChanged));
 grdMain.BindContext(clientManager);
@@ -120,7 +117,7 @@ splitter.MinExtra=pnlButtons.Height+pnlEventTrace.MinimumSize.Height;
 splitter.MinSize=pnlClient.MinimumSize.Height;
 // The saved setting is applied again once the splitter limits above are set.
 btnShowWindowsTask.Checked=clientManager.GetSettings().ShowWakeSchedulesHelp;
-UpdateGUIEnabled(btnShowWindowsTask.Checked);
+UpdateEventTraceVisibility(btnShowWindowsTask.Checked);
 RefreshFromSession();
 UpdateLayout(true);
 grdMain.Select();
@@ -144,7 +141,7 @@ grdMain.ItemChanged -= new EventHandler<WakeRecordEventArgs>(grdMain_ItemChanged
 wakeSchedulePanel.RemoveScheduleChangedHandler(new EventHandler<ScheduleChangedArgs>(wakeSchedulePanel_ScheduleChanged));
 taskPanel.Changed -= new EventHandler<EventArgs>(taskPanel_Changed);
 grdMonitor.UnsubscribeItems();
-ShowSettingsDialog(false);
+StoreWindowPlacement(false);
 }
 private void SetModWakeSchedules(){
 clientWakeSchedules.Clear();
@@ -159,19 +156,19 @@ private bool IsModWakeSchedulesModified(){
 return CollectionHelper.ComputeHash(clientWakeSchedules)!=CollectionHelper.ComputeHash(clientManager.WakeSchedules);
 }
 private void grdMain_ItemChanged(object sender,WakeRecordEventArgs e){
-UpdateGrdRowDisplayLists();
+UpdateModificationState();
 wakeSchedulePanel.LoadSnapshot(e.Record());
 taskPanel.LoadEntry(e.Record());
 }
 private void grdMain_ItemSelected(object sender,WakeRecordEventArgs e){
-if(!actMan.IsBusy()){
+if(!movingRows.IsBusy()){
 wakeSchedulePanel.LoadSnapshot(e.Record());
 taskPanel.LoadEntry(e.Record());
 }
 }
 private void taskPanel_Changed(object sender,EventArgs e){
 grdMain.RefreshCurrentRow();
-UpdateGrdRowDisplayLists();
+UpdateModificationState();
 }
 private void wakeSchedulePanel_ScheduleChanged(object sender,ScheduleChangedArgs e){
 StayAwakeSchedule ws=grdMain.GetCurrentRecord();
@@ -183,10 +180,10 @@ ws.RecurrenceRule=e.GetRule();
 ws.WakeTime=e.GetStartTime();
 ws.StayAwakeDuration=e.GetEndTime();
 grdMain.RefreshCurrentRow();
-UpdateGrdRowDisplayLists();
+UpdateModificationState();
 }
 }
-private void UpdateGrdRowDisplayLists(){
+private void UpdateModificationState(){
 // The bar shows Unsent only while the working copy differs from the session's list.
 barResult.ModificationState=IsModWakeSchedulesModified() ? ModificationState.Unsent : ModificationState.None;
 }
@@ -242,19 +239,19 @@ base.OnSizeChanged(e);UpdateLayout(false);
 }
 private void btnShowWindowsTask_CheckedChanged(object sender,EventArgs e){
 clientManager.GetSettings().ShowWakeSchedulesHelp=btnShowWindowsTask.Checked;
-UpdateGUIEnabled(btnShowWindowsTask.Checked);
+UpdateEventTraceVisibility(btnShowWindowsTask.Checked);
 UpdateLayout(true);
 btnShowWindowsTask.Focus();
 }
-private void UpdateGUIEnabled(bool pShowEventTrace){
+private void UpdateEventTraceVisibility(bool pShowEventTrace){
 pnlEventTrace.Visible=pShowEventTrace;
 splitter.Visible=pShowEventTrace;
 pnlClient.Dock=pShowEventTrace ? DockStyle.Bottom : DockStyle.Fill;
 if(pShowEventTrace){
 // With the trace shown the form needs at least 495 px of height; it is only raised, never lowered,
 // while shown.
-if(MinimumSize.Height<maxFormHeight){
-MinimumSize=new Size(MinimumSize.Width,maxFormHeight);
+if(MinimumSize.Height<minFormHeightWithTrace){
+MinimumSize=new Size(MinimumSize.Width,minFormHeightWithTrace);
 }
 pnlClient.Height=pnlHeightM;
 }else{
@@ -268,7 +265,7 @@ private void btnMainWindow_Click(object sender,EventArgs e){
 MainForm.Current.Activate();
 }
 private void btnClientView_Click(object sender,EventArgs e){
-mainForm.Activate();
+clientView.Activate();
 }
 private void UndoChanges(){
 StayAwakeSchedule selWakeSchedule=grdMain.GetCurrentRecord();
@@ -289,7 +286,7 @@ barResult.ModificationState=ModificationState.Sent;
 // A second send while the timer runs does not restart the countdown, so the window still ends one
 // minute after the first send.
 if(!timerSent.Enabled) {
-sentCounter=stdSent;
+sentCounter=sentPollTicks;
 timerSent.Start();
 }
 }else{//not send
@@ -301,7 +298,7 @@ private void btnAdd_Click(object sender,EventArgs e){
 StayAwakeSchedule newWakeSchedule=MonitorSession.AddWakeSchedule(clientWakeSchedules);
 grdMain.LoadRecords(clientWakeSchedules,false);
 grdMain.SelectRecord(newWakeSchedule);
-UpdateGrdRowDisplayLists();
+UpdateModificationState();
 }
 private void btnRemove_Click(object sender,EventArgs e){
 StayAwakeSchedule selWakeSchedule=grdMain.GetCurrentRecord();
@@ -309,7 +306,7 @@ if(selWakeSchedule!=null){
 if(DialogHelper.Confirm(this,StringTable.RemoveScheduleQuestion())){
 	MonitorSession.RemoveItem(selWakeSchedule,clientWakeSchedules);
 	grdMain.LoadRecords(clientWakeSchedules,true);
-	UpdateGrdRowDisplayLists();
+	UpdateModificationState();
 }
 }else SessionLogger.BeepWarning();
 }
@@ -325,10 +322,10 @@ private void MoveWakeSchedule(bool pMoveUp){
 	if(ws!=null&&MonitorSession.MoveItem(ws,clientWakeSchedules,pMoveUp)){
 	// Row selection events are suppressed while rows move, so the edit panels are not reloaded
 	// mid-move; the flag must be cleared again on every path.
-	actMan.SetBusy(true);
+	movingRows.SetBusy(true);
 	grdMain.MoveRows(pMoveUp);
-	actMan.SetBusy(false);
-	UpdateGrdRowDisplayLists();
+	movingRows.SetBusy(false);
+	UpdateModificationState();
 	changed=true;
 }if(!changed){
 	SessionLogger.BeepWarning();
