@@ -15,7 +15,7 @@ namespace WinSleepMonitor
     internal class ManageCustomPoliciesDialog : Form
     {
         private readonly CheckedListBox policyList = new CheckedListBox();
-        private MonitorSession policies;
+        private MonitorSession session;
 
         internal ManageCustomPoliciesDialog()
         {
@@ -28,21 +28,21 @@ namespace WinSleepMonitor
             ClientSize = new Size(284, 241);
             Controls.Add(policyList);
             Button okButton = RenameSleepPolicyDialog.AddOkCancel(this, new Point(112, 206), DialogResult.OK);
-            okButton.Click += new EventHandler(OnAccept);
+            okButton.Click += OnAccept;
         }
 
         /// <summary>
         /// The session whose named (non-device) policies are listed, ticked unless excluded.
         /// </summary>
-        internal MonitorSession Policies
+        internal MonitorSession Session
         {
-            get { return policies; }
+            get { return session; }
             set
             {
-                policies = value;
-                List<string> excluded = policies.GetSettings().GraphSeriesExcluded();
+                session = value;
+                List<string> excluded = session.GetSettings().GraphSeriesExcluded();
                 policyList.Items.Clear();
-                foreach (string policy in policies.PolicySpans.Keys)
+                foreach (string policy in session.PolicySpans.Keys)
                 {
                     if (!MonitorSession.IsDeviceOrPowerRequest(policy))
                     {
@@ -54,7 +54,7 @@ namespace WinSleepMonitor
 
         private void OnAccept(object sender, EventArgs e)
         {
-            ProgramSettings settings = policies.GetSettings();
+            ProgramSettings settings = session.GetSettings();
             List<string> excluded = settings.GraphSeriesExcluded();
             List<string> visible = settings.GraphSeriesVisible();
             for (int index = 0; index < policyList.Items.Count; index++)

@@ -170,7 +170,7 @@ namespace WinSleepMonitor
 			RichTextHelper.SetContent(txtEvent, StringTable.HelpDetailsSpecialEvents());
 			chkTextDetails.Checked = settings.ShowLegend;
 			UpdatePaneTextAreaVisibility(chkTextDetails.Checked);
-			this.grdEvents.SetResult(_session, this._clientView);
+			this.grdEvents.SetSession(_session, this._clientView);
 			grdEvents.RowEnter += new DataGridViewCellEventHandler(grdEvents_RowEnter);
 			grdEvents.Sorted += new EventHandler(grdEvents_Sorted);
 			grdEvents.ResetGrid();

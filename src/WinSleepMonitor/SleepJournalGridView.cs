@@ -21,7 +21,7 @@ namespace WinSleepMonitor
         private MonitorSession session;
         private ClientViewForm owner;
 
-        internal void SetResult(MonitorSession session, ClientViewForm owner)
+        internal void SetSession(MonitorSession session, ClientViewForm owner)
         {
             this.session = session;
             this.owner = owner;

@@ -1246,7 +1246,7 @@ namespace WinSleepMonitor
             machine.GetSettings().GraphSeriesVisible(ShownPolicies);
 
             ManageCustomPoliciesDialog dialog = new ManageCustomPoliciesDialog();
-            dialog.Policies = machine;
+            dialog.Session = machine;
             
             if(dialog.ShowDialog() == DialogResult.OK)
             { 
